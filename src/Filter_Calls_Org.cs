@@ -1,0 +1,163 @@
+using System;
+using System.Data.OleDb;
+using System.Runtime.CompilerServices;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Phone
+{
+    public partial class Filter_Calls_Org : Form
+    {
+        public OleDbConnection global_connect;
+        public ComboBox CB_People;
+        public BindingSource DS_People;
+        public TextBox NOTE_CALL;
+        public ComboBox CB_Version;
+        public System.Windows.Forms.BindingSource DS_Version;
+        public ComboBox CB_Importance;
+        public BindingSource DS_Importance;
+        public BindingSource DS_Service;
+        public ComboBox CB_Product;
+        public BindingSource DS_Product;
+        public ComboBox CB_Service;
+        private Button button2;
+        private Button BtnSaveAndClose;
+        public BindingSource DS_Contact;
+        private Button btnClear;
+        public CheckBox CHBX_Product;
+        public CheckBox CHBX_Importance;
+        public CheckBox CHBX_Service;
+        public CheckBox CHBX_CONTACT;
+        public CheckBox CHBX_Note_Call;
+        public CheckBox CHBX_People;
+        private GroupBox groupBox1;
+        public CheckBox CHBX_Version;
+        public ComboBox CB_Contact;
+        public CheckBox DATE_CALL_CHBX;
+        public DateTimePicker DATE_END;
+        private Label label2;
+        public DateTimePicker DATE_BEGIN;
+
+        public Filter_Calls_Org()
+        {
+            Utils.ScaleForm(this);
+            this.InitializeComponent();
+            this.Global_Connect();
+            try
+            {
+                OleDbCommand cmd = new OleDbCommand("select NAME_SH,ID from CONTACT ", this.global_connect);
+                OleDbDataReader reader = cmd.ExecuteReader();
+                this.DS_Contact.DataSource = reader;
+                this.CB_Contact.DisplayMember = "NAME_SH";
+                this.CB_Contact.ValueMember = "ID";
+                this.CB_Contact.SelectedValue = "";
+                OleDbCommand command2 = new OleDbCommand("select Service,ID from Service", this.global_connect);
+                OleDbDataReader reader2 = command2.ExecuteReader();
+                this.DS_Service.DataSource = reader2;
+                this.CB_Service.DisplayMember = "Service";
+                this.CB_Service.ValueMember = "ID";
+                this.CB_Service.SelectedValue = "";
+                OleDbCommand command3 = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", this.global_connect);
+                OleDbDataReader reader3 = command3.ExecuteReader();
+                this.DS_Product.DataSource = reader3;
+                this.CB_Product.DisplayMember = "NAME_PRODUCT";
+                this.CB_Product.ValueMember = "ID";
+                this.CB_Product.SelectedValue = "";
+                OleDbCommand command4 = new OleDbCommand("select PEOPLE_FIO_SH, ID from PEOPLE order by PEOPLE_FIO_SH", this.global_connect);
+                OleDbDataReader reader4 = command4.ExecuteReader();
+                this.DS_People.DataSource = reader4;
+                this.CB_People.DisplayMember = "PEOPLE_FIO_SH";
+                this.CB_People.ValueMember = "ID";
+                this.CB_People.SelectedValue = "";
+                OleDbCommand command5 = new OleDbCommand("select Importance, ID from Importance order by Importance", this.global_connect);
+                OleDbDataReader reader5 = command5.ExecuteReader();
+                this.DS_Importance.DataSource = reader5;
+                this.CB_Importance.DisplayMember = "Importance";
+                this.CB_Importance.ValueMember = "ID";
+                this.CB_Importance.SelectedValue = "";
+                OleDbCommand command6 = new OleDbCommand("select distinct Version from Version order by Version", this.global_connect);
+                OleDbDataReader reader6 = command6.ExecuteReader();
+                this.DS_Version.DataSource = reader6;
+                this.CB_Version.DisplayMember = "Version";
+                this.CB_Version.ValueMember = "Version";
+                this.CB_Version.SelectedValue = "";
+            }
+            catch
+            {
+            }
+        }
+
+        public void Global_Connect()
+        {
+            try
+            {
+                this.global_connect = new OleDbConnection("file name=" + Path.GetDirectoryName(Application.ExecutablePath) + @"\phone.udl");
+                this.global_connect.Open();
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(exception.Message);
+            }
+        }
+
+        private void DATE_BEGIN_ValueChanged(object sender, EventArgs e)
+        {
+            this.DATE_CALL_CHBX.Checked = true;
+        }
+
+        private void CB_Contact_TextChanged(object sender, EventArgs e)
+        {
+            this.CHBX_CONTACT.Checked = true;
+        }
+
+        private void CB_Service_TextChanged(object sender, EventArgs e)
+        {
+            this.CHBX_Service.Checked = true;
+        }
+
+        private void CB_Importance_TextChanged(object sender, EventArgs e)
+        {
+            this.CHBX_Importance.Checked = true;
+        }
+
+        private void CB_Product_TextChanged(object sender, EventArgs e)
+        {
+            this.CHBX_Product.Checked = true;
+        }
+
+        private void CB_People_TextChanged(object sender, EventArgs e)
+        {
+            this.CHBX_People.Checked = true;
+        }
+
+        private void CB_Version_TextChanged(object sender, EventArgs e)
+        {
+            this.CHBX_Version.Checked = true;
+        }
+
+        private void NOTE_CALL_TextChanged(object sender, EventArgs e)
+        {
+            this.CHBX_Note_Call.Checked = true;
+        }
+
+        private void btnClear_Click(object sender, EventArgs e)
+        {
+            this.CB_Contact.Text = "";
+            this.CB_Importance.Text = "";
+            this.CB_People.Text = "";
+            this.CB_Product.Text = "";
+            this.CB_Service.Text = "";
+            this.CB_Version.Text = "";
+            this.NOTE_CALL.Text = "";
+            this.DATE_CALL_CHBX.Checked = false;
+            this.CHBX_CONTACT.Checked = false;
+            this.CHBX_Importance.Checked = false;
+            this.CHBX_Note_Call.Checked = false;
+            this.CHBX_People.Checked = false;
+            this.CHBX_Product.Checked = false;
+            this.CHBX_Service.Checked = false;
+            this.CHBX_Version.Checked = false;
+        }
+    }
+}

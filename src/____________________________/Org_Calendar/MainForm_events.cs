@@ -1,0 +1,687 @@
+using System;
+using System.Windows.Forms;
+
+using System.Data.OleDb;
+using System.Drawing.Printing;
+
+
+using NPOI.SS.UserModel;
+using NPOI.HSSF.UserModel;
+
+using System.Text;
+
+namespace Phone
+{
+    public partial class MainForm : Form
+    {
+        void EditCallCalend(object sender, EventArgs e)
+        {
+            //Редактирование выбранного звонка
+            if (GridCalls.RowCount <= 0)
+            {
+                MessageBox.Show("Выберете звонок для редактирования");
+                return;
+            }
+
+            if (((GridCalls.CurrentRow.Cells["PEOPLE_ID_GC"].Value != DBNull.Value)
+                && (Convert.ToInt32(GridCalls.CurrentRow.Cells["PEOPLE_ID_GC"].Value) != ID_PEOPLE_CURRENT))
+                && (ACCESS_COD_CURRENT != 1))
+            {
+                MessageBox.Show("Вам не разрешено редактировать эту запись");
+                return;
+            }
+
+            NewCall t = new NewCall();
+            t.Text = "Редактирование звонка";
+            Global_Connect();
+            Cmd_ORG_INFO = new OleDbCommand("select org_name, id from organization where lvl is not null order by org_name", global_connect);
+            ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
+            t.DS_Organization.DataSource = ORG_INFO_reader;
+            t.CB_Org.DisplayMember = "ORG_NAME";
+            t.CB_Org.ValueMember = "ID";
+            t.CB_Org.SelectedValue = GridCalls.CurrentRow.Cells["ID_ORG_GC"].Value;
+
+            string d;
+
+            if (GridCalls.CurrentRow.Cells["ID_CONTACT_GC"].Value.ToString().Equals(""))
+                d = "";
+            else
+                d = " OR ID=" + GridCalls.CurrentRow.Cells["ID_CONTACT_GC"].Value.ToString();
+
+            OleDbDataReader comm_cont_reader;
+            OleDbCommand comm_cont;
+
+            if (GridCalls.CurrentRow.Cells["ID_CONTACT_GC"].Value.ToString().Equals(""))
+            {
+                comm_cont = new OleDbCommand("select NAME,ID from CONTACT", global_connect);
+                comm_cont_reader = comm_cont.ExecuteReader();
+                t.DS_Contact.DataSource = comm_cont_reader;
+            }
+            else
+            {
+                comm_cont = new OleDbCommand("select NAME,ID from CONTACT where ORGANIZATION_ID=" 
+                    + GridCalls.CurrentRow.Cells["ID_ORG_GC"].Value.ToString(), global_connect);
+                comm_cont_reader = comm_cont.ExecuteReader();
+                t.DS_Contact.DataSource = comm_cont_reader;
+            }            
+
+            if (comm_cont_reader.HasRows)
+            {
+                t.CB_Contact.DisplayMember = "NAME";
+                t.CB_Contact.ValueMember = "ID";
+                t.CB_Contact.SelectedValue = GridCalls.CurrentRow.Cells["ID_CONTACT_GC"].Value;
+            }
+
+            OleDbCommand comm_serv = new OleDbCommand("select Service,ID from Service", global_connect);
+            OleDbDataReader comm_serv_reader = comm_serv.ExecuteReader();
+            t.DS_Service.DataSource = comm_serv_reader;
+            t.CB_Service.DisplayMember = "Service";
+            t.CB_Service.ValueMember = "ID";
+            t.CB_Service.SelectedValue = GridCalls.CurrentRow.Cells["SERVICE_ID_GC"].Value;
+
+            OleDbCommand comm_prod = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", global_connect);
+            OleDbDataReader comm_prod_reader = comm_prod.ExecuteReader();
+            t.DS_Product.DataSource = comm_prod_reader;
+            t.CB_Product.DisplayMember = "NAME_PRODUCT";
+            t.CB_Product.ValueMember = "ID";
+            t.CB_Product.SelectedValue = GridCalls.CurrentRow.Cells["ID_PRODUCT_GC"].Value;
+
+            t.CB_Version.SelectedValue = GridCalls.CurrentRow.Cells["ID_VERSION_GC"].Value;
+
+            OleDbCommand comm_import = new OleDbCommand("select IMPORTANCE, ID from IMPORTANCE", global_connect);
+            OleDbDataReader comm_import_reader = comm_import.ExecuteReader();
+            t.DS_Importance.DataSource = comm_import_reader;
+            t.CB_Importance.DisplayMember = "IMPORTANCE";
+            t.CB_Importance.ValueMember = "ID";
+            t.CB_Importance.SelectedValue = GridCalls.CurrentRow.Cells["ID_IMPORTANCE_GC"].Value;
+
+            try
+            {
+                t.CALL_SERV_TIME.Value = Convert.ToInt32(GridCalls.CurrentRow.Cells["CALL_SERV_TIME_GC"].Value);
+            }
+            catch {
+                t.CALL_SERV_TIME.Value = 0;
+            }
+
+            t.dateTimePicker1.Text = GridCalls.CurrentRow.Cells["CALL_DATE_GC"].Value.ToString();
+            t.dateTimePicker2.Text = GridCalls.CurrentRow.Cells["CALL_TIME_GC"].Value.ToString();
+            
+            t.NOTE_CALL.Text = GridCalls.CurrentRow.Cells["NOTE_CALL_GC"].Value.ToString();
+            t.pictureBox1.Hide();
+            t.ShowDialog();
+
+            if (t.DialogResult == System.Windows.Forms.DialogResult.OK)
+            {                
+                string org_id;
+                StringBuilder call_comm = new StringBuilder("update call set ");
+
+                //Добавление нового элемента
+                AddingItems win = new AddingItems();
+                bool al_find = false;  //переменная на проверку, записана ли хоть одна из величин
+
+                TreeNode add_node;
+                
+                if ((t.CB_Org.SelectedValue == null) && (t.CB_Org.Text !=""))
+                {
+                    add_node = win.TreeAddings.Nodes.Add("1", "Организации", 0, 0);
+                    add_node.Nodes.Add("1", t.CB_Org.Text.ToString(), 1, 1);
+                    al_find = true;
+                }
+                if (t.CB_Contact.SelectedValue == null & t.CB_Contact.Text != "")
+                {
+                    add_node = win.TreeAddings.Nodes.Add("1", "Контакты", 0, 0);
+                    add_node.Nodes.Add("1", t.CB_Contact.Text, 1, 1);
+                    al_find = true;
+                }
+                if (t.CB_Service.SelectedValue == null & t.CB_Service.Text != "")
+                {
+                    add_node = win.TreeAddings.Nodes.Add("1", "Вид работ", 0, 0);
+                    add_node.Nodes.Add("1", t.CB_Service.Text.ToString(), 1, 1);
+                    al_find = true;
+                }
+                if (t.CB_Importance.SelectedValue == null & t.CB_Importance.Text != "")
+                {
+                    add_node = win.TreeAddings.Nodes.Add("1", "Категории", 0, 0);
+                    add_node.Nodes.Add("1", t.CB_Importance.Text.ToString(), 1, 1);
+                    al_find = true;
+                }
+                if (t.CB_Product.SelectedValue == null && t.CB_Product.Text != "")
+                {
+                    add_node = win.TreeAddings.Nodes.Add("1", "Проекты", 0, 0);
+                    add_node.Nodes.Add("1", t.CB_Product.Text.ToString(), 1, 1);
+                    al_find = true;
+                }
+                if (t.CB_Version.SelectedValue == null && t.CB_Version.Text != "")
+                {
+                    add_node = win.TreeAddings.Nodes.Add("1", "Версии", 0, 0);
+                    add_node.Nodes.Add("1", t.CB_Version.Text.ToString(), 1, 1);
+                    al_find = true;
+                }
+
+                if (al_find)
+                {
+                    win.TreeAddings.ExpandAll();
+                    win.ShowDialog();
+
+                    if (win.DialogResult == System.Windows.Forms.DialogResult.Cancel)
+                    {
+                        Edit_Call_org(sender, e);
+                        return;
+                    }
+                }
+
+                  //добавление значения в таблицу организаций
+                if ((t.CB_Org.SelectedValue == null) && (t.CB_Org.Text != ""))
+                {
+                    OleDbCommand comm_org_insert = new OleDbCommand("insert into organization(org_name,lvl,office_cod) values (?,0,0)", global_connect);
+                    comm_org_insert.Parameters.AddWithValue("@org_name", t.CB_Org.Text);
+                    OleDbCommand comm_org_get_id = new OleDbCommand("select max(id) as max_id from organization", global_connect);
+
+                    comm_org_insert.ExecuteNonQuery();
+                    OleDbDataReader comm_org_get_id_reader = comm_org_get_id.ExecuteReader();
+                    comm_org_get_id_reader.Read();
+
+                    call_comm.Append(" org_id=" + comm_org_get_id_reader["max_id"].ToString() + ",");
+                    org_id = comm_org_get_id_reader["max_id"].ToString();
+                } else if (t.CB_Org.Text == "") {
+                    call_comm.Append(" org_id=null,");
+                    org_id = "null";
+                }
+                else
+                {
+                    call_comm.Append(" org_id=" + t.CB_Org.SelectedValue.ToString() + ",");
+                    org_id = t.CB_Org.SelectedValue.ToString();
+                }
+
+                
+                if ((t.CB_Contact.SelectedValue == null) && (t.CB_Contact.Text != ""))
+                {
+                    OleDbCommand comm_cont_insert = new OleDbCommand("insert into contact(NAME,NAME_SH,ORGANIZATION_ID) values (?,?, " + org_id + ")", global_connect);
+                    comm_cont_insert.Parameters.AddWithValue("@name", t.CB_Contact.Text);
+                    comm_cont_insert.Parameters.AddWithValue("@name_sh", t.CB_Contact.Text);
+                    OleDbCommand comm_cont_get_id = new OleDbCommand("select max(id) as max_id from contact", global_connect);
+
+                    comm_cont_insert.ExecuteNonQuery();
+                    OleDbDataReader comm_cont_get_id_reader = comm_cont_get_id.ExecuteReader();
+                    comm_cont_get_id_reader.Read();
+
+                    call_comm.Append(" contact_id=" + comm_cont_get_id_reader["max_id"].ToString() + ",");
+                }
+                else if (t.CB_Contact.Text =="")
+                    call_comm.Append(" contact_id=null,");
+                else
+                    call_comm.Append(" contact_id=" + t.CB_Contact.SelectedValue.ToString() + ",");
+                
+                 
+                if ((t.CB_Service.SelectedValue == null) && (t.CB_Service.Text != ""))
+                {
+                    OleDbCommand comm_serv_insert = new OleDbCommand("insert into SERVICE (SERVICE) values (?)", global_connect);
+                    comm_serv_insert.Parameters.AddWithValue("@service", t.CB_Service.Text);
+                    OleDbCommand comm_serv_get_id = new OleDbCommand("select max(id) as max_id from service", global_connect);
+
+                    comm_serv_insert.ExecuteNonQuery();
+                    OleDbDataReader comm_serv_get_id_reader = comm_serv_get_id.ExecuteReader();
+                    comm_serv_get_id_reader.Read();
+
+                    call_comm.Append(" service_id=" + comm_serv_get_id_reader["max_id"].ToString() + ",");
+                }
+                else if (t.CB_Service.Text == "")
+                    call_comm.Append(" service_id=null,");
+                else
+                    call_comm.Append(" service_id=" + t.CB_Service.SelectedValue.ToString() + ",");
+
+
+                if ((t.CB_Importance.SelectedValue == null) && (t.CB_Importance.Text != ""))
+                {
+                    OleDbCommand comm_import_insert = new OleDbCommand("insert into Importance (Importance) values (?)", global_connect);
+                    comm_import_insert.Parameters.AddWithValue("@importance", t.CB_Importance.Text);
+                    OleDbCommand comm_import_get_id = new OleDbCommand("select max(id) as max_id from importance", global_connect);
+
+                    comm_import_insert.ExecuteNonQuery();
+                    OleDbDataReader comm_import_get_id_reader = comm_import_get_id.ExecuteReader();
+                    comm_import_get_id_reader.Read();
+
+                    call_comm.Append(" importance_id=" + comm_import_get_id_reader["max_id"].ToString()+",");
+                }
+                else if (t.CB_Importance.Text == "")
+                    call_comm.Append(" importance_id=null,");
+                else
+                    call_comm.Append(" importance_id=" + t.CB_Importance.SelectedValue.ToString() + ",");
+
+
+                if ((t.CB_Product.SelectedValue == null) && (t.CB_Product.Text != ""))
+                {
+                    OleDbCommand comm_prod_insert = new OleDbCommand("insert into PRODUCT(NAME_PRODUCT) values (?)", global_connect);
+                    comm_prod_insert.Parameters.AddWithValue("@name_product", t.CB_Product.Text);
+                    OleDbCommand comm_prod_get_id = new OleDbCommand("select max(id) as max_id from product", global_connect);
+
+                    comm_prod_insert.ExecuteNonQuery();
+                    OleDbDataReader comm_prod_get_id_reader = comm_prod_get_id.ExecuteReader();
+                    comm_prod_get_id_reader.Read();
+
+                    call_comm.Append(" product_id=" + comm_prod_get_id_reader["max_id"].ToString() + ",");
+
+                    if ((t.CB_Version.SelectedValue == null)& (t.CB_Version.Text != ""))
+                    {
+                        OleDbCommand comm_version_insert = new OleDbCommand("insert into VERSION(VERSION,PRODUCT_ID) values (?," 
+                            + comm_prod_get_id_reader["max_id"].ToString() + ")", global_connect);
+                        comm_version_insert.Parameters.AddWithValue("@version", t.CB_Version.Text);
+                        OleDbCommand comm_version_get_id = new OleDbCommand("select max(id) as max_id from version", global_connect);
+
+                        comm_version_insert.ExecuteNonQuery();
+                        OleDbDataReader comm_version_get_id_reader = comm_version_get_id.ExecuteReader();
+                        comm_version_get_id_reader.Read();
+
+                        call_comm.Append(" version_id=" + comm_version_get_id_reader["max_id"].ToString() + ",");
+                    }
+                    else if(t.CB_Version.Text == "")
+                        call_comm.Append("version_id=null,");
+                }
+                else if (t.CB_Product.Text == "")
+                    call_comm.Append("version_id=null, product_id=null,");
+                else
+                {
+                    if ((t.CB_Version.SelectedValue == null)&(t.CB_Version.Text != ""))
+                    {
+                        OleDbCommand comm_version_insert = new OleDbCommand("insert into VERSION(VERSION,PRODUCT_ID) values (?," 
+                            + t.CB_Product.SelectedValue.ToString() + ")", global_connect);
+                        comm_version_insert.Parameters.AddWithValue("@version", t.CB_Version.Text);
+                        OleDbCommand comm_version_get_id = new OleDbCommand("select max(id) as max_id from version", global_connect);
+
+                        comm_version_insert.ExecuteNonQuery();
+                        OleDbDataReader comm_version_get_id_reader = comm_version_get_id.ExecuteReader();
+                        comm_version_get_id_reader.Read();
+
+                        call_comm.Append(" product_id=" + t.CB_Product.SelectedValue.ToString() + ", version_id=" +
+                                comm_version_get_id_reader["max_id"].ToString() + ",");
+                    }
+                    else if(t.CB_Version.Text=="")
+                        call_comm.Append(" product_id=" + t.CB_Product.SelectedValue.ToString() + ", version_id=null,");
+                    else
+                        call_comm.Append(" product_id=" + t.CB_Product.SelectedValue.ToString() + ", version_id=" +
+                                t.CB_Version.SelectedValue.ToString() + ",");
+                }
+                
+
+                call_comm.Append(" NOTE_CALL=?,  CALL_DATE=?, CALL_TIME=?,PEOPLE_ID=" 
+                    + ID_PEOPLE_CURRENT.ToString()+ ", CALL_SERV_TIME=" + t.CALL_SERV_TIME.Value.ToString() +" where ID=" + 
+                    GridCalls.CurrentRow.Cells["ID_CALL_GC"].Value.ToString());
+
+                    OleDbCommand comm_empty = new OleDbCommand(call_comm.ToString(), global_connect);
+                    comm_empty.Parameters.AddWithValue("@note_call", t.NOTE_CALL.Text.Replace("'", "\""));
+                    comm_empty.Parameters.AddWithValue("@call_date", t.dateTimePicker1.Text.ToString());
+                    comm_empty.Parameters.AddWithValue("@call_time", t.dateTimePicker2.Text.ToString());
+                    comm_empty.ExecuteNonQuery();
+
+                    EventArgs my_e = new EventArgs();
+                    RefreshCallsOrg(sender, my_e);                
+                    RefreshCallsCalend(sender, my_e);
+            }
+        }
+
+        void RefreshCallsCalend(object sender, EventArgs e)
+        {
+            if (TreeCalendar.SelectedNode != null)
+            {
+                TreeViewEventArgs a = new TreeViewEventArgs(TreeCalendar.SelectedNode);
+                TreeCalendar_AfterSelect(sender, a);
+            }
+        }
+
+        void DeleteCallCalend(object sender,EventArgs e)
+        { 
+            if (GridCalls.RowCount <= 0 || DS_CALLs_Calend.Count <= 0)
+            {
+                MessageBox.Show("Выберете звонок для удаления");
+                return;
+            }
+
+            if (((GridCalls.CurrentRow.Cells["PEOPLE_ID_GC"].Value != DBNull.Value) 
+                && (Convert.ToInt32(GridCalls.CurrentRow.Cells["PEOPLE_ID_GC"].Value) != ID_PEOPLE_CURRENT))
+                && (ACCESS_COD_CURRENT != 1))
+            {
+                MessageBox.Show("Вам не разрешено удалить эту запись");
+                return;
+            }
+
+            Global_Connect();
+
+            if (MessageBox.Show(" Вы действительно желаете удалить \n всю информацию о звонке?"
+                                                , "Удаление звонка", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                try
+                {
+                    OleDbCommand comm_del = new OleDbCommand(" delete from call where id=" + GridCalls.CurrentRow.Cells["ID_CALL_GC"].Value.ToString(), global_connect);
+                    comm_del.ExecuteNonQuery();
+
+                    RefreshCallsOrg(sender, e);
+                    RefreshCallsCalend(sender, e);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Невозможно удалить: " + ex.Message.ToString());
+                }
+            }
+        }
+
+        void NewCallCalend(object sender, EventArgs e)
+        { 
+            //добавление звонка
+            NewCall my_add = new NewCall();
+            Global_Connect();    
+            Cmd_ORG_INFO = new OleDbCommand("select org_name, id from organization where lvl is not null order by org_name", global_connect);
+            ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
+            my_add.DS_Organization.DataSource = ORG_INFO_reader;
+            my_add.CB_Org.DisplayMember = "ORG_NAME";
+            my_add.CB_Org.ValueMember = "ID";
+
+            if (TreeOrgList.SelectedNode != null)
+            {
+                my_add.CB_Org.SelectedValue = Convert.ToInt32(TreeOrgList.SelectedNode.Name);
+
+                OleDbCommand comm_cont = new OleDbCommand("select NAME,ID from CONTACT where ORGANIZATION_ID=" + TreeOrgList.SelectedNode.Name.ToString(), global_connect);
+                OleDbDataReader comm_cont_reader = comm_cont.ExecuteReader();
+                my_add.DS_Contact.DataSource = comm_cont_reader;
+
+                if (comm_cont_reader.HasRows)
+                {
+                    my_add.CB_Contact.DisplayMember = "NAME";
+                    my_add.CB_Contact.ValueMember = "ID";
+                    my_add.CB_Contact.SelectedValue = Grid_Contact.CurrentRow.Cells["ID"].Value;
+                }
+            }
+
+            OleDbCommand comm_serv = new OleDbCommand("select Service,ID from Service", global_connect);
+            OleDbDataReader comm_serv_reader = comm_serv.ExecuteReader();
+            my_add.DS_Service.DataSource = comm_serv_reader;
+            my_add.CB_Service.DisplayMember = "Service";
+            my_add.CB_Service.ValueMember = "ID";
+
+            OleDbCommand comm_prod = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", global_connect); 
+            OleDbDataReader comm_prod_reader = comm_prod.ExecuteReader();
+            my_add.DS_Product.DataSource = comm_prod_reader;
+            my_add.CB_Product.DisplayMember = "NAME_PRODUCT";
+            my_add.CB_Product.ValueMember = "ID";
+
+            if (Grid_Contact.RowCount > 0 && DS_Contact.Count > 0)
+            {
+                if (Grid_Contact.CurrentRow.Cells["ID_PROD"].Value != null)
+                {
+                    my_add.CB_Product.SelectedValue = Grid_Contact.CurrentRow.Cells["ID_PROD"].Value;
+                    my_add.CB_Version.SelectedValue = Grid_Contact.CurrentRow.Cells["ID_VERS"].Value;
+                }
+            }
+            else
+            {
+                my_add.CB_Product.SelectedValue = 28;
+            }
+            
+            OleDbCommand comm_import = new OleDbCommand("select IMPORTANCE, ID from IMPORTANCE", global_connect);
+            OleDbDataReader comm_import_reader = comm_import.ExecuteReader();
+            my_add.DS_Importance.DataSource = comm_import_reader;
+            my_add.CB_Importance.DisplayMember = "IMPORTANCE";
+            my_add.CB_Importance.ValueMember = "ID";
+
+            my_add.pictureBox1.Hide();
+
+            my_add.ShowDialog();
+            if (my_add.DialogResult == DialogResult.OK)
+            {
+                StringBuilder call_comm = new StringBuilder("insert into call (call_serv_time, org_id, contact_id, service_id, importance_id, product_id, version_id, note_call, call_date, call_time, people_id) values (");
+                call_comm.Append( my_add.CALL_SERV_TIME.Value.ToString() + ", ");
+
+                string org_id;
+
+                //Добавление нового элемента
+                AddingItems win = new AddingItems();
+                bool al_find = false;  //переменная на проверку, записана ли хоть одна из величин
+
+                //организации
+                TreeNode add_node;
+                if ((my_add.CB_Org.SelectedValue == null) && (my_add.CB_Org.Text != ""))
+                {
+                    add_node = win.TreeAddings.Nodes.Add("1", "Организации",0, 0);
+                    add_node.Nodes.Add("1", my_add.CB_Org.Text.ToString(), 1, 1);
+                    al_find = true;
+                }
+
+                if ((my_add.CB_Contact.SelectedValue == null)& (my_add.CB_Contact.Text != ""))
+                {
+                    add_node = win.TreeAddings.Nodes.Add("1", "Контакты", 0, 0);
+                    add_node.Nodes.Add("1", my_add.CB_Contact.Text.ToString(), 1, 1);
+                    al_find = true;
+                }
+
+                if ((my_add.CB_Service.SelectedValue == null) & (my_add.CB_Service.Text != ""))
+                {
+                    add_node = win.TreeAddings.Nodes.Add("1", "Вид работ", 0, 0);
+                    add_node.Nodes.Add("1", my_add.CB_Service.Text.ToString(), 1, 1);
+                    al_find = true;
+                }
+
+                if ((my_add.CB_Importance.SelectedValue == null)& (my_add.CB_Importance.Text != ""))
+                {
+                    add_node = win.TreeAddings.Nodes.Add("1", "Категории", 0, 0);
+                    add_node.Nodes.Add("1", my_add.CB_Importance.Text.ToString(), 1, 1);
+                    al_find = true;
+                }
+
+                if ((my_add.CB_Product.SelectedValue == null) & (my_add.CB_Product.Text != ""))
+                {
+                    add_node = win.TreeAddings.Nodes.Add("1", "Проекты", 0, 0);
+                    add_node.Nodes.Add("1", my_add.CB_Product.Text.ToString(), 1, 1);
+                    al_find = true;
+                }
+
+                if ((my_add.CB_Version.SelectedValue == null) & (my_add.CB_Version.Text != ""))
+                {
+                    add_node = win.TreeAddings.Nodes.Add("1", "Версии", 0, 0);
+                    add_node.Nodes.Add("1", my_add.CB_Version.Text.ToString(), 1, 1);
+                    al_find = true;
+                }
+
+
+                if (al_find) {
+                    win.TreeAddings.ExpandAll();
+                    win.ShowDialog();
+
+                    if (win.DialogResult == System.Windows.Forms.DialogResult.Cancel)
+                    {
+                        New_CALL(sender, e);
+                        return;
+                    }
+                }
+
+                //добавление значения в таблицу организаций
+                if ((my_add.CB_Org.SelectedValue == null ) && (my_add.CB_Org.Text != ""))
+                {
+                    OleDbCommand comm_org_insert = new OleDbCommand("insert into organization(org_name,lvl,office_cod) values (?,0,0)", global_connect);
+                    comm_org_insert.Parameters.AddWithValue("@org_name", my_add.CB_Org.Text);
+                    OleDbCommand comm_org_get_id = new OleDbCommand("select max(id) as max_id from organization", global_connect);
+
+                    comm_org_insert.ExecuteNonQuery();
+                    OleDbDataReader comm_org_get_id_reader = comm_org_get_id.ExecuteReader();
+                    comm_org_get_id_reader.Read();
+
+                    call_comm.Append(comm_org_get_id_reader["max_id"].ToString() + ",");
+                    org_id = comm_org_get_id_reader["max_id"].ToString();
+                }
+                else if (my_add.CB_Org.Text == "")
+                {
+                    call_comm.Append("null,");
+                    org_id = "null";
+                }
+                else
+                {
+                    call_comm.Append(my_add.CB_Org.SelectedValue.ToString() + ",");
+                    org_id = my_add.CB_Org.SelectedValue.ToString();
+                }
+
+                if ((my_add.CB_Contact.SelectedValue == null) && (my_add.CB_Contact.Text != ""))
+                {
+                    OleDbCommand comm_cont_insert = new OleDbCommand("insert into contact(NAME,NAME_SH,ORGANIZATION_ID, NOW) values (?,?, " + org_id + ",'T')", global_connect);
+                    comm_cont_insert.Parameters.AddWithValue("@name", my_add.CB_Contact.Text);
+                    comm_cont_insert.Parameters.AddWithValue("@name_sh", my_add.CB_Contact.Text);
+                    OleDbCommand comm_cont_get_id = new OleDbCommand("select max(id) as max_id from contact", global_connect);
+
+                    comm_cont_insert.ExecuteNonQuery();
+                    OleDbDataReader comm_cont_get_id_reader = comm_cont_get_id.ExecuteReader();
+                    comm_cont_get_id_reader.Read();
+
+                    call_comm.Append(comm_cont_get_id_reader["max_id"].ToString() + ",");
+                }
+                else if (my_add.CB_Contact.Text=="")
+                {
+                    call_comm.Append("null,");
+                }
+                else
+                {
+                    call_comm.Append(my_add.CB_Contact.SelectedValue.ToString() + ",");
+                }
+
+                if ((my_add.CB_Service.SelectedValue == null) && (my_add.CB_Service.Text != ""))
+                {
+                    OleDbCommand comm_serv_insert = new OleDbCommand("insert into SERVICE (SERVICE) values (?)", global_connect);
+                    comm_serv_insert.Parameters.AddWithValue("@service", my_add.CB_Service.Text);
+                    OleDbCommand comm_serv_get_id = new OleDbCommand("select max(id) as max_id from service", global_connect);
+
+                    comm_serv_insert.ExecuteNonQuery();
+                    OleDbDataReader comm_serv_get_id_reader = comm_serv_get_id.ExecuteReader();
+                    comm_serv_get_id_reader.Read();
+
+                    call_comm.Append(comm_serv_get_id_reader["max_id"].ToString() + ",");
+                }
+                else if (my_add.CB_Service.Text == "")
+                {
+                    call_comm.Append("null,");
+                }
+                else
+                {
+                    call_comm.Append(my_add.CB_Service.SelectedValue.ToString() + ",");
+                }
+
+                if ((my_add.CB_Importance.SelectedValue == null) && (my_add.CB_Importance.Text != ""))
+                {
+                    OleDbCommand comm_import_insert = new OleDbCommand("insert into Importance (Importance) values (?)", global_connect);
+                    comm_import_insert.Parameters.AddWithValue("@importance", my_add.CB_Importance.Text);
+                    OleDbCommand comm_import_get_id = new OleDbCommand("select max(id) as max_id from importance", global_connect);
+
+                    comm_import_insert.ExecuteNonQuery();
+                    OleDbDataReader comm_import_get_id_reader = comm_import_get_id.ExecuteReader();
+                    comm_import_get_id_reader.Read();
+
+                    call_comm.Append(comm_import_get_id_reader["max_id"].ToString() + ",");
+                }
+                else if (my_add.CB_Importance.Text == "")
+                {
+                    call_comm.Append("null,");
+                }
+                else
+                {
+                    call_comm.Append(my_add.CB_Importance.SelectedValue.ToString() + ",");
+                }
+
+                if ((my_add.CB_Product.SelectedValue == null) && (my_add.CB_Product.Text != ""))
+                {
+                    OleDbCommand comm_prod_insert = new OleDbCommand("insert into PRODUCT(NAME_PRODUCT) values (?)", global_connect);
+                    comm_prod_insert.Parameters.AddWithValue("@name_product", my_add.CB_Product.Text);
+                    OleDbCommand comm_prod_get_id = new OleDbCommand("select max(id) as max_id from product", global_connect);
+
+                    comm_prod_insert.ExecuteNonQuery();
+                    OleDbDataReader comm_prod_get_id_reader = comm_prod_get_id.ExecuteReader();
+                    comm_prod_get_id_reader.Read();
+
+                    call_comm.Append(comm_prod_get_id_reader["max_id"].ToString() + ",");
+
+                    if ((my_add.CB_Version.SelectedValue == null)& (my_add.CB_Version.Text != ""))
+                    {
+                        OleDbCommand comm_version_insert = new OleDbCommand("insert into VERSION(VERSION,PRODUCT_ID) values (?," 
+                            + comm_prod_get_id_reader["max_id"].ToString() + ")", global_connect);
+                        comm_version_insert.Parameters.AddWithValue("@version", my_add.CB_Version.Text);
+                        OleDbCommand comm_version_get_id = new OleDbCommand("select max(id) as max_id from version", global_connect);
+
+                        comm_version_insert.ExecuteNonQuery();
+                        OleDbDataReader comm_version_get_id_reader = comm_version_get_id.ExecuteReader();
+                        comm_version_get_id_reader.Read();
+
+                        call_comm.Append(comm_version_get_id_reader["max_id"].ToString() + ",");
+                    }
+                    else if (my_add.CB_Version.Text == "")
+                    {
+                        call_comm.Append("null,");
+                    }
+                }
+                else if (my_add.CB_Product.Text == "")
+                {
+                    call_comm.Append("null, null,");
+                }
+                else
+                {
+                    if ((my_add.CB_Version.SelectedValue == null) & (my_add.CB_Version.Text != ""))
+                    {
+                        OleDbCommand comm_version_insert = new OleDbCommand("insert into VERSION(VERSION,PRODUCT_ID) values (?," 
+                            + my_add.CB_Product.SelectedValue.ToString() + ")", global_connect);
+                        comm_version_insert.Parameters.AddWithValue("@version", my_add.CB_Version.Text);
+                        OleDbCommand comm_version_get_id = new OleDbCommand("select max(id) as max_id from version", global_connect);
+
+                        comm_version_insert.ExecuteNonQuery();
+                        OleDbDataReader comm_version_get_id_reader = comm_version_get_id.ExecuteReader();
+                        comm_version_get_id_reader.Read();
+
+                        call_comm.Append(my_add.CB_Product.SelectedValue.ToString() + "," +
+                                comm_version_get_id_reader["max_id"].ToString() + ",");
+                    }
+                    else if (my_add.CB_Version.Text == "")
+                    {
+                        call_comm.Append(my_add.CB_Product.SelectedValue.ToString() + ",null,");
+                    }
+                    else
+                    {
+                        call_comm.Append(my_add.CB_Product.SelectedValue.ToString() + ","
+                            + my_add.CB_Version.SelectedValue.ToString() + ",");
+                    }
+                }
+
+                call_comm.Append("?, ?, ?," 
+                    + ID_PEOPLE_CURRENT.ToString()  + ")");
+
+                    OleDbCommand comm_empty = new OleDbCommand(call_comm.ToString(), global_connect);
+                    comm_empty.Parameters.AddWithValue("@note_call", my_add.NOTE_CALL.Text.Replace("'","\""));
+                    comm_empty.Parameters.AddWithValue("@call_date", my_add.dateTimePicker1.Text.ToString());
+                    comm_empty.Parameters.AddWithValue("@call_time", my_add.dateTimePicker2.Text.ToString());
+                    comm_empty.ExecuteNonQuery();
+
+                    EventArgs my_e = new EventArgs();
+
+                    RefreshCallsOrg(sender, my_e);
+                    RefreshCallsCalend(sender, my_e);
+            }            
+        }
+
+        void GridCalls_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            EventArgs Edit = new EventArgs();
+            EditCallCalend(sender, Edit);
+        }
+
+        void GridCalls_KeyDown(object sender, KeyEventArgs e)
+        {
+            EventArgs Del = new EventArgs();
+
+            if (e.KeyCode.ToString() == "Delete")
+                DeleteCallCalend(sender, Del);
+        }
+
+
+        void PrintCallsCalend(object sender, EventArgs e)
+        {
+            new Utils().PrintExcelTable(GridCalls, 3, "simple_form.xls");
+        }
+
+        void PrintExcelContactOrg_Click(object sender, EventArgs e)
+        {
+            new Utils().PrintExcelTable(Grid_Contact, 3, "simple_form.xls");
+        }
+
+    }
+}
