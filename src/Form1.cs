@@ -1,0 +1,51 @@
+using System;
+using System.Windows.Forms;
+
+namespace Phone
+{
+    /// <summary>
+    /// главное окно программы (MDI): меню окон и панель состояния
+    /// </summary>
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// вошедший пользователь: people.id, access_code_id, auth_tags, people_fio_sh
+        /// </summary>
+        public int ID_PEOPLE;
+        public int ACCESS_CODE_ID;
+        public string AUTH_TAGS;
+        public string PEOPLE_FIO_SH;
+
+        public Form1(Login user)
+        {
+            Utils.ScaleForm(this);
+            InitializeComponent();
+            ID_PEOPLE = user.ID_PEOPLE;
+            ACCESS_CODE_ID = user.ACCESS_CODE_ID;
+            AUTH_TAGS = user.AUTH_TAGS ?? "";
+            PEOPLE_FIO_SH = user.PEOPLE_FIO_SH;
+        }
+
+        /// <summary>
+        /// открывает окно программы внутри главного и показывает его название на панели состояния
+        /// </summary>
+        public Form Open_Window(Form window)
+        {
+            window.MdiParent = this;
+            Status_Label.Text = window.Text;
+            Status_Panel.Visible = true;
+            window.Show();
+            return window;
+        }
+
+        public void Status_Panel_Hiding()
+        {
+            Status_Panel.Visible = false;
+        }
+
+        private void MN_Users_Click(object sender, EventArgs e)
+        {
+            Open_Window(new Users());
+        }
+    }
+}
