@@ -3,6 +3,7 @@ namespace Phone
     partial class Form1
     {
         private System.Windows.Forms.MenuStrip menuStrip1;
+        public System.Windows.Forms.ToolStripMenuItem MN_Orgs;
         public System.Windows.Forms.ToolStripMenuItem MN_Users;
         public System.Windows.Forms.StatusStrip Status_Panel;
         public System.Windows.Forms.ToolStripStatusLabel Status_Label;
@@ -10,6 +11,7 @@ namespace Phone
         private void InitializeComponent()
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.MN_Orgs = new System.Windows.Forms.ToolStripMenuItem();
             this.MN_Users = new System.Windows.Forms.ToolStripMenuItem();
             this.Status_Panel = new System.Windows.Forms.StatusStrip();
             this.Status_Label = new System.Windows.Forms.ToolStripStatusLabel();
@@ -20,8 +22,15 @@ namespace Phone
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MN_Orgs,
             this.MN_Users});
             this.menuStrip1.Name = "menuStrip1";
+            // 
+            // MN_Orgs
+            // 
+            this.MN_Orgs.Name = "MN_Orgs";
+            this.MN_Orgs.Text = "Организации";
+            this.MN_Orgs.Click += new System.EventHandler(this.MN_Orgs_Click);
             // 
             // MN_Users
             // 
@@ -46,6 +55,7 @@ namespace Phone
             this.Name = "Form1";
             this.Text = "Телефонный справочник";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Load += new System.EventHandler(this.Form1_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.Status_Panel.ResumeLayout(false);

@@ -43,6 +43,35 @@ namespace Phone
             Status_Panel.Visible = false;
         }
 
+        /// <summary>
+        /// после входа сразу открываем главное окно
+        /// </summary>
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            MN_Orgs_Click(sender, e);
+        }
+
+        /// <summary>
+        /// главное окно (организации): возвращаем открытое или открываем заново
+        /// </summary>
+        private void MN_Orgs_Click(object sender, EventArgs e)
+        {
+            foreach (Form window in MdiChildren)
+                if (window is MainForm)
+                {
+                    window.WindowState = FormWindowState.Maximized;
+                    window.Activate();
+                    return;
+                }
+            MainForm main = new MainForm();
+            main.ID_PEOPLE_CURRENT = ID_PEOPLE;
+            main.ACCESS_COD_CURRENT = ACCESS_CODE_ID;
+            main.AUTH_TAGS_CURRENT = AUTH_TAGS;
+            main.LabelCurrentUser.Text = PEOPLE_FIO_SH;
+            main.WindowState = FormWindowState.Maximized;
+            Open_Window(main);
+        }
+
         private void MN_Users_Click(object sender, EventArgs e)
         {
             Open_Window(new Users());
