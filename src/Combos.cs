@@ -1,0 +1,56 @@
+using System;
+using System.Data.OleDb;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Phone
+{
+    /// <summary>
+    /// выпадающие списки справочников в диалогах: введённое имя, которого нет в списке, - новый элемент справочника
+    /// </summary>
+    static class Combos
+    {
+        /// <summary>
+        /// TextChanged списка: текст, не совпадающий с выбранным пунктом, выбирает пункт с этим именем или снимает выбор
+        /// (SelectedValue = null), оставляя введённый текст
+        /// </summary>
+        public static void TypedName(object sender, EventArgs e)
+        {
+            ComboBox cb = (ComboBox)sender;
+            if (cb.SelectedIndex != -1 && cb.Text == cb.GetItemText(cb.SelectedItem))
+                return;
+            int index = cb.FindStringExact(cb.Text);
+            if (index == cb.SelectedIndex)
+                return;
+            string text = cb.Text;
+            int pos = cb.SelectionStart;
+            if (index != -1)
+                cb.SelectedIndex = index;
+            else
+            {
+                // связанный список возвращает выбор на первый пункт после первого -1
+                cb.SelectedIndex = -1;
+                cb.SelectedIndex = -1;
+                cb.Text = text;
+            }
+            cb.SelectionStart = pos;
+        }
+
+        /// <summary>
+        /// список версий выбранного проекта (VERSION, значение ID)
+        /// </summary>
+        public static void Versions(ComboBox product, ComboBox version)
+        {
+            version.DataSource = null;
+            if (product.SelectedValue == null || product.ValueMember == "")
+                return;
+            OleDbConnection connect = new OleDbConnection("file name=" + Path.GetDirectoryName(Application.ExecutablePath) + "\\phone.udl");
+            connect.Open();
+            OleDbCommand cmd = new OleDbCommand("select version, id from version where product_id=?", connect);
+            cmd.Parameters.AddWithValue("?", product.SelectedValue);
+            version.DataSource = cmd.ExecuteReader();
+            version.DisplayMember = "VERSION";
+            version.ValueMember = "ID";
+        }
+    }
+}
