@@ -1181,14 +1181,6 @@ namespace Phone
 			// 
 			this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
 			this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-			this.imageList1.Images.SetKeyName(0, "Вид работ.png");
-			this.imageList1.Images.SetKeyName(1, "edit.png");
-			this.imageList1.Images.SetKeyName(2, "soft4.png");
-			this.imageList1.Images.SetKeyName(3, "contract.png");
-			this.imageList1.Images.SetKeyName(4, "Period_Clos.png");
-			this.imageList1.Images.SetKeyName(5, "document_preferences.png");
-			this.imageList1.Images.SetKeyName(6, "form_blue.png");
-			this.imageList1.Images.SetKeyName(7, "Услуги 1.png");
 			// 
 			// Tab_control
 			// 
@@ -1577,8 +1569,6 @@ namespace Phone
 			// 
 			this.imageListTree.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListTree.ImageStream")));
 			this.imageListTree.TransparentColor = System.Drawing.Color.Transparent;
-			this.imageListTree.Images.SetKeyName(0, "soft.bmp");
-			this.imageListTree.Images.SetKeyName(1, "cd.ico");
 			// 
 			// GRID_Product_Property
 			// 

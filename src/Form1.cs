@@ -47,5 +47,10 @@ namespace Phone
         {
             Open_Window(new Users());
         }
+
+        private void MN_Directories_Click(object sender, EventArgs e)
+        {
+            Open_Window(new Directories());
+        }
     }
 }
