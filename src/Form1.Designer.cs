@@ -4,6 +4,7 @@ namespace Phone
     {
         private System.Windows.Forms.MenuStrip menuStrip1;
         public System.Windows.Forms.ToolStripMenuItem MN_Users;
+        public System.Windows.Forms.ToolStripMenuItem MN_Journal_Contract;
         public System.Windows.Forms.StatusStrip Status_Panel;
         public System.Windows.Forms.ToolStripStatusLabel Status_Label;
 
@@ -11,6 +12,7 @@ namespace Phone
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MN_Users = new System.Windows.Forms.ToolStripMenuItem();
+            this.MN_Journal_Contract = new System.Windows.Forms.ToolStripMenuItem();
             this.Status_Panel = new System.Windows.Forms.StatusStrip();
             this.Status_Label = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -20,7 +22,8 @@ namespace Phone
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.MN_Users});
+            this.MN_Users,
+            this.MN_Journal_Contract});
             this.menuStrip1.Name = "menuStrip1";
             // 
             // MN_Users
@@ -28,6 +31,12 @@ namespace Phone
             this.MN_Users.Name = "MN_Users";
             this.MN_Users.Text = "Пользователи";
             this.MN_Users.Click += new System.EventHandler(this.MN_Users_Click);
+            // 
+            // MN_Journal_Contract
+            // 
+            this.MN_Journal_Contract.Name = "MN_Journal_Contract";
+            this.MN_Journal_Contract.Text = "Журнал контрактов";
+            this.MN_Journal_Contract.Click += new System.EventHandler(this.MN_Journal_Contract_Click);
             // 
             // Status_Panel
             // 

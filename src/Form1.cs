@@ -47,5 +47,10 @@ namespace Phone
         {
             Open_Window(new Users());
         }
+
+        private void MN_Journal_Contract_Click(object sender, EventArgs e)
+        {
+            Open_Window(new Journal_Contract());
+        }
     }
 }

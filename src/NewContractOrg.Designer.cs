@@ -76,9 +76,9 @@ namespace Phone
             this.CB_Org = new System.Windows.Forms.ComboBox();
             this.DS_Organization = new System.Windows.Forms.BindingSource(this.components);
             this.NUMBER = new System.Windows.Forms.TextBox();
-            this.DATE_CONTR = new System.Windows.Forms.DateTimePicker();
-            this.ACT_BEGIN = new System.Windows.Forms.DateTimePicker();
-            this.ACT_END = new System.Windows.Forms.DateTimePicker();
+            this.DATE_CONTR = new Phone.DatePicker();
+            this.ACT_BEGIN = new Phone.DatePicker();
+            this.ACT_END = new Phone.DatePicker();
             this.SUM_CONTR = new System.Windows.Forms.NumericUpDown();
             this.AVANS = new System.Windows.Forms.ComboBox();
             this.SUM_AVANS = new System.Windows.Forms.NumericUpDown();

@@ -43,9 +43,9 @@ namespace Phone
             this.CB_Status_Doc = new System.Windows.Forms.ComboBox();
             this.DS_Status_doc = new System.Windows.Forms.BindingSource(this.components);
             this.NUM_DOC = new System.Windows.Forms.TextBox();
-            this.DATE_CONTR = new System.Windows.Forms.DateTimePicker();
+            this.DATE_CONTR = new Phone.DatePicker();
             this.SUM_CONTR = new System.Windows.Forms.NumericUpDown();
-            this.OPLATE_DATE = new System.Windows.Forms.DateTimePicker();
+            this.OPLATE_DATE = new Phone.DatePicker();
             this.OPLATA_SUM = new System.Windows.Forms.NumericUpDown();
             this.BtnOK = new System.Windows.Forms.Button();
             this.BtnCancel = new System.Windows.Forms.Button();

@@ -215,9 +215,9 @@ namespace Phone
             org.ADD_INFO.Text = dr_contract["ADD_INFO"].ToString();
             //Формируем суммы
             if (dr_contract["SUM_CONTR"].ToString() != "")
-                org.SUM_CONTR.Value = Convert.ToInt32(dr_contract["SUM_CONTR"].ToString());
+                org.SUM_CONTR.Value = Convert.ToDecimal(dr_contract["SUM_CONTR"].ToString());
             if (dr_contract["SUM_AVANS"].ToString() != "")
-                org.SUM_AVANS.Value = Convert.ToInt32(dr_contract["SUM_AVANS"].ToString());
+                org.SUM_AVANS.Value = Convert.ToDecimal(dr_contract["SUM_AVANS"].ToString());
 
             OleDbCommand Document_Command = new OleDbCommand("select contract_docs.id,  contract_docs.num_doc, contract_docs.sum_doc, contract_docs.oplata_sum, " +
             " contract_docs.oplata_date, status_doc.status_doc,   contract_docs.id_type_doc, contract_docs.id_status_doc, " +
