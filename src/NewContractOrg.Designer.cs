@@ -298,10 +298,10 @@ namespace Phone
                 this.BtnAddService, this.BtnDelService, this.toolStripSeparator1, this.CB_Service_List, this.CB_Product_List, this.LblWorkStation, this.WORK_STATION_Host });
             this.TS_Services.Name = "TS_Services";
             this.BtnAddService.Name = "BtnAddService";
-            this.BtnAddService.Text = "Добавить услугу";
+            this.BtnAddService.Text = "Добавить";
             this.BtnAddService.Click += new System.EventHandler(this.AddService);
             this.BtnDelService.Name = "BtnDelService";
-            this.BtnDelService.Text = "Удалить услугу";
+            this.BtnDelService.Text = "Удалить";
             this.BtnDelService.Click += new System.EventHandler(this.DeleteService);
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.CB_Service_List.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

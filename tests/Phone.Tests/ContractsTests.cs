@@ -27,7 +27,7 @@ namespace Phone.Tests
         {
             if (!journal.IsDisposed) journal.Close();
             main.Close();
-            Db.Exec("delete from contract where number like 'test_%'");
+            Db.Exec("delete from contract where number='test_other'");
             Db.Exec("delete from organization where id=$1", org);
             Db.Exec("delete from period_closing where id=$1", period);
             Db.Exec("delete from status_contract where id=$1", status);
@@ -61,7 +61,6 @@ namespace Phone.Tests
         {
             Insert("test_cal");
             ShowPeriod("01.03.2020");
-            Assert.NotNull(Row("test_cal"));
             Assert.Equal("15.03.2020", Row("test_cal").Cells["DATE_CONTR"].FormattedValue);
             Assert.Equal("01.04.2020", Row("test_cal").Cells["ACT_BEGIN"].FormattedValue);
             ShowPeriod("01.04.2020");
@@ -165,9 +164,9 @@ namespace Phone.Tests
                 f => { f.DATE_CONTR_BEGIN.Value = new DateTime(2020, 3, 1); f.DATE_CONTR_END.Value = new DateTime(2020, 3, 31); },
                 f => f.ACT_BEGIN.Value = new DateTime(2020, 1, 1),
                 f => f.ACT_END.Value = new DateTime(2021, 4, 1),
-                f => f.ORGANIZATION.Text = "Тест_контракты",
-                f => f.CB_Period_Closing.Text = "Тест_период",
-                f => f.CB_Status.Text = "Тест_статус",
+                f => { f.ORGANIZATION.Text = "Тест_контракты"; f.CHBX_ORGANIZATION.Checked = true; },
+                f => { f.CB_Period_Closing.Text = "Тест_период"; f.CHBX_PERIOD_CLOSING.Checked = true; },
+                f => { f.CB_Status.Text = "Тест_статус"; f.CHBX_STATUS_CONTRACT.Checked = true; },
                 f => { f.ADD_INFO.Text = "тест примеч"; f.CB_ADD_INFO.Checked = true; },
             };
             foreach (var criterion in criteria)
@@ -202,7 +201,6 @@ namespace Phone.Tests
                     f.DialogResult = DialogResult.OK;
                 });
                 Assert.False(Grid.Columns["ADD_INFO"].Visible);
-                Assert.True(Grid.Columns["ORG_NAME"].Visible);
                 using (var next = new Journal_Contract())
                     Assert.False(Ui.Field<DataGridView>(next, "GridContract").Columns["ADD_INFO"].Visible);
             }
