@@ -76,9 +76,9 @@ namespace Phone
             this.CB_Org = new System.Windows.Forms.ComboBox();
             this.DS_Organization = new System.Windows.Forms.BindingSource(this.components);
             this.NUMBER = new System.Windows.Forms.TextBox();
-            this.DATE_CONTR = new System.Windows.Forms.DateTimePicker();
-            this.ACT_BEGIN = new System.Windows.Forms.DateTimePicker();
-            this.ACT_END = new System.Windows.Forms.DateTimePicker();
+            this.DATE_CONTR = new Phone.DatePicker();
+            this.ACT_BEGIN = new Phone.DatePicker();
+            this.ACT_END = new Phone.DatePicker();
             this.SUM_CONTR = new System.Windows.Forms.NumericUpDown();
             this.AVANS = new System.Windows.Forms.ComboBox();
             this.SUM_AVANS = new System.Windows.Forms.NumericUpDown();
@@ -298,10 +298,10 @@ namespace Phone
                 this.BtnAddService, this.BtnDelService, this.toolStripSeparator1, this.CB_Service_List, this.CB_Product_List, this.LblWorkStation, this.WORK_STATION_Host });
             this.TS_Services.Name = "TS_Services";
             this.BtnAddService.Name = "BtnAddService";
-            this.BtnAddService.Text = "Добавить услугу";
+            this.BtnAddService.Text = "Добавить";
             this.BtnAddService.Click += new System.EventHandler(this.AddService);
             this.BtnDelService.Name = "BtnDelService";
-            this.BtnDelService.Text = "Удалить услугу";
+            this.BtnDelService.Text = "Удалить";
             this.BtnDelService.Click += new System.EventHandler(this.DeleteService);
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.CB_Service_List.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
