@@ -4,11 +4,8 @@ namespace Phone
     {
         private System.Windows.Forms.MenuStrip menuStrip1;
         public System.Windows.Forms.ToolStripMenuItem MN_Users;
-<<<<<<< HEAD
         public System.Windows.Forms.ToolStripMenuItem MN_Directories;
-=======
         public System.Windows.Forms.ToolStripMenuItem MN_Journal_Contract;
->>>>>>> issue4
         public System.Windows.Forms.StatusStrip Status_Panel;
         public System.Windows.Forms.ToolStripStatusLabel Status_Label;
 
@@ -16,11 +13,8 @@ namespace Phone
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MN_Users = new System.Windows.Forms.ToolStripMenuItem();
-<<<<<<< HEAD
             this.MN_Directories = new System.Windows.Forms.ToolStripMenuItem();
-=======
             this.MN_Journal_Contract = new System.Windows.Forms.ToolStripMenuItem();
->>>>>>> issue4
             this.Status_Panel = new System.Windows.Forms.StatusStrip();
             this.Status_Label = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -31,11 +25,8 @@ namespace Phone
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MN_Users,
-<<<<<<< HEAD
-            this.MN_Directories});
-=======
+            this.MN_Directories,
             this.MN_Journal_Contract});
->>>>>>> issue4
             this.menuStrip1.Name = "menuStrip1";
             // 
             // MN_Users
@@ -44,19 +35,17 @@ namespace Phone
             this.MN_Users.Text = "Пользователи";
             this.MN_Users.Click += new System.EventHandler(this.MN_Users_Click);
             // 
-<<<<<<< HEAD
             // MN_Directories
             // 
             this.MN_Directories.Name = "MN_Directories";
             this.MN_Directories.Text = "Справочники";
             this.MN_Directories.Click += new System.EventHandler(this.MN_Directories_Click);
-=======
+            // 
             // MN_Journal_Contract
             // 
             this.MN_Journal_Contract.Name = "MN_Journal_Contract";
             this.MN_Journal_Contract.Text = "Журнал контрактов";
             this.MN_Journal_Contract.Click += new System.EventHandler(this.MN_Journal_Contract_Click);
->>>>>>> issue4
             // 
             // Status_Panel
             // 

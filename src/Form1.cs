@@ -48,15 +48,14 @@ namespace Phone
             Open_Window(new Users());
         }
 
-<<<<<<< HEAD
         private void MN_Directories_Click(object sender, EventArgs e)
         {
             Open_Window(new Directories());
-=======
+        }
+
         private void MN_Journal_Contract_Click(object sender, EventArgs e)
         {
             Open_Window(new Journal_Contract());
->>>>>>> issue4
         }
     }
 }
