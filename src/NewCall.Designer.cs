@@ -61,8 +61,8 @@ namespace Phone
             this.CB_Product = new System.Windows.Forms.ComboBox();
             this.CB_Version = new System.Windows.Forms.ComboBox();
             this.CB_Importance = new System.Windows.Forms.ComboBox();
-            this.dateTimePicker1 = new System.Windows.Forms.DateTimePicker();
-            this.dateTimePicker2 = new System.Windows.Forms.DateTimePicker();
+            this.dateTimePicker1 = new Phone.DatePicker();
+            this.dateTimePicker2 = new Phone.DatePicker();
             this.CALL_SERV_TIME = new System.Windows.Forms.NumericUpDown();
             this.NOTE_CALL = new System.Windows.Forms.TextBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();

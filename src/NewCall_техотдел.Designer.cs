@@ -48,8 +48,8 @@ namespace Phone
             this.CB_Contact = new System.Windows.Forms.ComboBox();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.CB_Service = new System.Windows.Forms.ComboBox();
-            this.dateTimePicker1 = new System.Windows.Forms.DateTimePicker();
-            this.dateTimePicker2 = new System.Windows.Forms.DateTimePicker();
+            this.dateTimePicker1 = new Phone.DatePicker();
+            this.dateTimePicker2 = new Phone.DatePicker();
             this.CALL_SERV_TIME = new System.Windows.Forms.NumericUpDown();
             this.NOTE_CALL = new System.Windows.Forms.TextBox();
             this.BtnOK = new System.Windows.Forms.Button();
