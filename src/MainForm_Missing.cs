@@ -49,7 +49,10 @@ namespace Phone
             foreach (DataGridView grid in new DataGridView[] { Grid_Calls_Org, Grid_Contact, Grid_Device_Org, GridCalls })
                 if (grid.DataSource == sender)
                 {
+                    // отвязанная таблица календаря ещё держит строки, но без текущей: её SelectionChanged упал бы
+                    if (grid == GridCalls) GridCalls.SelectionChanged -= GridCalls_SelectionChanged;
                     grid.DataSource = null;
+                    if (grid == GridCalls) GridCalls.SelectionChanged += GridCalls_SelectionChanged;
                     grid.DataSource = sender;
                 }
         }

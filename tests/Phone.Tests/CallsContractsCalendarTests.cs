@@ -27,6 +27,7 @@ namespace Phone.Tests
         public void Dispose()
         {
             if (main != null) main.Close();
+            Db.Exec("delete from call where note_call like 'Тест7%'");
             Db.Exec("delete from organization where id=$1", org);
             Db.Exec("delete from version where id=$1", version);
             Db.Exec("delete from product where id=$1", product);
@@ -96,6 +97,155 @@ namespace Phone.Tests
             Ui.Answer(() => Ui.Click(main, "DEL_Call_Org"), Ui.Press(DialogResult.Yes));
             Assert.Equal(0L, Db.Scalar("select count(*) from call where org_id=$1", org));
             Assert.Equal(0, grid.Rows.Count);
+        }
+
+        [Fact]
+        public void OrgCalls_TechDepartment_NewCall_RefusedForAnInactiveContact()
+        {
+            Open("test7_tech");
+            ChooseContact(active);
+            Ui.Answer(() => Ui.Click(main, "New_CALL"), f =>
+            {
+                var c = (NewCall_техотдел)f;
+                Assert.Equal(active, c.CB_Contact.SelectedValue);
+                Assert.Equal("к.5", c.textBox1.Text);
+                c.CB_Service.SelectedValue = service;
+                c.CALL_SERV_TIME.Value = 5;
+                c.NOTE_CALL.Text = "Тест7 техотдел";
+                f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(1L, Db.Scalar("select count(*) from call join people on people.id=people_id where org_id=$1 and contact_id=$2 and service_id=$3 and call_serv_time=5 " +
+                "and note_call='Тест7 техотдел' and call_date=current_date and login='test7_tech' and product_id is null", org, active, service));
+
+            ChooseContact(inactive);
+            Ui.Answer(() => Ui.Click(main, "New_CALL"), f => { Assert.IsNotType<NewCall_техотдел>(f); f.DialogResult = DialogResult.OK; });
+            Assert.Equal(1L, Db.Scalar("select count(*) from call where org_id=$1", org));
+        }
+
+        [Fact]
+        public void OrgCalls_AUserEditsOnlyOwnCalls()
+        {
+            Insert("Тест7 чужой", "04.03.2009");
+            Insert("Тест7 свой", "05.03.2009", "test7_user");
+            Open("test7_user");
+            var grid = Grid("Grid_Calls_Org");
+            grid.CurrentCell = grid.Rows[0].Cells["NOTE_CALL"];
+            Ui.Answer(() => Ui.Click(main, "Edit_Call_org"), f => { Assert.IsNotType<NewCall>(f); f.DialogResult = DialogResult.OK; });
+            grid.CurrentCell = grid.Rows[1].Cells["NOTE_CALL"];
+            Ui.Answer(() => Ui.Click(main, "Edit_Call_org"), f => { ((NewCall)f).NOTE_CALL.Text = "Тест7 свой исправлен"; f.DialogResult = DialogResult.OK; });
+            Assert.Equal("Тест7 чужой,Тест7 свой исправлен", Db.Scalar("select string_agg(note_call, ',' order by call_date) from call where org_id=$1", org));
+        }
+
+        static void Setting(string name, object value)
+        {
+            Type settings = typeof(MainForm).Assembly.GetType("Phone.Properties.Settings");
+            object d = settings.GetProperty("Default").GetValue(null);
+            settings.GetProperty(name).SetValue(d, value);
+            settings.GetMethod("Save").Invoke(d, null);
+        }
+
+        static string Setting(string name)
+        {
+            Type settings = typeof(MainForm).Assembly.GetType("Phone.Properties.Settings");
+            return (string)settings.GetProperty(name).GetValue(settings.GetProperty("Default").GetValue(null));
+        }
+
+        /// <summary>filters by each field in turn (only call A matches), then cancels the filter; returns the notes of our calls shown each time</summary>
+        string[] FilterEachField(string handler, string grid, string column, string clear, params string[] extra)
+        {
+            Insert("Тест7 альфа", "04.03.2009", "test7_user");
+            Db.Exec("insert into call (call_date, call_time, note_call, org_id, people_id) values ('05.06.2009', '11:00', 'Тест7 бета', $1, 1)", org);
+            var fields = new[] { "CB_Contact=иванов т", "CB_Product=тест7_прод", "CB_Version=т7_в", "CB_Service=Тест7_Раб", "CB_Importance=Тест7_Важ",
+                "NOTE_CALL=альфа", "CB_People=Тест7 П", "DATE_BEGIN=" }.Concat(extra).Concat(new[] { "Cancel" });
+            return fields.Select(field =>
+            {
+                Ui.Answer(() => Ui.Click(main, handler), f =>
+                {
+                    Ui.Click(f, clear);
+                    string[] kv = field.Split('=');
+                    if (kv[0] == "DATE_BEGIN")
+                    {
+                        Ui.Control<DateTimePicker>(f, "DATE_BEGIN").Value = new DateTime(2009, 3, 1);
+                        Ui.Control<DateTimePicker>(f, "DATE_END").Value = new DateTime(2009, 3, 31);
+                    }
+                    else if (kv.Length == 2) Ui.Control<Control>(f, kv[0]).Text = kv[1];
+                    f.DialogResult = kv[0] == "Cancel" ? DialogResult.Cancel : DialogResult.OK;
+                });
+                return string.Join(",", Grid(grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).Where(n => n.StartsWith("Тест7")).OrderBy(n => n));
+            }).ToArray();
+        }
+
+        /// <summary>unchecks a column in the visible columns dialog, then prints the grid; returns the printed sheet</summary>
+        NPOI.SS.UserModel.ISheet HideColumnAndPrint(string vision, string setting, string grid, string header, string print)
+        {
+            string before = Setting(setting);
+            try
+            {
+                Ui.Answer(() => Ui.Click(main, vision), f =>
+                {
+                    var list = ((DataVision)f).List;
+                    list.SetItemChecked(list.Items.IndexOf(header), false);
+                    f.DialogResult = DialogResult.OK;
+                });
+                var hidden = Grid(grid).Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == header);
+                Assert.False(hidden.Visible);
+                Assert.Equal('0', Setting(setting)[hidden.Index]);
+            }
+            finally { Setting(setting, before); }
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            Ui.Answer(() => Ui.Click(main, print), Ui.Press(DialogResult.OK));
+            string file = new DirectoryInfo(Path.GetTempPath()).GetFiles("simple_form_*.xls").Where(x => x.LastWriteTime >= start).Single().FullName;
+            var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(File.OpenRead(file)).GetSheetAt(0);
+            File.Delete(file);
+            return sheet;
+        }
+
+        static string[] Cells(NPOI.SS.UserModel.ISheet sheet)
+        {
+            return Enumerable.Range(2, sheet.LastRowNum - 1).SelectMany(i => sheet.GetRow(i).Cells.Select(c => c.StringCellValue)).ToArray();
+        }
+
+        [Fact]
+        public void OrgCalls_FilterByEachField_Cancel_VisibleColumns_Print()
+        {
+            Open();
+            string[] shown = FilterEachField("FilterCallsOrg", "Grid_Calls_Org", "NOTE_CALL", "btnClear_Click");
+            Assert.All(shown.Take(shown.Length - 1), s => Assert.Equal("Тест7 альфа", s));
+            Assert.Equal("Тест7 альфа,Тест7 бета", shown.Last());
+
+            var sheet = HideColumnAndPrint("GridCallsOrgDataVision", "GridCallsOrg_Col", "Grid_Calls_Org", "Сотрудник", "PrintCallsOrg");
+            Assert.Contains("Тест7 бета", Cells(sheet));
+            Assert.DoesNotContain("Иванов Т7", Cells(sheet));
+        }
+
+        TreeView Calendar { get { return Ui.Field<TreeView>(main, "TreeCalendar"); } }
+
+        DataGridViewRow CalendarRow(string note)
+        {
+            return Grid("GridCalls").Rows.Cast<DataGridViewRow>().SingleOrDefault(r => note.Equals(r.Cells["NOTE_CALL_GC"].Value));
+        }
+
+        [Fact]
+        public void Calendar_YearsAndMonths_ListsTheCallsOfTheChosenMonthOrYear_Top20_WithProperties()
+        {
+            Insert("Тест7 март", "04.03.2009", "test7_user");
+            Db.Exec("insert into call (call_date, call_time, note_call, people_id) select '01.05.2009'::date + i, '08:00', 'Тест7 май ' || i, 1 from generate_series(1, 21) i");
+            Ui.Answer(() => main = Ui.Main());
+            Assert.Equal(Enumerable.Range(2007, DateTime.Today.Year - 2006).Select(y => y.ToString()), Calendar.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.All(Calendar.Nodes.Cast<TreeNode>(), n => Assert.Equal(12, n.Nodes.Count));
+            Assert.Equal(DateTime.Today.ToString("01.MM.yyyy"), Calendar.SelectedNode.Name);
+
+            Ui.Answer(() => Calendar.SelectedNode = Calendar.Nodes.Find("01.03.2009", true).Single());
+            var grid = Grid("GridCalls");
+            grid.CurrentCell = CalendarRow("Тест7 март").Cells["NOTE_CALL_GC"];
+            var properties = Ui.Field<DataGridView>(main, "DG_CAlls_Property").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ": " + r.Cells[1].Value);
+            Assert.Equal(new[] { "Дата и время: 4 марта 2009 г.  10:30:00", "Организация, конт. лицо: Тест7_Орг  Иванов Т7", "Проект: Тест7_Продукт  Тест7_В1",
+                "Сотрудник: Тест7 П.", "Обслуживание: Тест7_Работа (15 минут)", "Примечание: Тест7 март" }, properties);
+
+            Calendar.SelectedNode = Calendar.Nodes.Find("2009", false).Single();
+            Assert.NotNull(CalendarRow("Тест7 март"));
+            Assert.Equal(20, grid.Rows.Count);
+            Assert.Null(CalendarRow("Тест7 май 21"));
         }
     }
 }
