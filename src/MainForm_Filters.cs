@@ -127,7 +127,7 @@ namespace Phone
             {
                 show_filter_call_calend = false;
                 btnFilter.Checked = false;
-                RefreshCallsOrg(sender, e);//Делаем запрос без условия фильтра
+                RefreshCallsCalend(sender, e);//Делаем запрос без условия фильтра
             }
         }
 

@@ -49,12 +49,18 @@ namespace Phone
             foreach (DataGridView grid in new DataGridView[] { Grid_Calls_Org, Grid_Contact, Grid_Device_Org, GridCalls })
                 if (grid.DataSource == sender)
                 {
-                    // отвязанная таблица календаря ещё держит строки, но без текущей: её SelectionChanged упал бы
-                    if (grid == GridCalls) GridCalls.SelectionChanged -= GridCalls_SelectionChanged;
                     grid.DataSource = null;
-                    if (grid == GridCalls) GridCalls.SelectionChanged += GridCalls_SelectionChanged;
                     grid.DataSource = sender;
                 }
+        }
+
+        /// <summary>
+        /// Mono при уничтожении окна снимает выделение в таблице календаря, когда таблица свойств звонка уже уничтожена
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            GridCalls.SelectionChanged -= GridCalls_SelectionChanged;
+            base.OnFormClosed(e);
         }
 
         /// <summary>

@@ -247,5 +247,65 @@ namespace Phone.Tests
             Assert.Equal(20, grid.Rows.Count);
             Assert.Null(CalendarRow("Тест7 май 21"));
         }
+
+        [Fact]
+        public void Calendar_New_Edit_Delete_Refresh()
+        {
+            Open();
+            ChooseContact(active);
+            Calendar.SelectedNode = Calendar.Nodes.Find("01.03.2009", true).Single();
+            Ui.Answer(() => Ui.Click(main, "NewCallCalend"), f =>
+            {
+                var c = (NewCall)f;
+                Assert.Equal(org, c.CB_Org.SelectedValue);
+                Assert.Equal(active, c.CB_Contact.SelectedValue);
+                c.CB_Importance.SelectedValue = importance;
+                c.dateTimePicker1.Value = new DateTime(2009, 3, 10);
+                c.NOTE_CALL.Text = "Тест7 календарь";
+                f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(1L, Db.Scalar("select count(*) from call where org_id=$1 and contact_id=$2 and importance_id=$3 and product_id=$4 and version_id=$5 and call_date='10.03.2009' and people_id=1 and note_call='Тест7 календарь'",
+                org, active, importance, product, version));
+
+            var grid = Grid("GridCalls");
+            grid.CurrentCell = CalendarRow("Тест7 календарь").Cells["NOTE_CALL_GC"];
+            Ui.Answer(() => Ui.Click(main, "EditCallCalend"), f =>
+            {
+                var c = (NewCall)f;
+                Assert.Equal(active, c.CB_Contact.SelectedValue);
+                Assert.Equal(new DateTime(2009, 3, 10), c.dateTimePicker1.Value.Date);
+                c.dateTimePicker1.Value = new DateTime(2009, 3, 11);
+                c.NOTE_CALL.Text = "Тест7 исправлен";
+                f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(1L, Db.Scalar("select count(*) from call where org_id=$1 and contact_id=$2 and call_date='11.03.2009' and note_call='Тест7 исправлен'", org, active));
+            Assert.Null(CalendarRow("Тест7 календарь"));
+
+            grid.CurrentCell = CalendarRow("Тест7 исправлен").Cells["NOTE_CALL_GC"];
+            Ui.Answer(() => Ui.Call(main, "GridCalls_KeyDown", grid, new KeyEventArgs(Keys.Delete)), Ui.Press(DialogResult.Yes));
+            Assert.Equal(0L, Db.Scalar("select count(*) from call where org_id=$1", org));
+            Assert.Null(CalendarRow("Тест7 исправлен"));
+
+            int id = Insert("Тест7 обновить", "12.03.2009");
+            Ui.Click(main, "RefreshCallsCalend");
+            grid.CurrentCell = CalendarRow("Тест7 обновить").Cells["NOTE_CALL_GC"];
+            Ui.Answer(() => Ui.Click(main, "DeleteCallCalend"), Ui.Press(DialogResult.Yes));
+            Assert.Equal(0L, Db.Scalar("select count(*) from call where id=$1", id));
+        }
+
+        [Fact]
+        public void Calendar_FilterByEachField_Cancel_VisibleColumns_Print()
+        {
+            Db.Exec("insert into call (call_date, call_time, note_call) values ('07.07.2009', '12:00', 'Тест7 гамма')");
+            main = Ui.Main();
+            Calendar.SelectedNode = Calendar.Nodes.Find("2009", false).Single();
+            string[] shown = FilterEachField("FilterCallsCalend", "GridCalls", "NOTE_CALL_GC", "Clear", "CB_Org=ест7_ор");
+            Assert.All(shown.Take(shown.Length - 2), s => Assert.Equal("Тест7 альфа", s));
+            Assert.Equal(new[] { "Тест7 альфа,Тест7 бета", "Тест7 альфа,Тест7 бета,Тест7 гамма" }, shown.Skip(shown.Length - 2));
+
+            var sheet = HideColumnAndPrint("btnCallsCalendDataVision_Click", "GridCallsCalend_Col", "GridCalls", "Организация", "PrintCallsCalend");
+            Assert.Contains("Тест7 гамма", Cells(sheet));
+            Assert.DoesNotContain("Тест7_Орг", Cells(sheet));
+        }
     }
 }

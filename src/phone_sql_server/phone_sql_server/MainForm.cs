@@ -353,7 +353,7 @@ namespace Phone
         private void GridCalls_SelectionChanged(object sender, EventArgs e)
         {
             DG_CAlls_Property.Rows.Clear();
-            if (GridCalls.RowCount > 0)
+            if (GridCalls.RowCount > 0 && GridCalls.CurrentRow != null)
             {
                 string[] row = new string[2];
                 row[0] = "Дата и время";
