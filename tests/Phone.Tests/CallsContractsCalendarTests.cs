@@ -34,6 +34,8 @@ namespace Phone.Tests
             Db.Exec("delete from service where service like 'Тест7%'");
             Db.Exec("delete from importance where importance like 'Тест7%'");
             Db.Exec("delete from people where login like 'test7%'");
+            foreach (string table in new[] { "type_doc", "status_doc", "status_contract", "period_closing", "contract_service" })
+                Db.Exec("delete from " + table + " where " + table + " like 'Тест7%'");
         }
 
         MainForm Open(string login = "admin")
@@ -134,6 +136,13 @@ namespace Phone.Tests
             grid.CurrentCell = grid.Rows[1].Cells["NOTE_CALL"];
             Ui.Answer(() => Ui.Click(main, "Edit_Call_org"), f => { ((NewCall)f).NOTE_CALL.Text = "Тест7 свой исправлен"; f.DialogResult = DialogResult.OK; });
             Assert.Equal("Тест7 чужой,Тест7 свой исправлен", Db.Scalar("select string_agg(note_call, ',' order by call_date) from call where org_id=$1", org));
+
+            main.Close();
+            Open();
+            grid = Grid("Grid_Calls_Org");
+            grid.CurrentCell = grid.Rows[1].Cells["NOTE_CALL"];
+            Ui.Answer(() => Ui.Click(main, "Edit_Call_org"), f => { ((NewCall)f).NOTE_CALL.Text = "Тест7 исправлен админом"; f.DialogResult = DialogResult.OK; });
+            Assert.Equal(1L, Db.Scalar("select count(*) from call where note_call='Тест7 исправлен админом' and people_id=1"));
         }
 
         static void Setting(string name, object value)
@@ -306,6 +315,112 @@ namespace Phone.Tests
             var sheet = HideColumnAndPrint("btnCallsCalendDataVision_Click", "GridCallsCalend_Col", "GridCalls", "Организация", "PrintCallsCalend");
             Assert.Contains("Тест7 гамма", Cells(sheet));
             Assert.DoesNotContain("Тест7_Орг", Cells(sheet));
+        }
+
+        int contract, doc, line, status, period;
+
+        void InsertContract()
+        {
+            status = Convert.ToInt32(Db.Scalar("insert into status_contract (status_contract) values ('Тест7_Действует') returning id"));
+            period = Convert.ToInt32(Db.Scalar("insert into period_closing (period_closing) values ('Тест7_Квартал') returning id"));
+            contract = Convert.ToInt32(Db.Scalar("insert into contract (number, date_contr, sum_contr, avans, sum_avans, act_begin, act_end, organization_id, id_status_contract, id_period_closing) " +
+                "values ('Т7-1', '15.03.2020', 1000.50, 'T', 30, '01.04.2020', '31.03.2021', $1, $2, $3) returning id", org, status, period));
+            doc = Convert.ToInt32(Db.Scalar("insert into contract_docs (id_contract, num_doc, date_doc, sum_doc, oplata_sum, oplata_date, id_type_doc, id_status_doc) " +
+                "select $1, 'Д-1', '06.05.2020', 500, 200, '07.05.2020', (select id from type_doc where type_doc='Тест7_Счёт'), (select id from status_doc where status_doc='Тест7_Оплачен') returning id", contract));
+            line = Convert.ToInt32(Db.Scalar("insert into list_contract_service (id_contract, id_contract_service, id_product, work_station) " +
+                "select $1, (select id from contract_service where contract_service='Тест7_Сопровождение'), $2, 3 returning id", contract, product));
+        }
+
+        TreeView Contracts { get { return Ui.Field<TreeView>(main, "Contract_Org_Tree"); } }
+
+        string[] Properties(int id)
+        {
+            Contracts.SelectedNode = Contracts.Nodes.Find(id.ToString(), true).Single();
+            return Ui.Field<DataGridView>(main, "DG_Contract_Property").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ": " + r.Cells[1].Value).ToArray();
+        }
+
+        [Fact]
+        public void Contracts_TabForTheAdministratorOnly_TreeByYear_Properties()
+        {
+            Db.Exec("insert into type_doc (type_doc) values ('Тест7_Счёт')");
+            Db.Exec("insert into status_doc (status_doc) values ('Тест7_Оплачен')");
+            Db.Exec("insert into contract_service (contract_service) values ('Тест7_Сопровождение')");
+            InsertContract();
+            Open("test7_user");
+            Assert.DoesNotContain("tabDogovorOrg", Ui.Field<TabControl>(main, "tabCntrlCaP").TabPages.Cast<TabPage>().Select(p => p.Name));
+            main.Close();
+
+            Open();
+            var tabs = Ui.Field<TabControl>(main, "tabCntrlCaP");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Name == "tabDogovorOrg");
+            TreeNode year = Contracts.Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("2020", year.Text);
+            TreeNode c = year.Nodes.Cast<TreeNode>().Single();
+            Assert.Equal(contract.ToString() + " №Т7-1 от 15.03.2020", c.Name + " " + c.Text);
+            Assert.Equal(new[] { "Документы", "Услуги" }, c.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal("Тест7_Счёт №Д-1 (06.05.2020)", c.Nodes[0].Nodes.Cast<TreeNode>().Single().Text);
+            Assert.Equal("Тест7_Сопровождение", c.Nodes[1].Nodes.Cast<TreeNode>().Single().Text);
+
+            Assert.Equal(new[] { "Договор №: Т7-1", "Дата подписания: 15.03.2020", "Сумма договора: 1000,50", "Аванс: Есть", "Сумма аванса: 30,00%",
+                "Действует с: 01.04.2020", "По: 31.03.2021", "Период закрытия: Тест7_Квартал", "Статус контракта: Тест7_Действует" }, Properties(contract));
+            Assert.Equal(new[] { "Тест7_Счёт №: Д-1", "Дата: 06.05.2020", "Статус: Тест7_Оплачен", "Сумма документа: 500,00", "Оплата: 07.05.2020", "Сумма оплаты: 200,00" }, Properties(doc));
+            Assert.Equal(new[] { "Продукт: Тест7_Продукт", "Количество рабочих мест: 3" }, Properties(line));
+        }
+
+        [Fact]
+        public void Contracts_New_Edit_EditDocument_Delete()
+        {
+            InsertContract();
+            Open();
+            Ui.Answer(() => Ui.Click(main, "NewContractOrg"), f =>
+            {
+                var c = (NewContractOrg)f;
+                Assert.Equal(org, c.CB_Org.SelectedValue);
+                c.NUMBER.Text = "Т7-2";
+                c.DATE_CONTR.Value = new DateTime(2022, 1, 10);
+                c.ACT_BEGIN.Value = new DateTime(2022, 2, 1);
+                c.ACT_END.Value = new DateTime(2022, 12, 31);
+                c.SUM_CONTR.Value = 700;
+                c.AVANS.SelectedIndex = 1;
+                c.CB_Period_Closing.SelectedValue = period;
+                c.CB_Status.SelectedValue = status;
+                f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(1L, Db.Scalar("select count(*) from contract where organization_id=$1 and number='Т7-2' and date_contr='10.01.2022' and act_begin='01.02.2022' and sum_contr=700 and avans='F' and id_period_closing=$2 and id_status_contract=$3",
+                org, period, status));
+            Assert.Equal(new[] { "2020", "2022" }, Contracts.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+            Contracts.SelectedNode = Contracts.Nodes.Find(contract.ToString(), true).Single();
+            Ui.Answer(() => Ui.Click(main, "Edit_Contract_Org"), f =>
+            {
+                var c = (NewContractOrg)f;
+                Assert.Equal(new object[] { "Т7-1", new DateTime(2020, 4, 1), 1000.50m, 0, period, status, 1, 1 },
+                    new object[] { c.NUMBER.Text, c.ACT_BEGIN.Value.Date, c.SUM_CONTR.Value, c.AVANS.SelectedIndex, c.CB_Period_Closing.SelectedValue, c.CB_Status.SelectedValue, c.DS_Documents.Count, c.DS_Contract_service.Count });
+                c.NUMBER.Text = "Т7-1а";
+                f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal("Т7-1а", Db.Scalar("select number from contract where id=$1", contract));
+
+            Contracts.SelectedNode = Contracts.Nodes.Find(doc.ToString(), true).Single();
+            Ui.Answer(() => Ui.Click(main, "Edit_Contract_Org"), f =>
+            {
+                var d = (NewDocument)f;
+                Assert.Equal(new object[] { contract, "Д-1", new DateTime(2020, 5, 6), true, new DateTime(2020, 5, 7), 500m },
+                    new object[] { d.CB_NUMBER.SelectedValue, d.NUM_DOC.Text, d.DATE_CONTR.Value.Date, d.OPLATE_DATE.Checked, d.OPLATE_DATE.Value.Date, d.SUM_CONTR.Value });
+                d.NUM_DOC.Text = "Д-1а";
+                d.OPLATE_DATE.Value = new DateTime(2020, 6, 1);
+                d.OPLATA_SUM.Value = 500;
+                f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal("Д-1а 01.06.2020 500.00 06.05.2020", Db.Scalar("select num_doc || ' ' || to_char(oplata_date, 'DD.MM.YYYY') || ' ' || oplata_sum || ' ' || to_char(date_doc, 'DD.MM.YYYY') from contract_docs where id=$1", doc));
+
+            foreach (int id in new[] { line, doc, contract })
+            {
+                Contracts.SelectedNode = Contracts.Nodes.Find(id.ToString(), true).Single();
+                Ui.Answer(() => Ui.Click(main, "DeleteContract"), Ui.Press(DialogResult.Yes));
+                Assert.Empty(Contracts.Nodes.Find(id.ToString(), true));
+            }
+            Assert.Equal("0 0 1", Db.Scalar("select (select count(*) from list_contract_service where id_contract=$1) || ' ' || (select count(*) from contract_docs where id_contract=$1) || ' ' || (select count(*) from contract where organization_id=$2)", contract, org));
         }
     }
 }
