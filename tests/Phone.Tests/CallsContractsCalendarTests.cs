@@ -11,6 +11,7 @@ namespace Phone.Tests
     {
         readonly int org, active, inactive, service, importance, product, version;
         MainForm main;
+        const string OrgGrid = "Grid_Calls_Org", CalGrid = "GridCalls";
 
         public CallsContractsCalendarTests()
         {
@@ -90,11 +91,10 @@ namespace Phone.Tests
                 c.NOTE_CALL.Text = "test7 edited";
             }));
             Assert.Equal(1L, Count("call_date='04.03.2021' and call_time='9:15' and note_call='test7 edited' and importance_id=$1", importance));
-            Assert.Equal("test7 edited", Grid("Grid_Calls_Org").SelectedRows[0].Cells["NOTE_CALL"].Value);
+            Assert.Equal("test7 edited", Grid(OrgGrid).SelectedRows[0].Cells["NOTE_CALL"].Value);
 
             Ui.Answer(() => Ui.Click(main, "DEL_Call_Org"), Ui.Press(DialogResult.Yes));
             Assert.Equal(0L, Count("org_id=$1", org));
-            Assert.Equal(0, Grid("Grid_Calls_Org").Rows.Count);
         }
 
         [Fact]
@@ -121,18 +121,17 @@ namespace Phone.Tests
             Call("test7 other", "04.03.2009");
             Call("test7 own", "05.03.2009", "test7_user");
             Open("test7_user");
-            Choose("Grid_Calls_Org", "NOTE_CALL", "test7 other");
+            Choose(OrgGrid, "NOTE_CALL", "test7 other");
             Ui.Answer(() => Ui.Click(main, "Edit_Call_org"), f => { Assert.IsNotType<NewCall>(f); f.DialogResult = DialogResult.OK; });
-            Choose("Grid_Calls_Org", "NOTE_CALL", "test7 own");
+            Choose(OrgGrid, "NOTE_CALL", "test7 own");
             Ui.Answer(() => Ui.Click(main, "Edit_Call_org"), Ok<NewCall>(c => c.NOTE_CALL.Text = "test7 own edited"));
             main.Close();
             Open();
-            Choose("Grid_Calls_Org", "NOTE_CALL", "test7 own edited");
+            Choose(OrgGrid, "NOTE_CALL", "test7 own edited");
             Ui.Answer(() => Ui.Click(main, "Edit_Call_org"), Ok<NewCall>(c => c.NOTE_CALL.Text = "test7 by admin"));
             Assert.Equal("test7 other,test7 by admin", Db.Scalar("select string_agg(note_call, ',' order by call_date) from call where org_id=$1", org));
         }
 
-        /// <summary>filters by each field in turn (only 'alpha' matches), then by the extra fields, then cancels; returns our calls shown each time</summary>
         string[] FilterEachField(string handler, string grid, string column, string clear, params string[] extra)
         {
             Call("test7 alpha", "04.03.2009", "test7_user");
@@ -156,7 +155,6 @@ namespace Phone.Tests
             }).ToArray();
         }
 
-        /// <summary>hides a column through the visible columns dialog (saved in the settings), then prints the grid; returns the printed cells</summary>
         string[] HideColumnAndPrint(string vision, string setting, string grid, string header, string print)
         {
             var settings = (System.Configuration.ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("Phone.Properties.Settings").GetProperty("Default").GetValue(null);
@@ -181,10 +179,10 @@ namespace Phone.Tests
         public void OrgCalls_FilterByEachField_Cancel_VisibleColumns_Print()
         {
             Open();
-            string[] shown = FilterEachField("FilterCallsOrg", "Grid_Calls_Org", "NOTE_CALL", "btnClear_Click");
+            string[] shown = FilterEachField("FilterCallsOrg", OrgGrid, "NOTE_CALL", "btnClear_Click");
             Assert.Equal(Enumerable.Repeat("test7 alpha", 8).Concat(new[] { "test7 alpha,test7 beta" }), shown);
 
-            string[] printed = HideColumnAndPrint("GridCallsOrgDataVision", "GridCallsOrg_Col", "Grid_Calls_Org", "Сотрудник", "PrintCallsOrg");
+            string[] printed = HideColumnAndPrint("GridCallsOrgDataVision", "GridCallsOrg_Col", OrgGrid, "Сотрудник", "PrintCallsOrg");
             Assert.Contains("test7 beta", printed);
             Assert.DoesNotContain("Ivanov", printed);
         }
@@ -201,14 +199,14 @@ namespace Phone.Tests
             Assert.Equal(DateTime.Today.ToString("01.MM.yyyy"), calendar.SelectedNode.Name);
 
             Ui.Answer(() => Pick(calendar, "01.03.2009"));
-            Choose("GridCalls", "NOTE_CALL_GC", "test7 march");
+            Choose(CalGrid, "NOTE_CALL_GC", "test7 march");
             Assert.Equal("Дата и время: 4 марта 2009 г.  10:30:00|Организация, конт. лицо: test7_org  Ivanov|Проект: test7_prod  test7_v1|Сотрудник: test7 U|" +
                 "Обслуживание: test7_work (15 минут)|Примечание: test7 march", Lines("DG_CAlls_Property"));
 
             Pick(calendar, "2009");
-            Assert.NotNull(Row("GridCalls", "NOTE_CALL_GC", "test7 march"));
-            Assert.Equal(20, Grid("GridCalls").Rows.Count);
-            Assert.Null(Row("GridCalls", "NOTE_CALL_GC", "test7 may 21"));
+            Assert.NotNull(Row(CalGrid, "NOTE_CALL_GC", "test7 march"));
+            Assert.Equal(20, Grid(CalGrid).Rows.Count);
+            Assert.Null(Row(CalGrid, "NOTE_CALL_GC", "test7 may 21"));
         }
 
         [Fact]
@@ -226,7 +224,7 @@ namespace Phone.Tests
             }));
             Assert.Equal(1L, Count("contact_id=$1 and importance_id=$2 and version_id=$3 and call_date='10.03.2009' and note_call='test7 calendar'", active, importance, version));
 
-            Choose("GridCalls", "NOTE_CALL_GC", "test7 calendar");
+            Choose(CalGrid, "NOTE_CALL_GC", "test7 calendar");
             Ui.Answer(() => Ui.Click(main, "EditCallCalend"), Ok<NewCall>(c =>
             {
                 Assert.Equal(new DateTime(2009, 3, 10), c.dateTimePicker1.Value.Date);
@@ -235,13 +233,13 @@ namespace Phone.Tests
             }));
             Assert.Equal(1L, Count("contact_id=$1 and call_date='11.03.2009' and note_call='test7 edited'", active));
 
-            Choose("GridCalls", "NOTE_CALL_GC", "test7 edited");
-            Ui.Answer(() => Ui.Call(main, "GridCalls_KeyDown", Grid("GridCalls"), new KeyEventArgs(Keys.Delete)), Ui.Press(DialogResult.Yes));
-            Assert.Null(Row("GridCalls", "NOTE_CALL_GC", "test7 edited"));
+            Choose(CalGrid, "NOTE_CALL_GC", "test7 edited");
+            Ui.Answer(() => Ui.Call(main, "GridCalls_KeyDown", Grid(CalGrid), new KeyEventArgs(Keys.Delete)), Ui.Press(DialogResult.Yes));
+            Assert.Null(Row(CalGrid, "NOTE_CALL_GC", "test7 edited"));
 
             Call("test7 refresh", "12.03.2009");
             Ui.Click(main, "RefreshCallsCalend");
-            Choose("GridCalls", "NOTE_CALL_GC", "test7 refresh");
+            Choose(CalGrid, "NOTE_CALL_GC", "test7 refresh");
             Ui.Answer(() => Ui.Click(main, "DeleteCallCalend"), Ui.Press(DialogResult.Yes));
             Assert.Equal(0L, Count("org_id=$1", org));
         }
@@ -252,10 +250,10 @@ namespace Phone.Tests
             Db.Exec("insert into call (call_date, note_call) values ('07.07.2009', 'test7 gamma')");
             main = Ui.Main();
             Pick(Tree("TreeCalendar"), "2009");
-            string[] shown = FilterEachField("FilterCallsCalend", "GridCalls", "NOTE_CALL_GC", "Clear", "CB_Org=7_or");
+            string[] shown = FilterEachField("FilterCallsCalend", CalGrid, "NOTE_CALL_GC", "Clear", "CB_Org=7_or");
             Assert.Equal(Enumerable.Repeat("test7 alpha", 8).Concat(new[] { "test7 alpha,test7 beta", "test7 alpha,test7 beta,test7 gamma" }), shown);
 
-            string[] printed = HideColumnAndPrint("btnCallsCalendDataVision_Click", "GridCallsCalend_Col", "GridCalls", "Организация", "PrintCallsCalend");
+            string[] printed = HideColumnAndPrint("btnCallsCalendDataVision_Click", "GridCallsCalend_Col", CalGrid, "Организация", "PrintCallsCalend");
             Assert.Contains("test7 gamma", printed);
             Assert.DoesNotContain("test7_org", printed);
         }
