@@ -17,7 +17,7 @@ create table version (id serial primary key, version varchar(150), note varchar(
 
 -- верхний уровень: lvl 0, office_cod 0; вложенная: office_cod = id родителя, lvl = lvl родителя + 1
 create table organization (id serial primary key, org_name varchar(250), org_name_full varchar(500), adress varchar(500),
-  org_boss varchar(250), phone_number varchar(250), note_org varchar(2000), now varchar(1), lvl int, office_cod int,
+  org_boss varchar(250), phone_number varchar(250), note_org varchar(2000), now varchar(1), lvl int, office_cod int default 0,
   is_folder varchar(1));
 
 create table contact (id serial primary key, name varchar(250), name_sh varchar(100), login varchar(100), pass varchar(100),

@@ -42,6 +42,7 @@ namespace Phone
         public static void Versions(ComboBox product, ComboBox version)
         {
             version.DataSource = null;
+            version.Text = "";
             if (product.SelectedValue == null || product.ValueMember == "")
                 return;
             OleDbConnection connect = new OleDbConnection("file name=" + Path.GetDirectoryName(Application.ExecutablePath) + "\\phone.udl");

@@ -59,6 +59,18 @@ namespace Phone.Tests
         {
             Call(owner, handler, null, EventArgs.Empty);
         }
+
+        /// <summary>the main window, shown, for the administrator (or the given user)</summary>
+        public static MainForm Main(string login = "admin")
+        {
+            var main = new MainForm();
+            main.ID_PEOPLE_CURRENT = Convert.ToInt32(Db.Scalar("select id from people where login=$1", login));
+            main.ACCESS_COD_CURRENT = Convert.ToInt32(Db.Scalar("select access_code_id from people where login=$1", login));
+            main.AUTH_TAGS_CURRENT = Db.Scalar("select coalesce(auth_tags, '') from people where login=$1", login).ToString();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
     }
 
     /// <summary>The database that phone.udl names, for the tests' own checks and clean-up.</summary>
