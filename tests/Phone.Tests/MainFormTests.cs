@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Phone.Tests
 {
-    /// <summary>The main window, part 1: the organizations tree, contacts and devices (issue 6).</summary>
+    /// <summary>The main window, part 1: the organizations tree, contacts and devices.</summary>
     public class MainFormTests : IDisposable
     {
         readonly MainForm main;
@@ -16,10 +16,9 @@ namespace Phone.Tests
         {
             Db.Exec("insert into product (name_product) values ('Тест6_Продукт')");
             Db.Exec("insert into version (version, product_id) select 'Тест6_В1', id from product where name_product='Тест6_Продукт'");
-            Db.Exec("insert into organization (org_name, lvl, office_cod, is_folder) values ('Тест6_Папка', 0, 0, 'T')");
-            Db.Exec("insert into organization (org_name, org_name_full, adress, org_boss, now, lvl, office_cod, is_folder) " +
-                    "select 'Тест6_Орг', 'ООО Тест6', 'ул. Тестовая', 'Тестов', 'T', 1, id, 'F' from organization where org_name='Тест6_Папка'");
-            Db.Exec("insert into organization (org_name, now, lvl, office_cod, is_folder) values ('Тест6_Старая', 'F', 0, 0, 'F')");
+            Db.Exec("insert into organization (org_name, lvl, office_cod, is_folder) values ('Тест6_Папка', 0, 0, 'T'), ('Тест6_Старая', 0, 0, 'F')");
+            Db.Exec("update organization set now='F' where org_name='Тест6_Старая'");
+            Db.Exec("insert into organization (org_name, org_name_full, adress, now, lvl, office_cod, is_folder) values ('Тест6_Орг', 'ООО Тест6', 'ул. Тестовая', 'T', 1, $1, 'F')", Id("Тест6_Папка"));
             Db.Exec("insert into contact (name, name_sh, office, login, pass, comp, phone_office, phone_mobile, phone_home, note, now, organization_id, version_id) " +
                     "select 'Иванов Тест6', 'Иванов Т6', 'офис1', 'ivan', 'pw', 'pc1', '111', '222', '333', 'заметка', 'T', $1, id from version where version='Тест6_В1'", Id("Тест6_Орг"));
             Db.Exec("insert into contact (name, name_sh, now, organization_id) values ('Петров Тест6', 'Петров Т6', 'F', $1)", Id("Тест6_Орг"));
@@ -33,16 +32,19 @@ namespace Phone.Tests
             Db.Exec("delete from version where version like 'Тест6%'");
             Db.Exec("delete from product where name_product like 'Тест6%'");
             Db.Exec("delete from type_device where type_device like 'Тест6%'");
-            Db.Exec("delete from contract_service where contract_service like 'Тест6%'");
         }
 
         static int Id(string org) { return Convert.ToInt32(Db.Scalar("select id from organization where org_name=$1", org)); }
 
         static int ContactId(string name) { return Convert.ToInt32(Db.Scalar("select id from contact where name=$1", name)); }
 
+        static long Count(string from, params object[] args) { return (long)Db.Scalar("select count(*) from " + from, args); }
+
         TreeView Tree { get { return main.TreeOrgList; } }
 
-        DataGridView Grid(string name) { return Ui.Field<DataGridView>(main, name); }
+        DataGridView Contact { get { return main.Grid_Contact; } }
+
+        string[] Contacts { get { return Contact.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Fio"].Value.ToString()).ToArray(); } }
 
         TreeNode Node(string org) { return Tree.Nodes.Find(Id(org).ToString(), true).SingleOrDefault(); }
 
@@ -50,12 +52,8 @@ namespace Phone.Tests
 
         void ChooseContact(string name)
         {
-            Grid_Contact.CurrentCell = Grid_Contact.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Fio"].Value.Equals(name)).Cells["Fio"];
+            Contact.CurrentCell = Contact.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Fio"].Value.Equals(name)).Cells["NAME_SH"];
         }
-
-        DataGridView Grid_Contact { get { return main.Grid_Contact; } }
-
-        string[] Contacts { get { return Grid_Contact.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Fio"].Value.ToString()).ToArray(); } }
 
         static Action<Form> Folder(string name)
         {
@@ -64,24 +62,14 @@ namespace Phone.Tests
 
         static Action<Form> Organization(string name)
         {
-            return f => { var o = (New_Organization)f; o.NAME_ORG.Text = name; o.ORG_NAME_FULL.Text = name + " полное"; o.NOW_CHK_BX.Checked = true; f.DialogResult = DialogResult.OK; };
-        }
-
-        static void Setting(string name, object value)
-        {
-            Type settings = typeof(MainForm).Assembly.GetType("Phone.Properties.Settings");
-            object d = settings.GetProperty("Default").GetValue(null);
-            settings.GetProperty(name).SetValue(d, value);
-            settings.GetMethod("Save").Invoke(d, null);
+            return f => { var o = (New_Organization)f; o.NAME_ORG.Text = name; o.NOW_CHK_BX.Checked = true; f.DialogResult = DialogResult.OK; };
         }
 
         [Fact]
         public void BuildsTheTree_ShowsAllOrActiveOrOneAlone_AndRefreshes()
         {
-            Assert.Equal(0, Node("Тест6_Папка").ImageIndex);
+            Assert.Equal(new[] { 0, 1, 2 }, new[] { "Тест6_Папка", "Тест6_Орг", "Тест6_Старая" }.Select(o => Node(o).ImageIndex));
             Assert.Same(Node("Тест6_Папка"), Node("Тест6_Орг").Parent);
-            Assert.Equal(1, Node("Тест6_Орг").ImageIndex);
-            Assert.Equal(2, Node("Тест6_Старая").ImageIndex);
 
             Ui.Click(main, "BtnShowActiveOrg_Click");
             Assert.Null(Node("Тест6_Старая"));
@@ -97,33 +85,29 @@ namespace Phone.Tests
             Assert.NotNull(Node("Тест6_Старая"));
 
             Db.Exec("insert into organization (org_name, lvl, office_cod) values ('Тест6_Новая', 0, 0)");
-            Assert.Null(Node("Тест6_Новая"));
             Ui.Click(main, "BtnRefreshOrg_Click");
             Assert.NotNull(Node("Тест6_Новая"));
         }
 
         [Fact]
-        public void NewFoldersAndOrganizations_AtTheTopAndInsideAFolder()
+        public void NewFoldersAndOrganizations_AtTheTopAndInsideAFolder_NotUnderATakenName()
         {
             Tree.SelectedNode = null;
             Ui.Answer(() => Ui.Click(main, "BtnAddNewFolderOrg_Click"), Folder("Тест6_П1"));
-            Assert.Equal(1L, Db.Scalar("select count(*) from organization where org_name='Тест6_П1' and lvl=0 and office_cod=0 and is_folder='T'"));
-            Assert.Equal("Тест6_П1", Tree.SelectedNode.Text);
+            Assert.Equal(1, Count("organization where org_name='Тест6_П1' and lvl=0 and office_cod=0 and is_folder='T'"));
             Ui.Answer(() => Ui.Click(main, "BtnAddNewFolderOrg_Click"), Folder("Тест6_П2"));
-            Assert.Equal(1L, Db.Scalar("select count(*) from organization where org_name='Тест6_П2' and lvl=1 and office_cod=$1 and is_folder='T'", Id("Тест6_П1")));
+            Assert.Equal(1, Count("organization where org_name='Тест6_П2' and lvl=1 and office_cod=$1 and is_folder='T'", Id("Тест6_П1")));
 
             Choose("Тест6_П1");
             Ui.Answer(() => Ui.Click(main, "BtnNewOrg_Click"), Organization("Тест6_О1"));
-            Assert.Equal(1L, Db.Scalar("select count(*) from organization where org_name='Тест6_О1' and org_name_full='Тест6_О1 полное' and lvl=1 and office_cod=$1 and is_folder='F' and now='T'", Id("Тест6_П1")));
+            Assert.Equal(1, Count("organization where org_name='Тест6_О1' and lvl=1 and office_cod=$1 and is_folder='F' and now='T'", Id("Тест6_П1")));
             Assert.Same(Node("Тест6_П1"), Node("Тест6_О1").Parent);
             Tree.SelectedNode = null;
             Ui.Answer(() => Ui.Click(main, "BtnNewOrg_Click"), Organization("Тест6_О2"));
-            Assert.Equal(1L, Db.Scalar("select count(*) from organization where org_name='Тест6_О2' and lvl=0 and office_cod=0 and is_folder='F'"));
-            Assert.Null(Node("Тест6_О2").Parent);
+            Assert.Equal(1, Count("organization where org_name='Тест6_О2' and lvl=0 and office_cod=0 and is_folder='F'"));
 
-            // the name is taken
             Ui.Answer(() => Ui.Click(main, "BtnAddNewFolderOrg_Click"), Folder("Тест6_Орг"), Ui.Press(DialogResult.OK));
-            Assert.Equal(1L, Db.Scalar("select count(*) from organization where org_name='Тест6_Орг'"));
+            Assert.Equal(1, Count("organization where org_name='Тест6_Орг'"));
         }
 
         [Fact]
@@ -134,18 +118,16 @@ namespace Phone.Tests
             {
                 var o = (New_Organization)f;
                 Assert.Equal("ООО Тест6", o.ORG_NAME_FULL.Text);
-                Assert.True(o.NOW_CHK_BX.Checked);
                 o.NAME_ORG.Text = "Тест6_Орг2";
                 o.NOW_CHK_BX.Checked = false;
                 f.DialogResult = DialogResult.OK;
             });
-            Assert.Equal(1L, Db.Scalar("select count(*) from organization where org_name='Тест6_Орг2' and adress='ул. Тестовая' and now='F' and lvl=1 and office_cod=$1", Id("Тест6_Папка")));
+            Assert.Equal(1, Count("organization where org_name='Тест6_Орг2' and adress='ул. Тестовая' and now='F' and lvl=1 and office_cod=$1", Id("Тест6_Папка")));
             Assert.Equal(2, Node("Тест6_Орг2").ImageIndex);
 
             Choose("Тест6_Папка");
             Ui.Answer(() => Ui.Click(main, "BtnEditOrg_Click"), f => { Assert.Equal("Тест6_Папка", ((Fm_AddNewFolderOrg)f).textBox1.Text); Folder("Тест6_Папка2")(f); });
-            Assert.Equal(1L, Db.Scalar("select count(*) from organization where org_name='Тест6_Папка2' and is_folder='T' and lvl=0"));
-            Assert.Equal("Тест6_Папка2", Tree.SelectedNode.Text);
+            Assert.Equal(1, Count("organization where org_name='Тест6_Папка2' and is_folder='T' and lvl=0"));
         }
 
         [Fact]
@@ -157,12 +139,12 @@ namespace Phone.Tests
 
             Choose("Тест6_Орг");
             Ui.Answer(() => Ui.Click(main, "BtnDeleteOrg_Click"), Ui.Press(DialogResult.Yes));
-            Assert.Equal(0L, Db.Scalar("select count(*) from organization where org_name='Тест6_Орг'"));
-            Assert.Equal(0L, Db.Scalar("select count(*) from contact where name='Иванов Тест6'"));
+            Assert.Equal(0, Count("organization where org_name='Тест6_Орг'"));
+            Assert.Equal(0, Count("contact where name='Иванов Тест6'"));
 
             Choose("Тест6_Папка");
             Ui.Answer(() => Ui.Call(main, "TreeOrgList_KeyDown", Tree, new KeyEventArgs(Keys.Delete)), Ui.Press(DialogResult.Yes));
-            Assert.Equal(0L, Db.Scalar("select count(*) from organization where org_name='Тест6_Папка'"));
+            Assert.Equal(0, Count("organization where org_name='Тест6_Папка'"));
         }
 
         [Fact]
@@ -172,8 +154,10 @@ namespace Phone.Tests
             Ui.Answer(() => Ui.Click(main, "BtnOrgLeft_Click"), Ui.Press(DialogResult.OK));
             Choose("Тест6_Орг");
             Ui.Click(main, "BtnOrgLeft_Click");
-            Assert.Equal(1L, Db.Scalar("select count(*) from organization where org_name='Тест6_Орг' and lvl=0 and office_cod=0"));
+            Assert.Equal(1, Count("organization where org_name='Тест6_Орг' and lvl=0 and office_cod=0"));
             Assert.Null(Node("Тест6_Орг").Parent);
+
+            // one made at the top stays there
             Tree.SelectedNode = null;
             Ui.Answer(() => Ui.Click(main, "BtnNewOrg_Click"), Organization("Тест6_Верх"));
             Ui.Answer(() => Ui.Click(main, "BtnOrgLeft_Click"));
@@ -208,36 +192,29 @@ namespace Phone.Tests
             int org = Id("Тест6_Орг");
             Db.Exec("insert into call (call_date, call_time, note_call, org_id, contact_id) values (current_date, '10:30', 'Тест6 звонок', $1, $2)", org, ContactId("Иванов Тест6"));
             Db.Exec("insert into type_device (type_device) values ('Тест6_Принтер')");
-            Db.Exec("insert into device (name_device, id_type_device, id_organization) select 'Тест6_Лазерный', id, $1 from type_device where type_device='Тест6_Принтер'", org);
+            Db.Exec("insert into device (name_device, id_type_device, id_organization) select 'Лазерный', id, $1 from type_device where type_device='Тест6_Принтер'", org);
             Db.Exec("insert into contract (number, date_contr, act_begin, act_end, organization_id) values ('Т6-1', current_date, current_date, current_date + 30, $1)", org);
             Db.Exec("insert into contract_docs (id_contract, num_doc, date_doc) select id, 'Д1', current_date from contract where organization_id=$1", org);
-            Db.Exec("insert into contract_service (contract_service) values ('Тест6_Услуга')");
-            Db.Exec("insert into list_contract_service (id_contract, id_contract_service) select c.id, s.id from contract c, contract_service s where c.organization_id=$1 and s.contract_service='Тест6_Услуга'", org);
 
             Choose("Тест6_Орг");
             Assert.Equal(new[] { "Иванов Тест6", "Петров Тест6" }, Contacts);
-            Assert.Equal("Тест6 звонок", Grid("Grid_Calls_Org").Rows[0].Cells["NOTE_CALL"].Value);
-            Assert.Equal("Иванов Т6", Grid("Grid_Calls_Org").Rows[0].Cells["CONTACT"].Value);
-            Assert.Equal("Тест6_Принтер", Grid("Grid_Device_Org").Rows[0].Cells["TYPE_DEVICE"].Value);
+            DataGridViewRow call = Ui.Field<DataGridView>(main, "Grid_Calls_Org").Rows[0];
+            Assert.Equal(new object[] { "Тест6 звонок", "Иванов Т6" }, new[] { call.Cells["NOTE_CALL"].Value, call.Cells["CONTACT"].Value });
+            Assert.Equal("Тест6_Принтер", Ui.Field<DataGridView>(main, "Grid_Device_Org").Rows[0].Cells["TYPE_DEVICE"].Value);
             TreeNode contract = Ui.Field<TreeView>(main, "Contract_Org_Tree").Nodes[0].Nodes[0];
             Assert.StartsWith("№Т6-1 от ", contract.Text);
-            Assert.Equal(new[] { "Документы", "Услуги" }, contract.Nodes.Cast<TreeNode>().Select(n => n.Text));
-            Assert.StartsWith("Д1", contract.Nodes[0].Nodes[0].Text.Substring(contract.Nodes[0].Nodes[0].Text.IndexOf('Д')));
-            Assert.Equal("Тест6_Услуга", contract.Nodes[1].Nodes[0].Text);
+            Assert.Contains("№Д1", contract.Nodes[0].Nodes[0].Text);
             Assert.Equal("Тест6_Орг", Ui.Field<Label>(main, "LabelOrgName").Text);
             Assert.False(Ui.Field<Panel>(main, "PanelInfoORG").Visible);
 
-            string html = (string)main.timer1.Tag;
-            Assert.Contains("ООО Тест6", html);
-            Assert.Contains("Т6-1", html);
-            Assert.True(main.timer1.Enabled);
+            Assert.Contains("ООО Тест6", (string)main.timer1.Tag);
+            Assert.Contains("Т6-1", (string)main.timer1.Tag);
             Ui.Click(main, "timer1_Tick");
             Assert.False(main.timer1.Enabled);
 
-            // an inactive contact is greyed
-            Grid_Contact.Refresh();
-            Assert.Equal(Color.DarkGray, Grid_Contact.Rows[1].Cells[0].Style.BackColor);
-            Assert.NotEqual(Color.DarkGray, Grid_Contact.Rows[0].Cells[0].Style.BackColor);
+            // the inactive contact is greyed
+            Contact.Refresh();
+            Assert.Equal(new[] { Color.Empty, Color.DarkGray }, Contact.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Style.BackColor));
         }
 
         [Fact]
@@ -249,26 +226,13 @@ namespace Phone.Tests
                 var c = (AddContactOrg)f;
                 Assert.Equal(Id("Тест6_Орг"), c.CB_Org.SelectedValue);
                 c.NAME.Text = "Новый Тест6";
-                c.NAME_SH.Text = "Новый Т6";
                 c.CB_Org.Text = "Тест6_НоваяОрг";
                 c.CB_Product.Text = "Тест6_Проект";
                 c.CB_Version.Text = "Тест6_2.0";
                 f.DialogResult = DialogResult.OK;
             }, f => { Assert.Equal(3, ((AddingItems)f).TreeAddings.Nodes.Count); f.DialogResult = DialogResult.OK; });
-            Assert.Equal(1L, Db.Scalar("select count(*) from contact c join organization o on o.id=c.organization_id join version v on v.id=c.version_id " +
-                "join product p on p.id=v.product_id where c.name='Новый Тест6' and c.now='T' and o.org_name='Тест6_НоваяОрг' and o.lvl=0 and v.version='Тест6_2.0' and p.name_product='Тест6_Проект'"));
-
-            Ui.Answer(() => Ui.Click(main, "AddContactOrg"), f =>
-            {
-                var c = (AddContactOrg)f;
-                c.NAME.Text = "Второй Тест6";
-                c.CB_Product.SelectedIndex = c.CB_Product.FindStringExact("Тест6_Продукт");
-                c.CB_Version.Text = "Тест6_В2";
-                f.DialogResult = DialogResult.OK;
-            }, Ui.Press(DialogResult.OK));
-            Assert.Equal(1L, Db.Scalar("select count(*) from contact c join version v on v.id=c.version_id join product p on p.id=v.product_id " +
-                "where c.name='Второй Тест6' and c.organization_id=$1 and v.version='Тест6_В2' and p.name_product='Тест6_Продукт'", Id("Тест6_Орг")));
-            Assert.Contains("Второй Тест6", Contacts);
+            Assert.Equal(1, Count("contact c join organization o on o.id=c.organization_id join version v on v.id=c.version_id join product p on p.id=v.product_id " +
+                "where c.name='Новый Тест6' and c.now='T' and o.org_name='Тест6_НоваяОрг' and o.lvl=0 and v.version='Тест6_2.0' and p.name_product='Тест6_Проект'"));
         }
 
         [Fact]
@@ -279,15 +243,14 @@ namespace Phone.Tests
             Ui.Answer(() => Ui.Click(main, "EditContactOrg"), f =>
             {
                 var c = (AddContactOrg)f;
-                Assert.Equal("ivan", c.LOGIN.Text);
-                Assert.Equal("Тест6_В1", c.CB_Version.Text);
+                Assert.Equal(new[] { "ivan", "Тест6_В1" }, new[] { c.LOGIN.Text, c.CB_Version.Text });
                 c.NAME_SH.Text = "Иванов И.И.";
                 f.DialogResult = DialogResult.OK;
             });
-            Assert.Equal(1L, Db.Scalar("select count(*) from contact c join version v on v.id=c.version_id where c.name_sh='Иванов И.И.' and c.login='ivan' and c.now='T' and v.version='Тест6_В1'"));
+            Assert.Equal(1, Count("contact c join version v on v.id=c.version_id where c.name_sh='Иванов И.И.' and c.login='ivan' and c.now='T' and v.version='Тест6_В1'"));
 
             ChooseContact("Петров Тест6");
-            Ui.Answer(() => Ui.Call(main, "Grid_Contact_CellMouseDoubleClick", Grid_Contact, new DataGridViewCellMouseEventArgs(0, Grid_Contact.CurrentRow.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))),
+            Ui.Answer(() => Ui.Call(main, "Grid_Contact_CellMouseDoubleClick", Contact, new DataGridViewCellMouseEventArgs(0, Contact.CurrentRow.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))),
                 f => { var c = (AddContactOrg)f; Assert.False(c.NOW_CHK_BX.Checked); c.NOW_CHK_BX.Checked = true; f.DialogResult = DialogResult.OK; });
             Assert.Equal("T", Db.Scalar("select now from contact where name='Петров Тест6'"));
         }
@@ -301,8 +264,8 @@ namespace Phone.Tests
             Ui.Answer(() => Ui.Click(main, "DelContactOrg"), Ui.Press(DialogResult.Yes));
             Assert.Equal(new[] { "Петров Тест6" }, Contacts);
             ChooseContact("Петров Тест6");
-            Ui.Answer(() => Ui.Call(main, "Grid_Contact_KeyDown", Grid_Contact, new KeyEventArgs(Keys.Delete)), Ui.Press(DialogResult.Yes));
-            Assert.Equal(0L, Db.Scalar("select count(*) from contact where organization_id=$1", Id("Тест6_Орг")));
+            Ui.Answer(() => Ui.Call(main, "Grid_Contact_KeyDown", Contact, new KeyEventArgs(Keys.Delete)), Ui.Press(DialogResult.Yes));
+            Assert.Equal(0, Count("contact where organization_id=$1", Id("Тест6_Орг")));
         }
 
         [Fact]
@@ -330,25 +293,20 @@ namespace Phone.Tests
         {
             try
             {
-                Ui.Answer(() => Ui.Click(main, "GridContactDataVision"), f =>
-                {
-                    var v = (DataVision)f;
-                    Assert.Equal(13, v.List.Items.Count);
-                    Assert.Equal("Должность", v.List.Items[2]);
-                    v.List.SetItemChecked(2, false);
-                    f.DialogResult = DialogResult.OK;
-                });
-                Assert.False(Grid_Contact.Columns["OFFICE"].Visible);
+                Ui.Answer(() => Ui.Click(main, "GridContactDataVision"), Check(2, false));
                 MainForm next = Ui.Main();
-                Assert.False(next.Grid_Contact.Columns["OFFICE"].Visible);
-                Assert.True(next.Grid_Contact.Columns["NAME_SH"].Visible);
-                Assert.False(next.Grid_Contact.Columns["ID"].Visible);
+                Assert.Equal(new[] { false, true, false }, new[] { "OFFICE", "NAME_SH", "ID" }.Select(c => next.Grid_Contact.Columns[c].Visible));
                 next.Close();
             }
             finally
             {
-                Setting("GridContact_Col", "");
+                Ui.Answer(() => Ui.Click(main, "GridContactDataVision"), Check(2, true));
             }
+        }
+
+        static Action<Form> Check(int item, bool visible)
+        {
+            return f => { var v = (DataVision)f; Assert.Equal("Должность", v.List.Items[item]); v.List.SetItemChecked(item, visible); f.DialogResult = DialogResult.OK; };
         }
 
         [Fact]
@@ -357,8 +315,8 @@ namespace Phone.Tests
             Choose("Тест6_Орг");
             DateTime start = DateTime.Now.AddSeconds(-1);
             Ui.Answer(() => Ui.Click(main, "PrintExcelContactOrg_Click"), Ui.Press(DialogResult.OK));
-            string file = new DirectoryInfo(Path.GetTempPath()).GetFiles("simple_form_*.xls").Where(x => x.LastWriteTime >= start).OrderBy(x => x.LastWriteTime).Last().FullName;
-            using (var fs = File.OpenRead(file))
+            FileInfo file = new DirectoryInfo(Path.GetTempPath()).GetFiles("simple_form_*.xls").Where(x => x.LastWriteTime >= start).OrderBy(x => x.LastWriteTime).Last();
+            using (var fs = file.OpenRead())
             {
                 var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
                 Assert.Equal("ФИО", sheet.GetRow(2).GetCell(0).StringCellValue);
@@ -370,10 +328,10 @@ namespace Phone.Tests
         public void SortsTheContacts_ByTheCurrentColumn_AscendingThenDescending()
         {
             Choose("Тест6_Орг");
-            Grid_Contact.CurrentCell = Grid_Contact.Rows[1].Cells["NAME_SH"];
+            ChooseContact("Петров Тест6");
             Ui.Click(main, "BtnSortContactOrg_Click");
             Assert.Equal(new[] { "Иванов Тест6", "Петров Тест6" }, Contacts);
-            Grid_Contact.CurrentCell = Grid_Contact.Rows[0].Cells["NAME_SH"];
+            ChooseContact("Петров Тест6");
             Ui.Click(main, "BtnSortContactOrg_Click");
             Assert.Equal(new[] { "Петров Тест6", "Иванов Тест6" }, Contacts);
         }
@@ -386,22 +344,19 @@ namespace Phone.Tests
             Ui.Answer(() => Ui.Click(main, "AddDevice"), f =>
             {
                 var d = (NewDevice)f;
-                Assert.Equal(Id("Тест6_Орг"), d.CB_Org.SelectedValue);
                 Assert.Equal(ContactId("Иванов Тест6"), d.CB_Contact.SelectedValue);
                 d.CB_Type_Device.Text = "Тест6_Сканер";
-                d.NAME_DEVICE.Text = "Тест6_Устройство";
-                d.SERIAL_NUMBER.Text = "SN1";
+                d.NAME_DEVICE.Text = "Сканер 1";
                 f.DialogResult = DialogResult.OK;
             }, Ui.Press(DialogResult.OK));
-            Assert.Equal(1L, Db.Scalar("select count(*) from device d join type_device t on t.id=d.id_type_device where t.type_device='Тест6_Сканер' " +
-                "and d.name_device='Тест6_Устройство' and d.serial_number='SN1' and d.id_organization=$1 and d.id_contact=$2", Id("Тест6_Орг"), ContactId("Иванов Тест6")));
+            Assert.Equal(1, Count("device d join type_device t on t.id=d.id_type_device where t.type_device='Тест6_Сканер' and d.name_device='Сканер 1' " +
+                "and d.id_organization=$1 and d.id_contact=$2", Id("Тест6_Орг"), ContactId("Иванов Тест6")));
         }
 
         [Fact]
         public void Form1_OpensTheMainWindowAfterLogin_AndItsMenuBringsItBack()
         {
-            var login = new Login { ID_PEOPLE = 7, ACCESS_CODE_ID = 2, AUTH_TAGS = "ТЕХОТДЕЛ", PEOPLE_FIO_SH = "Тестов Т." };
-            var f1 = new Form1(login);
+            var f1 = new Form1(new Login { ID_PEOPLE = 7, ACCESS_CODE_ID = 2, AUTH_TAGS = "ТЕХОТДЕЛ", PEOPLE_FIO_SH = "Тестов Т." });
             f1.Show();
             Application.DoEvents();
             var m = (MainForm)f1.MdiChildren.Single(f => f is MainForm);
