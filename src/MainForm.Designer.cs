@@ -121,9 +121,13 @@ namespace Phone
             this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DS_CALL_ORG = new System.Windows.Forms.BindingSource(this.components);
+            this.DS_CALL_ORG.CurrencyManager.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.DS_Grid_ListChanged);
             this.DS_Contact = new System.Windows.Forms.BindingSource(this.components);
+            this.DS_Contact.CurrencyManager.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.DS_Grid_ListChanged);
             this.DS_Device_Org = new System.Windows.Forms.BindingSource(this.components);
+            this.DS_Device_Org.CurrencyManager.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.DS_Grid_ListChanged);
             this.DS_CALLs_Calend = new System.Windows.Forms.BindingSource(this.components);
+            this.DS_CALLs_Calend.CurrencyManager.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.DS_Grid_ListChanged);
             this.DS_ComBox_Org = new System.Windows.Forms.BindingSource(this.components);
             this.DS_ComBox_Cont = new System.Windows.Forms.BindingSource(this.components);
             this.toolStrip2 = new System.Windows.Forms.ToolStrip();
@@ -674,7 +678,6 @@ namespace Phone
             this.ID_IMPORTANCE,
             this.ID_CALL});
             this.Grid_Calls_Org.DataSource = this.DS_CALL_ORG;
-            this.DS_CALL_ORG.DataSourceChanged += new System.EventHandler(this.DS_Grid_DataSourceChanged);
             this.Grid_Calls_Org.ContextMenuStrip = this.MENU_CALLs_Org;
             this.Grid_Calls_Org.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Grid_Calls_Org.MultiSelect = false;
@@ -781,7 +784,6 @@ namespace Phone
             this.ID_PROD,
             this.TNOW});
             this.Grid_Contact.DataSource = this.DS_Contact;
-            this.DS_Contact.DataSourceChanged += new System.EventHandler(this.DS_Grid_DataSourceChanged);
             this.Grid_Contact.ContextMenuStrip = this.MENU_CONTACT_Org;
             this.Grid_Contact.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Grid_Contact.MultiSelect = false;
@@ -884,7 +886,6 @@ namespace Phone
             this.DEVICE_ID,
             this.NOW_DEVICE});
             this.Grid_Device_Org.DataSource = this.DS_Device_Org;
-            this.DS_Device_Org.DataSourceChanged += new System.EventHandler(this.DS_Grid_DataSourceChanged);
             this.Grid_Device_Org.ContextMenuStrip = this.MENU_Device_org;
             this.Grid_Device_Org.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Grid_Device_Org.MultiSelect = false;
@@ -968,7 +969,6 @@ namespace Phone
             this.ID_CONTACT_GC,
             this.ID_IMPORTANCE_GC});
             this.GridCalls.DataSource = this.DS_CALLs_Calend;
-            this.DS_CALLs_Calend.DataSourceChanged += new System.EventHandler(this.DS_Grid_DataSourceChanged);
             this.GridCalls.ContextMenuStrip = this.MENU_CALLs_Calend;
             this.GridCalls.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GridCalls.MultiSelect = false;

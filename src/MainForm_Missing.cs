@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Phone
@@ -41,17 +42,21 @@ namespace Phone
         }
 
         /// <summary>
-        /// новые данные в источнике таблицы: заново связываем с ним таблицу
-        /// (DataGridView в Mono связывает колонки с полями только при назначении DataSource)
+        /// новый список в источнике данных таблицы: связываем с ним таблицу заново, прежде чем она покажет его строки
+        /// (DataGridView в Mono связывает колонки с полями только при назначении ему DataSource)
         /// </summary>
-        private void DS_Grid_DataSourceChanged(object sender, EventArgs e)
+        private void DS_Grid_ListChanged(object sender, ListChangedEventArgs e)
         {
             foreach (DataGridView grid in new DataGridView[] { Grid_Calls_Org, Grid_Contact, Grid_Device_Org, GridCalls })
-                if (grid.DataSource == sender)
+            {
+                BindingSource source = (BindingSource)grid.DataSource;
+                if (source.CurrencyManager == sender && grid.Tag != source.List)
                 {
+                    grid.Tag = source.List;
                     grid.DataSource = null;
-                    grid.DataSource = sender;
+                    grid.DataSource = source;
                 }
+            }
         }
 
         /// <summary>

@@ -215,6 +215,12 @@ namespace Phone.Tests
             // the inactive contact is greyed
             Contact.Refresh();
             Assert.Equal(new[] { Color.Empty, Color.DarkGray }, Contact.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Style.BackColor));
+
+            // a window opened now lists the call in this month's calendar
+            MainForm next = null;
+            Ui.Answer(() => next = Ui.Main());
+            Assert.Contains(Ui.Field<DataGridView>(next, "GridCalls").Rows.Cast<DataGridViewRow>(), r => r.Cells["NOTE_CALL_GC"].Value.Equals("Тест6 звонок"));
+            next.Close();
         }
 
         [Fact]
