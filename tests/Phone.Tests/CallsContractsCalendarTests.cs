@@ -18,7 +18,7 @@ namespace Phone.Tests
             org = Id("insert into organization (org_name, now, lvl, office_cod) values ('test7_org', 'T', 0, 0)");
             product = Id("insert into product (name_product) values ('test7_prod')");
             version = Id("insert into version (version, product_id) values ('test7_v1', $1)", product);
-            active = Id("insert into contact (name, name_sh, office, now, organization_id, version_id) values ('test7 Ivanov', 'Ivanov', 'r5', 'T', $1, $2)", org, version);
+            active = Id("insert into contact (name, name_sh, office, now, organization_id, version_id) values ('test7 Ivanov', 'test7_Ivanov', 'r5', 'T', $1, $2)", org, version);
             inactive = Id("insert into contact (name, now, organization_id) values ('test7 Petrov', 'F', $1)", org);
             service = Id("insert into service (service) values ('test7_work')");
             importance = Id("insert into importance (importance) values ('test7_high')");
@@ -136,7 +136,7 @@ namespace Phone.Tests
         {
             Call("test7 alpha", "04.03.2009", "test7_user");
             Db.Exec("insert into call (call_date, note_call, org_id, people_id) values ('05.06.2009', 'test7 beta', $1, 1)", org);
-            var fields = new[] { "CB_Contact=ivan", "CB_Product=7_pro", "CB_Version=7_v", "CB_Service=7_wo", "CB_Importance=7_hi", "NOTE_CALL=alpha", "CB_People=st7 U", "DATE_BEGIN" };
+            var fields = new[] { "CB_Contact=7_iva", "CB_Product=7_pro", "CB_Version=7_v", "CB_Service=7_wo", "CB_Importance=7_hi", "NOTE_CALL=alpha", "CB_People=st7 U", "DATE_BEGIN" };
             return fields.Concat(extra).Concat(new[] { "Cancel" }).Select(field =>
             {
                 Ui.Answer(() => Ui.Click(main, handler), f =>
@@ -184,13 +184,13 @@ namespace Phone.Tests
 
             string[] printed = HideColumnAndPrint("GridCallsOrgDataVision", "GridCallsOrg_Col", OrgGrid, "Сотрудник", "PrintCallsOrg");
             Assert.Contains("test7 beta", printed);
-            Assert.DoesNotContain("Ivanov", printed);
+            Assert.DoesNotContain("test7_Ivanov", printed);
         }
 
         [Fact]
         public void Calendar_YearsAndMonths_ListsTheCallsOfTheChosenMonthOrYear_Top20_WithProperties()
         {
-            Call("test7 march", "04.03.2009", "test7_user");
+            Db.Exec("update call set service_id=null where id=$1", Call("test7 march", "04.03.2009", "test7_user"));
             Db.Exec("insert into call (call_date, note_call) select '01.05.2009'::date + i, 'test7 may ' || i from generate_series(1, 21) i");
             Ui.Answer(() => main = Ui.Main());
             TreeView calendar = Tree("TreeCalendar");
@@ -200,8 +200,8 @@ namespace Phone.Tests
 
             Ui.Answer(() => Pick(calendar, "01.03.2009"));
             Choose(CalGrid, "NOTE_CALL_GC", "test7 march");
-            Assert.Equal("Дата и время: 4 марта 2009 г.  10:30:00|Организация, конт. лицо: test7_org  Ivanov|Проект: test7_prod  test7_v1|Сотрудник: test7 U|" +
-                "Обслуживание: test7_work (15 минут)|Примечание: test7 march", Lines("DG_CAlls_Property"));
+            Assert.Equal("Дата и время: 4 марта 2009 г.  10:30:00|Организация, конт. лицо: test7_org  test7_Ivanov|Проект: test7_prod  test7_v1|Сотрудник: test7 U|" +
+                "Обслуживание:  (15 минут)|Примечание: test7 march", Lines("DG_CAlls_Property"));
 
             Pick(calendar, "2009");
             Assert.NotNull(Row(CalGrid, "NOTE_CALL_GC", "test7 march"));

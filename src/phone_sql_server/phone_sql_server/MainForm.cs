@@ -384,7 +384,7 @@ namespace Phone
                     DG_CAlls_Property.Rows.Add(row);
                 }
 
-                if (GridCalls.CurrentRow.Cells["SERVICE_GC"].Value.ToString() != "")
+                if (GridCalls.CurrentRow.Cells["SERVICE_GC"].Value.ToString() != "" || GridCalls.CurrentRow.Cells["CALL_SERV_TIME_GC"].Value.ToString() != "")
                 {
                     row[0] = "Обслуживание";
                     row[1] = GridCalls.CurrentRow.Cells["SERVICE_GC"].Value.ToString();
