@@ -6,6 +6,7 @@ namespace Phone
         public System.Windows.Forms.ToolStripMenuItem MN_Orgs;
         public System.Windows.Forms.ToolStripMenuItem MN_Users;
         public System.Windows.Forms.ToolStripMenuItem MN_Directories;
+        public System.Windows.Forms.ToolStripMenuItem MN_Journal_Contract;
         public System.Windows.Forms.StatusStrip Status_Panel;
         public System.Windows.Forms.ToolStripStatusLabel Status_Label;
 
@@ -15,6 +16,7 @@ namespace Phone
             this.MN_Orgs = new System.Windows.Forms.ToolStripMenuItem();
             this.MN_Users = new System.Windows.Forms.ToolStripMenuItem();
             this.MN_Directories = new System.Windows.Forms.ToolStripMenuItem();
+            this.MN_Journal_Contract = new System.Windows.Forms.ToolStripMenuItem();
             this.Status_Panel = new System.Windows.Forms.StatusStrip();
             this.Status_Label = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -26,7 +28,8 @@ namespace Phone
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MN_Orgs,
             this.MN_Users,
-            this.MN_Directories});
+            this.MN_Directories,
+            this.MN_Journal_Contract});
             this.menuStrip1.Name = "menuStrip1";
             // 
             // MN_Orgs
@@ -46,6 +49,12 @@ namespace Phone
             this.MN_Directories.Name = "MN_Directories";
             this.MN_Directories.Text = "Справочники";
             this.MN_Directories.Click += new System.EventHandler(this.MN_Directories_Click);
+            // 
+            // MN_Journal_Contract
+            // 
+            this.MN_Journal_Contract.Name = "MN_Journal_Contract";
+            this.MN_Journal_Contract.Text = "Журнал контрактов";
+            this.MN_Journal_Contract.Click += new System.EventHandler(this.MN_Journal_Contract_Click);
             // 
             // Status_Panel
             // 
