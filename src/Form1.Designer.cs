@@ -7,6 +7,7 @@ namespace Phone
         public System.Windows.Forms.ToolStripMenuItem MN_Users;
         public System.Windows.Forms.ToolStripMenuItem MN_Directories;
         public System.Windows.Forms.ToolStripMenuItem MN_Journal_Contract;
+        public System.Windows.Forms.ToolStripMenuItem MN_Find;
         public System.Windows.Forms.StatusStrip Status_Panel;
         public System.Windows.Forms.ToolStripStatusLabel Status_Label;
 
@@ -17,6 +18,7 @@ namespace Phone
             this.MN_Users = new System.Windows.Forms.ToolStripMenuItem();
             this.MN_Directories = new System.Windows.Forms.ToolStripMenuItem();
             this.MN_Journal_Contract = new System.Windows.Forms.ToolStripMenuItem();
+            this.MN_Find = new System.Windows.Forms.ToolStripMenuItem();
             this.Status_Panel = new System.Windows.Forms.StatusStrip();
             this.Status_Label = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -29,7 +31,8 @@ namespace Phone
             this.MN_Orgs,
             this.MN_Users,
             this.MN_Directories,
-            this.MN_Journal_Contract});
+            this.MN_Journal_Contract,
+            this.MN_Find});
             this.menuStrip1.Name = "menuStrip1";
             // 
             // MN_Orgs
@@ -55,6 +58,12 @@ namespace Phone
             this.MN_Journal_Contract.Name = "MN_Journal_Contract";
             this.MN_Journal_Contract.Text = "Журнал контрактов";
             this.MN_Journal_Contract.Click += new System.EventHandler(this.MN_Journal_Contract_Click);
+            // 
+            // MN_Find
+            // 
+            this.MN_Find.Name = "MN_Find";
+            this.MN_Find.Text = "Поиск";
+            this.MN_Find.Click += new System.EventHandler(this.BtnFIND_Click);
             // 
             // Status_Panel
             // 

@@ -86,5 +86,15 @@ namespace Phone
         {
             Open_Window(new Journal_Contract());
         }
+
+        /// <summary>
+        /// поиск организаций и контактных лиц
+        /// </summary>
+        public void BtnFIND_Click(object sender, EventArgs e)
+        {
+            FIND_Form find = (FIND_Form)Open_Window(new FIND_Form());
+            // под Mono заполнение списков уже отметило их флажки, как будто пользователь их ввёл
+            find.CHBX_Product.Checked = find.CHBX_Version.Checked = find.CHBX_ORGANIZATION.Checked = false;
+        }
     }
 }

@@ -188,7 +188,7 @@ namespace Phone
         private void NAME_ORG_KeyDown(object sender, KeyEventArgs e)
         {
             EventArgs e2 = new EventArgs();
-            if (e.KeyCode.ToString() == "Return")
+            if (e.KeyCode == Keys.Return)
             {
                 ON_FIND(sender, e2);
             }
@@ -478,7 +478,7 @@ namespace Phone
         private void NAME_KeyDown(object sender, KeyEventArgs e)
         {
             EventArgs e2 = new EventArgs();
-            if (e.KeyCode.ToString() == "Return")
+            if (e.KeyCode == Keys.Return)
             {
                 FindContact(sender, e2);
             }

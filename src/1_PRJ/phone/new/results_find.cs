@@ -67,7 +67,7 @@ namespace Phone
         private void Grid_Result_Org_KeyDown(object sender, KeyEventArgs e)
         {
             EventArgs ea = new EventArgs();
-            if (e.KeyCode.ToString() == "Return")
+            if (e.KeyCode == Keys.Return)
                 BtnChoose_Click(sender,ea);
 
         }
