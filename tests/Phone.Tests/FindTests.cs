@@ -38,22 +38,122 @@ namespace Phone.Tests
 
         DataTable Found(string source) { return (DataTable)Ui.Field<BindingSource>(Results, source).DataSource; }
 
-        void Dump(string at) { Console.WriteLine(at); foreach (Form f in main.MdiChildren) Console.WriteLine("  " + f.Text + " " + f.WindowState + " " + f.Visible + " " + f.Bounds + " active " + (main.ActiveMdiChild == f)); }
+        /// <summary>a search; a message box it did not expect fails the test instead of waiting</summary>
+        void Search(string handler, object sender = null, EventArgs e = null) { Ui.Answer(() => Ui.Call(find, handler, sender, e ?? EventArgs.Empty)); }
+
+        bool Lists(string source, int id) { return Found(source).Rows.Cast<DataRow>().Any(r => Convert.ToInt32(r["ID"]) == id); }
 
         [Fact]
-        public void Probe()
+        public void FindsOrganizations_ByAnyField_EnterInTheName_AndClears()
         {
-            Console.WriteLine("CHBX: " + string.Join(",", new[] { find.CHBX_Product, find.CHBX_Version, find.CHBX_ORGANIZATION }.Select(c => c.Checked)));
-            Console.WriteLine("texts: [" + find.CB_Product.Text + "][" + find.CB_Version.Text + "][" + find.ORGANIZATION.Text + "]");
-            Dump("opened");
-            find.NAME.Text = "тест8 ив";
-            Ui.Click(find, "FindContact");
-            Console.WriteLine("results: " + Found("DS_Contact").Rows.Count + " " + Results.Count_Records.Text);
-            Dump("found");
-            Ui.Click(Results, "BtnChoose_Click");
-            var mf = main.MdiChildren.OfType<MainForm>().Single();
-            Console.WriteLine("node: " + mf.TreeOrgList.SelectedNode?.Text + " rows " + mf.Grid_Contact.Rows.Count + " sel " + mf.Grid_Contact.SelectedRows.Count);
-            foreach (Form f in main.MdiChildren) Console.WriteLine(f.Text + " " + f.WindowState + " " + f.Visible + " " + f.Bounds + " active " + (main.ActiveMdiChild == f));
+            var fields = new[] { "NAME_ORG", "тест8_орг", "ORG_NAME_FULL", "8 ПОЛН", "ADRESS", "8 адр", "PHONE_NUMBER", "888-8", "ORG_BOSS", "8 босс", "NOTE_ORG", "8 замет" };
+            for (int i = 0; i < fields.Length; i += 2)
+            {
+                Ui.Control<TextBox>(find, fields[i]).Text = fields[i + 1];
+                Search("ON_FIND");
+                Assert.True(Lists("DS_RESULT_ORG", org), fields[i]);
+                Ui.Click(find, "Clear_Org");
+            }
+            Assert.All(fields.Where((f, i) => i % 2 == 0), f => Assert.Equal("", Ui.Control<TextBox>(find, f).Text));
+
+            find.NAME_ORG.Text = "Тест8_Орг";
+            Search("NAME_ORG_KeyDown", find.NAME_ORG, new KeyEventArgs(Keys.Return));
+            var grid = Ui.Field<DataGridView>(Results, "Grid_Result_Org");
+            Assert.Equal(new object[] { "Тест8_Орг", "Тест8 полное", "Тест8 Босс", "Тест8 заметка" }, new[] { 1, 2, 3, 4 }.Select(c => grid.Rows[0].Cells[c].Value));
+            Assert.Equal(" Найдено:1", Results.Count_Records.Text);
+            Assert.Equal(FormWindowState.Minimized, find.WindowState);
+        }
+
+        [Fact]
+        public void FindsContacts_ByAnyField_AndClears()
+        {
+            var fields = new[] { "NAME", "тест8 ив", "NAME_SH", "8 И.", "LOGIN", "8логин", "PASS", "8пар", "OFFICE", "8оф", "PHONE_OFFICE", "8-111",
+                "PHONE_HOME", "8-222", "PHONE_MOBILE", "8-333", "CB_Product", "Тест8_продукт", "CB_Version", "тест8_1", "COMP", "8пк",
+                "NOTE", "8 прим", "ORGANIZATION", "Тест8_Орг" };
+            for (int i = 0; i < fields.Length; i += 2)
+            {
+                Ui.Control<Control>(find, fields[i]).Text = fields[i + 1];
+                Search("FindContact");
+                Assert.True(Lists("DS_Contact", contact), fields[i]);
+                Ui.Click(find, "Clear_Contact");
+                Assert.DoesNotContain(find.Controls.Find("groupBox2", true)[0].Controls.OfType<CheckBox>(), c => c.Checked);
+                Assert.All(fields.Where((f, j) => j % 2 == 0), f => Assert.Equal("", Ui.Control<Control>(find, f).Text));
+            }
+            find.LOGIN.Text = "тест8логин";
+            Search("NAME_KeyDown", find.LOGIN, new KeyEventArgs(Keys.Return));
+            Assert.Equal(1, Results.tabResult.SelectedIndex);
+            Assert.Equal("Тест8 Иван", Ui.Field<DataGridView>(Results, "Grid_Contact").Rows[0].Cells["Fio"].Value);
+            Assert.Equal("Найдено: 1", Results.Count_Records.Text);
+        }
+
+        [Fact]
+        public void SaysNothingFound()
+        {
+            Action<Form> said = f => { Assert.Equal("По вашему запросу ничего не найдено", Ui.Field<string>(f, "msgbox_text")); f.DialogResult = DialogResult.OK; };
+            find.NAME_ORG.Text = "Тест8_нет";
+            Ui.Answer(() => Ui.Click(find, "ON_FIND"), said);
+            // без организации: у нашего контакта она есть
+            find.NAME.Text = "Тест8 Иван";
+            find.CHBX_ORGANIZATION.Checked = true;
+            Ui.Answer(() => Ui.Click(find, "FindContact"), said);
+            Assert.DoesNotContain(main.MdiChildren, f => f is Results_Find && f.Visible);
+        }
+
+        [Fact]
+        public void Choose_GoesToTheOrganizationAndTheContact_InMainForm()
+        {
+            MainForm mf = main.MdiChildren.OfType<MainForm>().Single();
+            find.NAME_ORG.Text = "Тест8_Орг";
+            Search("ON_FIND");
+            Ui.Call(Results, "Grid_Result_Org_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Assert.Equal(org.ToString(), mf.TreeOrgList.SelectedNode.Name);
+            Assert.Same(mf, main.ActiveMdiChild);
+
+            find.NAME.Text = "Тест8 Иван";
+            Search("FindContact");
+            foreach (string way in new[] { "BtnChoose_Click", "Grid_Contact_CellDoubleClick" })
+            {
+                mf.TreeOrgList.SelectedNode = null;
+                mf.Grid_Contact.ClearSelection();
+                var results = Results;
+                if (way == "BtnChoose_Click") Ui.Click(results, way);
+                else Ui.Call(results, way, null, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(org.ToString(), mf.TreeOrgList.SelectedNode.Name);
+                Assert.Equal(contact, Convert.ToInt32(mf.Grid_Contact.SelectedRows.Cast<DataGridViewRow>().Single().Cells["ID"].Value));
+                Assert.Equal(FormWindowState.Minimized, results.WindowState);
+                Assert.Same(mf, main.ActiveMdiChild);
+                results.WindowState = FormWindowState.Maximized;
+            }
+        }
+
+        [Fact]
+        public void Prints_TheResultsToExcel()
+        {
+            foreach (int tab in new[] { 0, 1 })
+            {
+                if (tab == 0) { find.NAME_ORG.Text = "Тест8_Орг"; Search("ON_FIND"); }
+                else { find.NAME.Text = "Тест8 Иван"; Search("FindContact"); }
+                DateTime start = DateTime.Now.AddSeconds(-1);
+                Ui.Answer(() => Ui.Click(Results, "PrintResults"), Ui.Press(DialogResult.OK));
+                string file = new DirectoryInfo(Path.GetTempPath()).GetFiles("simple_form_*.xls").Where(x => x.LastWriteTime >= start).Single().FullName;
+                var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(File.OpenRead(file)).GetSheetAt(0);
+                File.Delete(file);
+                Assert.Equal(tab == 0 ? "Наименование" : "Ф.И.О.", sheet.GetRow(2).GetCell(0).StringCellValue);
+                Assert.Equal(tab == 0 ? "Тест8_Орг" : "Тест8 Иван", sheet.GetRow(3).GetCell(0).StringCellValue);
+            }
+        }
+
+        [Fact]
+        public void Closing_TellsForm1()
+        {
+            find.NAME_ORG.Text = "Тест8_Орг";
+            Search("ON_FIND");
+            Assert.True(main.Status_Panel.Visible);
+            Results.Close();
+            Assert.False(main.Status_Panel.Visible);
+            main.Status_Panel.Visible = true;
+            find.Close();
+            Assert.False(main.Status_Panel.Visible);
         }
     }
 }
