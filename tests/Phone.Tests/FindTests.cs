@@ -28,10 +28,11 @@ namespace Phone.Tests
 
         public void Dispose()
         {
-            main.Close();
             Db.Exec("delete from organization where id=$1", org);
             Db.Exec("delete from version where id=$1", version);
             Db.Exec("delete from product where id=$1", product);
+            main.MdiChildren.OfType<MainForm>().Single().Close();
+            main.Close();
         }
 
         Results_Find Results { get { return main.MdiChildren.OfType<Results_Find>().Last(f => f.Visible); } }
@@ -122,6 +123,7 @@ namespace Phone.Tests
                 Assert.Equal(contact, Convert.ToInt32(mf.Grid_Contact.SelectedRows.Cast<DataGridViewRow>().Single().Cells["ID"].Value));
                 Assert.Equal(FormWindowState.Minimized, results.WindowState);
                 Assert.Same(mf, main.ActiveMdiChild);
+                Assert.Equal(main.MdiChildren.Max(f => f.Width), mf.Width);
                 results.WindowState = FormWindowState.Maximized;
             }
         }
