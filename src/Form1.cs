@@ -68,8 +68,7 @@ namespace Phone
             main.ACCESS_COD_CURRENT = ACCESS_CODE_ID;
             main.AUTH_TAGS_CURRENT = AUTH_TAGS;
             main.LabelCurrentUser.Text = PEOPLE_FIO_SH;
-            main.WindowState = FormWindowState.Maximized;
-            Open_Window(main);
+            Open_Window(main).WindowState = FormWindowState.Maximized;
         }
 
         private void MN_Users_Click(object sender, EventArgs e)
