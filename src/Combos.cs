@@ -37,6 +37,25 @@ namespace Phone
         }
 
         /// <summary>
+        /// список поиска, отмечающий свой флажок при вводе: без выбранного пункта и с пустым флажком сейчас и после «Очистить»
+        /// (под Mono связанный список остаётся на прежнем пункте, и выбор этого пункта не показывает его текст);
+        /// выбор пункта отмечает флажок (Mono не сообщает TextChanged, если текст этого пункта уже был в списке)
+        /// </summary>
+        public static void NoSelection(ComboBox list, CheckBox box, Control clear)
+        {
+            EventHandler none = (sender, e) =>
+            {
+                // связанный список возвращает выбор на первый пункт после первого -1
+                list.SelectedIndex = -1;
+                list.SelectedIndex = -1;
+                box.Checked = false;
+            };
+            none(null, EventArgs.Empty);
+            clear.Click += none;
+            list.SelectionChangeCommitted += (sender, e) => box.Checked = true;
+        }
+
+        /// <summary>
         /// список версий выбранного проекта (VERSION, значение ID)
         /// </summary>
         public static void Versions(ComboBox product, ComboBox version)

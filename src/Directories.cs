@@ -2208,6 +2208,7 @@ namespace Phone
 			this.toolStripButton24.Name = "toolStripButton24";
 			this.toolStripButton24.Size = new System.Drawing.Size(81, 22);
 			this.toolStripButton24.Text = "Обновить";
+			this.toolStripButton24.Click += new System.EventHandler(this.Refresh);
 			// 
 			// GRID_CONTRACT_SERVICE
 			// 

@@ -68,6 +68,8 @@ namespace Phone
             main.ACCESS_COD_CURRENT = ACCESS_CODE_ID;
             main.AUTH_TAGS_CURRENT = AUTH_TAGS;
             main.LabelCurrentUser.Text = PEOPLE_FIO_SH;
+            // под Mono заполнение списков фильтра контактов уже отметило их флажки, как будто пользователь их ввёл
+            main.filter_contact.CHBX_Product.Checked = main.filter_contact.CHBX_Version.Checked = false;
             Open_Window(main).WindowState = FormWindowState.Maximized;
         }
 
@@ -83,7 +85,9 @@ namespace Phone
 
         private void MN_Journal_Contract_Click(object sender, EventArgs e)
         {
-            Open_Window(new Journal_Contract());
+            Filter_Contract filter = ((Journal_Contract)Open_Window(new Journal_Contract())).filter_contract;
+            // под Mono заполнение списков фильтра уже отметило их флажки, как будто пользователь их ввёл
+            filter.CHBX_ORGANIZATION.Checked = filter.CHBX_PERIOD_CLOSING.Checked = filter.CHBX_STATUS_CONTRACT.Checked = false;
         }
 
         /// <summary>
@@ -92,8 +96,11 @@ namespace Phone
         public void BtnFIND_Click(object sender, EventArgs e)
         {
             FIND_Form find = (FIND_Form)Open_Window(new FIND_Form());
-            // под Mono заполнение списков уже отметило их флажки, как будто пользователь их ввёл
-            find.CHBX_Product.Checked = find.CHBX_Version.Checked = find.CHBX_ORGANIZATION.Checked = false;
+            // под Mono заполнение списков уже отметило их флажки, как будто пользователь их ввёл: Combos.NoSelection их снимает
+            Control clear = find.Controls.Find("btnClearContact", true)[0];
+            Combos.NoSelection(find.CB_Product, find.CHBX_Product, clear);
+            Combos.NoSelection(find.CB_Version, find.CHBX_Version, clear);
+            Combos.NoSelection(find.ORGANIZATION, find.CHBX_ORGANIZATION, clear);
         }
     }
 }

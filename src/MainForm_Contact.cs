@@ -382,6 +382,7 @@ namespace Phone
                 Cmd_Device_add.Parameters.AddWithValue("?", NewDevice_fm.INV_NUMBER.Text.ToString());
                 Cmd_Device_add.Parameters.AddWithValue("?", NewDevice_fm.NOTE_DEVICE.Text.ToString());
                 Cmd_Device_add.ExecuteNonQuery();
+                RefreshCallsOrg(sender, e);
 
             }
 

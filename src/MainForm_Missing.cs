@@ -61,11 +61,12 @@ namespace Phone
 
         /// <summary>
         /// Mono при уничтожении окна снимает выделение в таблице календаря, когда таблица свойств звонка уже уничтожена
+        /// (дочернее окно MDI уничтожается в OnClosed, до OnFormClosed)
         /// </summary>
-        protected override void OnFormClosed(FormClosedEventArgs e)
+        protected override void OnClosed(EventArgs e)
         {
             GridCalls.SelectionChanged -= GridCalls_SelectionChanged;
-            base.OnFormClosed(e);
+            base.OnClosed(e);
         }
 
         /// <summary>

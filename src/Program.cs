@@ -13,6 +13,8 @@ namespace Phone
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // ошибка в обработчике события: сообщение, и программа работает дальше (Mono без обработчика завершает её)
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message);
             Splash splash = new Splash();
             splash.Show();
             Application.DoEvents();

@@ -39,7 +39,8 @@ namespace Phone.Tests
 
         static Action<Form> Ok<T>(Action<T> fill) where T : Form { return f => { fill((T)f); f.DialogResult = DialogResult.OK; }; }
 
-        static void Pick(TreeView tree, object key) { tree.SelectedNode = tree.Nodes.Find(key.ToString(), true).Single(); }
+        /// <summary>the node of that name; in the contracts tree, of that image (0 contract, 1 document, 3 service): their ids all start at 1</summary>
+        static void Pick(TreeView tree, object key, int image = -1) { tree.SelectedNode = tree.Nodes.Find(key.ToString(), true).Single(n => image < 0 || n.ImageIndex == image); }
 
         void Open(string login = "admin")
         {
@@ -280,15 +281,15 @@ namespace Phone.Tests
             tabs.SelectedTab = Ui.Field<TabPage>(main, "tabDogovorOrg");
             Assert.Equal(4, tabs.TabCount);
             TreeView tree = Tree("Contract_Org_Tree");
-            Func<int, string> properties = id => { Pick(tree, id); return Lines("DG_Contract_Property"); };
+            Func<int, int, string> properties = (id, image) => { Pick(tree, id, image); return Lines("DG_Contract_Property"); };
             TreeNode year = tree.Nodes.Cast<TreeNode>().Single(), n = year.Nodes.Cast<TreeNode>().Single();
             Assert.Equal(new[] { "2020", contract + " №T7-1 от 15.03.2020", "Документы", "test7_type_doc №D-1 (06.05.2020)", "Услуги", "test7_contract_service" },
                 new[] { year.Text, n.Name + " " + n.Text, n.Nodes[0].Text, n.Nodes[0].Nodes.Cast<TreeNode>().Single().Text, n.Nodes[1].Text, n.Nodes[1].Nodes.Cast<TreeNode>().Single().Text });
 
             Assert.Equal("Договор №: T7-1|Дата подписания: 15.03.2020|Сумма договора: 1000,50|Аванс: Есть|Сумма аванса: 30,00%|Действует с: 01.04.2020|По: 31.03.2021|" +
-                "Период закрытия: test7_quarter|Статус контракта: test7_active", properties(contract));
-            Assert.Equal("test7_type_doc №: D-1|Дата: 06.05.2020|Статус: test7_status_doc|Сумма документа: 500,00|Оплата: 07.05.2020|Сумма оплаты: 200,00", properties(doc));
-            Assert.Equal("Продукт: test7_prod|Количество рабочих мест: 3", properties(line));
+                "Период закрытия: test7_quarter|Статус контракта: test7_active", properties(contract, 0));
+            Assert.Equal("test7_type_doc №: D-1|Дата: 06.05.2020|Статус: test7_status_doc|Сумма документа: 500,00|Оплата: 07.05.2020|Сумма оплаты: 200,00", properties(doc, 1));
+            Assert.Equal("Продукт: test7_prod|Количество рабочих мест: 3", properties(line, 3));
 
             Ui.Answer(() => Ui.Click(main, "NewContractOrg"), Ok<NewContractOrg>(c =>
             {
@@ -304,7 +305,7 @@ namespace Phone.Tests
             Assert.Equal(1L, Db.Scalar("select count(*) from contract where organization_id=$1 and number='T7-2' and date_contr='10.01.2022' and sum_contr=700 and avans='F' and id_status_contract=$2", org, status));
             Assert.Equal(new[] { "2020", "2022" }, tree.Nodes.Cast<TreeNode>().Select(x => x.Text));
 
-            Pick(tree, contract);
+            Pick(tree, contract, 0);
             Ui.Answer(() => Ui.Click(main, "Edit_Contract_Org"), Ok<NewContractOrg>(c =>
             {
                 Assert.Equal(new object[] { "T7-1", new DateTime(2020, 4, 1), 1000.50m, 0, status, 1, 1 },
@@ -312,8 +313,9 @@ namespace Phone.Tests
                 c.NUMBER.Text = "T7-1a";
             }));
             Assert.Equal("T7-1a", Db.Scalar("select number from contract where id=$1", contract));
+            Assert.Equal("№T7-1a от 15.03.2020", tree.Nodes[0].Nodes[0].Text);
 
-            Pick(tree, doc);
+            Pick(tree, doc, 1);
             Ui.Answer(() => Ui.Click(main, "Edit_Contract_Org"), Ok<NewDocument>(d =>
             {
                 Assert.Equal(new object[] { "D-1", new DateTime(2020, 5, 6), new DateTime(2020, 5, 7), 500m }, new object[] { d.NUM_DOC.Text, d.DATE_CONTR.Value.Date, d.OPLATE_DATE.Value.Date, d.SUM_CONTR.Value });
@@ -322,11 +324,11 @@ namespace Phone.Tests
             }));
             Assert.Equal("D-1a 01.06.2020 06.05.2020", Db.Scalar("select num_doc || to_char(oplata_date, ' DD.MM.YYYY') || to_char(date_doc, ' DD.MM.YYYY') from contract_docs where id=$1", doc));
 
-            foreach (int id in new[] { line, doc, contract })
+            foreach (int[] node in new[] { new[] { line, 3 }, new[] { doc, 1 }, new[] { contract, 0 } })
             {
-                Pick(tree, id);
+                Pick(tree, node[0], node[1]);
                 Ui.Answer(() => Ui.Click(main, "DeleteContract"), Ui.Press(DialogResult.Yes));
-                Assert.Empty(tree.Nodes.Find(id.ToString(), true));
+                Assert.DoesNotContain(tree.Nodes.Find(node[0].ToString(), true), x => x.ImageIndex == node[1]);
             }
             Assert.Equal(1L, Db.Scalar("select count(*) from contract where organization_id=$1", org));
         }

@@ -186,6 +186,15 @@ namespace Phone.Tests
         }
 
         [Fact]
+        public void Filter_FirstUse_ByTheNumberAlone()
+        {
+            Insert("test_first");
+            ShowPeriod("01.03.2020");
+            Ui.Answer(() => Ui.Click(journal, "FilterContract"), f => { ((Filter_Contract)f).NUMBER.Text = "first"; f.DialogResult = DialogResult.OK; });
+            Assert.NotNull(Row("test_first"));
+        }
+
+        [Fact]
         public void DataVision_HidesColumns_AndKeepsThemForTheNextJournal()
         {
             object settings = typeof(Journal_Contract).Assembly.GetType("Phone.Properties.Settings").GetProperty("Default").GetValue(null);

@@ -26,6 +26,7 @@ namespace Phone.Tests
             Db.Exec("delete from version where version like 'test_dir%'");
             Db.Exec("delete from product where name_product like 'test_dir%'");
             Db.Exec("delete from service where service like 'test_dir%'");
+            Db.Exec("delete from contract_service where contract_service like 'test_dir%'");
         }
 
         static Action<Form> Fill(string name, string note = null)
@@ -106,6 +107,16 @@ namespace Phone.Tests
             Ui.Answer(() => Ui.Click(dirs, "DeleteService"), Ui.Press(DialogResult.Yes),
                 f => { Assert.Contains("Имеется запись в базе", Ui.Field<string>(f, "msgbox_text")); f.DialogResult = DialogResult.OK; });
             Assert.Equal(1L, Db.Scalar("select count(*) from service where service = 'test_dir_ref'"));
+        }
+
+        [Fact]
+        public void ServicesTab_Refresh_ShowsAServiceAddedElsewhere()
+        {
+            var grid = Ui.Field<DataGridView>(dirs, "GRID_CONTRACT_SERVICE");
+            dirs.Tab_control.SelectedTab = (TabPage)grid.Parent;
+            Db.Exec("insert into contract_service (contract_service) values ('test_dir_new')");
+            Ui.Field<ToolStripButton>(dirs, "toolStripButton24").PerformClick();
+            Assert.NotNull(Row(grid, "test_dir_new"));
         }
 
         [Fact]

@@ -88,6 +88,25 @@ namespace Phone.Tests
         }
 
         [Fact]
+        public void FindsContacts_ByAPickInAList_AgainAfterClear()
+        {
+            var lists = new[] { Tuple.Create(find.CB_Product, find.CHBX_Product, "Тест8_продукт"), Tuple.Create(find.CB_Version, find.CHBX_Version, "Тест8_1.0"),
+                Tuple.Create(find.ORGANIZATION, find.CHBX_ORGANIZATION, "Тест8_Орг") };
+            foreach (var list in lists)
+                for (int pick = 0; pick < 2; pick++)
+                {
+                    // a pick in the open list under Mono: its index, then SelectionChangeCommitted
+                    list.Item1.SelectedIndex = list.Item1.FindStringExact(list.Item3);
+                    Ui.Call(list.Item1, "OnSelectionChangeCommitted", EventArgs.Empty);
+                    Assert.Equal(new object[] { list.Item3, true }, new object[] { list.Item1.Text, list.Item2.Checked });
+                    Search("FindContact");
+                    Assert.True(Lists("DS_Contact", contact));
+                    Ui.Call(Ui.Control<Button>(find, "btnClearContact"), "OnClick", EventArgs.Empty);
+                    Assert.Equal(new object[] { -1, false }, new object[] { list.Item1.SelectedIndex, list.Item2.Checked });
+                }
+        }
+
+        [Fact]
         public void SaysNothingFound()
         {
             Action<Form> said = f => { Assert.Equal("По вашему запросу ничего не найдено", Ui.Field<string>(f, "msgbox_text")); f.DialogResult = DialogResult.OK; };

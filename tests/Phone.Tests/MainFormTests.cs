@@ -183,7 +183,7 @@ namespace Phone.Tests
             contact.SelectedValue = ContactId("Петров Тест6");
             Ui.Call(main, "comboBoxContact_org_Find_SelectionChangeCommitted", contact, EventArgs.Empty);
             Assert.Equal("Тест6_Орг", Tree.SelectedNode.Text);
-            Assert.Contains("Петров Тест6", Contacts);
+            Assert.Equal("Петров Тест6", Contact.SelectedRows.Cast<DataGridViewRow>().Single().Cells["Fio"].Value);
         }
 
         [Fact]
@@ -357,11 +357,13 @@ namespace Phone.Tests
             }, Ui.Press(DialogResult.OK));
             Assert.Equal(1, Count("device d join type_device t on t.id=d.id_type_device where t.type_device='Тест6_Сканер' and d.name_device='Сканер 1' " +
                 "and d.id_organization=$1 and d.id_contact=$2", Id("Тест6_Орг"), ContactId("Иванов Тест6")));
+            Assert.Equal("Сканер 1", Ui.Field<DataGridView>(main, "Grid_Device_Org").Rows[0].Cells["NAME_DEVICE"].Value);
         }
 
         [Fact]
-        public void Form1_OpensTheMainWindowAfterLogin_AndItsMenuBringsItBack()
+        public void Form1_OpensTheMainWindowAfterLogin_AndItsMenuBringsItBack_ItsContactFilterStartsEmpty()
         {
+            Db.Exec("insert into call (call_date, note_call, org_id) values (current_date, 'Тест6 звонок', $1)", Id("Тест6_Орг"));
             var f1 = new Form1(new Login { ID_PEOPLE = 7, ACCESS_CODE_ID = 2, AUTH_TAGS = "ТЕХОТДЕЛ", PEOPLE_FIO_SH = "Тестов Т." });
             f1.Show();
             Application.DoEvents();
@@ -370,6 +372,10 @@ namespace Phone.Tests
                 new object[] { m.ID_PEOPLE_CURRENT, m.ACCESS_COD_CURRENT, m.AUTH_TAGS_CURRENT, m.LabelCurrentUser.Text, m.WindowState });
             f1.MN_Orgs.PerformClick();
             Assert.Same(m, f1.MdiChildren.Single(f => f is MainForm));
+            m.TreeOrgList.SelectedNode = m.TreeOrgList.Nodes.Find(Id("Тест6_Орг").ToString(), true).Single();
+            Ui.Answer(() => Ui.Click(m, "FilterContact"), f => { ((Filter_Contact)f).NAME.Text = "петров"; f.DialogResult = DialogResult.OK; });
+            Assert.Equal(new[] { "Петров Тест6" }, m.Grid_Contact.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Fio"].Value));
+            // the calendar shows this month's call: closing the child disposes its grids (Mono)
             m.Close();
             f1.MN_Orgs.PerformClick();
             Assert.NotSame(m, f1.MdiChildren.Single(f => f is MainForm));

@@ -115,6 +115,7 @@ namespace Phone
                
                 f.Text = "Редактирование контракта";
                 f.ShowDialog();
+                RefreshCallsOrg(sender, e);
             }
             //выбор документов договора
             if (Contract_Org_Tree.SelectedNode != null && Contract_Org_Tree.SelectedNode.ImageIndex == 1)

@@ -297,6 +297,8 @@ namespace Phone
                 TreeOrgList.SelectedNode = null;
                 TreeNode curnode = test[0];
                 TreeOrgList.SelectedNode = curnode;
+                TreeOrgList_AfterSelect(null, new TreeViewEventArgs(curnode));
+                Grid_Contact.ClearSelection(); // Mono не снимает выбор с первой строки при выборе другой (MultiSelect = false)
                 foreach (DataGridViewRow item in Grid_Contact.Rows)
                 {
                     if (item.Cells["ID"].Value.ToString() == comboBoxContact_org_Find.SelectedValue.ToString())
@@ -306,7 +308,6 @@ namespace Phone
                     }
                 }
                 Grid_Contact.Focus();
-                TreeOrgList_AfterSelect(null, new TreeViewEventArgs(curnode));
             }
         } // поиск по ComboBox
 
