@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms;
@@ -64,11 +65,15 @@ namespace Phone
             version.Text = "";
             if (product.SelectedValue == null || product.ValueMember == "")
                 return;
-            OleDbConnection connect = new OleDbConnection("file name=" + Path.GetDirectoryName(Application.ExecutablePath) + "\\phone.udl");
-            connect.Open();
-            OleDbCommand cmd = new OleDbCommand("select version, id from version where product_id=?", connect);
-            cmd.Parameters.AddWithValue("?", product.SelectedValue);
-            version.DataSource = cmd.ExecuteReader();
+            DataTable versions = new DataTable();
+            using (OleDbConnection connect = new OleDbConnection("file name=" + Path.GetDirectoryName(Application.ExecutablePath) + "\\phone.udl"))
+            {
+                connect.Open();
+                OleDbCommand cmd = new OleDbCommand("select version, id from version where product_id=?", connect);
+                cmd.Parameters.AddWithValue("?", product.SelectedValue);
+                new OleDbDataAdapter(cmd).Fill(versions);
+            }
+            version.DataSource = versions;
             version.DisplayMember = "VERSION";
             version.ValueMember = "ID";
         }

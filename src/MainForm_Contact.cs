@@ -197,10 +197,11 @@ namespace Phone
             if (form_vision.DialogResult == DialogResult.OK)
             {
                 String CalcCol = "";
+                int i = 0;
                 foreach (DataGridViewColumn col in Grid_Contact.Columns)
                 {
                     if (col.HeaderText[0] != 'I')
-                        col.Visible = form_vision.List.GetItemChecked(col.Index);
+                        col.Visible = form_vision.List.GetItemChecked(i++);
                     if (col.Visible == true)
                         CalcCol += "1";
                     else
@@ -244,6 +245,7 @@ namespace Phone
             Cmd_ORG_INFO = new OleDbCommand("select org_name, id from organization where lvl is not null order by org_name", global_connect);
             ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
             NewDevice_fm.DS_Organization.DataSource = ORG_INFO_reader;
+            ORG_INFO_reader.Close();
             NewDevice_fm.CB_Org.DisplayMember = "ORG_NAME";
             NewDevice_fm.CB_Org.ValueMember = "ID";
             //Контакт
@@ -252,23 +254,26 @@ namespace Phone
                 
                 OleDbCommand OrgContact_Cmd = new OleDbCommand("select NAME,ID from CONTACT where ORGANIZATION_ID=?", global_connect);
                 OrgContact_Cmd.Parameters.AddWithValue("?", TreeOrgList.SelectedNode.Name.ToString());
-                OleDbDataReader OrgContact_Cmd_Reader = OrgContact_Cmd.ExecuteReader();
                 OrgContact_Cmd.CommandTimeout = 60;
+                OleDbDataReader OrgContact_Cmd_Reader = OrgContact_Cmd.ExecuteReader();
                 NewDevice_fm.DS_Contact.DataSource = OrgContact_Cmd_Reader;
                 
                 if (OrgContact_Cmd_Reader.HasRows)
                 {
                     NewDevice_fm.CB_Contact.DisplayMember = "NAME";
                     NewDevice_fm.CB_Contact.ValueMember = "ID";
-                    NewDevice_fm.CB_Contact.SelectedValue =
-                        Grid_Contact.CurrentRow.Cells["ID"].Value;
+                    if (Grid_Contact.CurrentRow != null)
+                        NewDevice_fm.CB_Contact.SelectedValue =
+                            Grid_Contact.CurrentRow.Cells["ID"].Value;
 
                 }
+                OrgContact_Cmd_Reader.Close();
             }
             //Тип Оборудования
             OleDbCommand DCmd = new OleDbCommand("select type_device, id from type_device order by type_device", global_connect);
             OleDbDataReader DReader = DCmd.ExecuteReader();
             NewDevice_fm.DS_Type_Device.DataSource = DReader;
+            DReader.Close();
             NewDevice_fm.CB_Type_Device.DisplayMember = "TYPE_DEVICE";
             NewDevice_fm.CB_Type_Device.ValueMember = "ID";
             //
@@ -323,6 +328,7 @@ namespace Phone
                     OleDbDataReader reader = cmd_id_seach.ExecuteReader();
                     reader.Read();
                     Query_str.Append(reader["max_id"].ToString() + ",");
+                    reader.Close();
                 }
                 else //получаем id выбранного типа устройства
                     if (NewDevice_fm.CB_Type_Device.Text == "")
@@ -340,6 +346,7 @@ namespace Phone
                     reader.Read();
                     Query_str.Append(reader["max_id"].ToString() + ",");
                     ORG = reader["max_id"].ToString();
+                    reader.Close();
                 }
                 else //получаем id организации
                     if (NewDevice_fm.CB_Org.Text == "")
@@ -365,6 +372,7 @@ namespace Phone
                     OleDbDataReader reader = cmd_id_seach.ExecuteReader();
                     reader.Read();
                     Query_str.Append(reader["max_id"].ToString() + ",");
+                    reader.Close();
                 }
                 else//получаем id контакта дла добавления , но не добавлем если трока пустая
                     if (NewDevice_fm.CB_Contact.Text == "")

@@ -17,6 +17,7 @@ namespace Phone
                 OleDbCommand MyQuery_Comand_Product = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", global_connect);
                 OleDbDataReader MyQuery_reader_Product = MyQuery_Comand_Product.ExecuteReader();
                 DS_Product.DataSource = MyQuery_reader_Product;
+                MyQuery_reader_Product.Close();
                 CB_Product.DisplayMember = "NAME_PRODUCT";
                 CB_Product.ValueMember = "ID";
                 CB_Product.SelectedValue = "";
@@ -24,12 +25,14 @@ namespace Phone
                 OleDbCommand MyQuery_Comand_Ver = new OleDbCommand("select distinct Version from Version order by Version", global_connect);
                 OleDbDataReader MyQuery_reader_Ver = MyQuery_Comand_Ver.ExecuteReader();
                 DS_Version.DataSource = MyQuery_reader_Ver;
+                MyQuery_reader_Ver.Close();
                 CB_Version.DisplayMember = "Version";
                 CB_Version.ValueMember = "Version";
                 CB_Version.SelectedValue = "";
             }
-            catch
+            catch (Exception EX)
             {
+                MessageBox.Show(EX.Message);
             }
 
         }

@@ -139,9 +139,11 @@ namespace Phone
               else
               {
                 FIND_NODE = TreeOrgList.Nodes.Find(TREE_ORG_Reader["OUT_OFFICE_COD"].ToString(), true);
-                FIND_NODE[0].Nodes.Add(TREE_ORG_Reader["OUT_ID_ORG"].ToString(),
-                                                    TREE_ORG_Reader["OUT_NAME_ORG"].ToString(),
-                                                    IMG_IDX, TRNODE_IDX);
+                //под недействующей организацией не показывается
+                if (FIND_NODE.Length > 0)
+                  FIND_NODE[0].Nodes.Add(TREE_ORG_Reader["OUT_ID_ORG"].ToString(),
+                                                      TREE_ORG_Reader["OUT_NAME_ORG"].ToString(),
+                                                      IMG_IDX, TRNODE_IDX);
               }
           }
         }
@@ -155,10 +157,10 @@ namespace Phone
             TreeOrgList.Nodes[0].Expand();
         }
         catch { }
-        okno_progress.Close();
       }
       finally
       {
+        okno_progress.Close();
         if (orglistremote!= null) orglistremote.Dispose();
       }
     }
@@ -599,7 +601,7 @@ namespace Phone
                 {
                   int IN_lvl = int.Parse(comp_org_reader["lvl"].ToString());
                   string IN_is_folder = comp_org_reader["is_folder"].ToString();
-                  int IN_office_cod = int.Parse(comp_org_reader["office_cod"].ToString());
+                  int IN_office_cod = comp_org_reader["office_cod"] is DBNull ? 0 : int.Parse(comp_org_reader["office_cod"].ToString());
                   if (IN_is_folder == "T")
                   {
                     comp_org_info = new OleDbCommand("insert into organization (ORG_NAME, LVL, IS_FOLDER, OFFICE_COD) "+
@@ -812,9 +814,9 @@ namespace Phone
               if (in_id_org == 0)
               {
                 comp_org_info = new OleDbCommand("insert into organization (ORG_NAME, ORG_NAME_FULL, ADRESS, NOTE_ORG, " +
-                                                 "PHONE_NUMBER, NOW, ORG_BOSS,  LVL, IS_FOLDER) " +
+                                                 "PHONE_NUMBER, NOW, ORG_BOSS,  LVL, IS_FOLDER, OFFICE_COD) " +
                                                  "  values (?, ?, ?, ?, " +
-                                                 "  ?, :in_now, ?, 0, 'F')", global_connect);
+                                                 "  ?, :in_now, ?, 0, 'F', 0)", global_connect);
 
                 comp_org_info.Parameters.AddWithValue("@IN_ORG_NAME", in_name);
                 comp_org_info.Parameters.AddWithValue("@in_org_name_full", in_fullname);

@@ -29,6 +29,7 @@ namespace Phone.Tests
         {
             main.Close();
             Db.Exec("delete from organization where org_name like 'Тест6%'");
+            Db.Exec("delete from contact where name like '% Тест6'");
             Db.Exec("delete from version where version like 'Тест6%'");
             Db.Exec("delete from product where name_product like 'Тест6%'");
             Db.Exec("delete from type_device where type_device like 'Тест6%'");
@@ -71,7 +72,9 @@ namespace Phone.Tests
             Assert.Equal(new[] { 0, 1, 2 }, new[] { "Тест6_Папка", "Тест6_Орг", "Тест6_Старая" }.Select(o => Node(o).ImageIndex));
             Assert.Same(Node("Тест6_Папка"), Node("Тест6_Орг").Parent);
 
-            Ui.Click(main, "BtnShowActiveOrg_Click");
+            // an active organization under the inactive one is left out with it, and the tree goes on
+            Db.Exec("insert into organization (org_name, now, lvl, office_cod, is_folder) values ('Тест6_Дочь', 'T', 1, $1, 'F')", Id("Тест6_Старая"));
+            Ui.Answer(() => Ui.Click(main, "BtnShowActiveOrg_Click"));
             Assert.Null(Node("Тест6_Старая"));
             Assert.NotNull(Node("Тест6_Орг"));
             Ui.Click(main, "BtnShowAllOrg_Click");
@@ -108,6 +111,13 @@ namespace Phone.Tests
 
             Ui.Answer(() => Ui.Click(main, "BtnAddNewFolderOrg_Click"), Folder("Тест6_Орг"), Ui.Press(DialogResult.OK));
             Assert.Equal(1, Count("organization where org_name='Тест6_Орг'"));
+
+            // beside a top-level organization that has no office code
+            Db.Exec("insert into organization (org_name, now, lvl, office_cod, is_folder) values ('Тест6_БезКода', 'T', 0, null, 'F')");
+            Ui.Click(main, "BtnRefreshOrg_Click");
+            Choose("Тест6_БезКода");
+            Ui.Answer(() => Ui.Click(main, "BtnAddNewFolderOrg_Click"), Folder("Тест6_П3"));
+            Assert.Equal(1, Count("organization where org_name='Тест6_П3' and lvl=0 and office_cod=0 and is_folder='T'"));
         }
 
         [Fact]
@@ -184,6 +194,15 @@ namespace Phone.Tests
             Ui.Call(main, "comboBoxContact_org_Find_SelectionChangeCommitted", contact, EventArgs.Empty);
             Assert.Equal("Тест6_Орг", Tree.SelectedNode.Text);
             Assert.Equal("Петров Тест6", Contact.SelectedRows.Cast<DataGridViewRow>().Single().Cells["Fio"].Value);
+
+            // a contact of no organization: told so, the tree stays on its organization
+            Db.Exec("insert into contact (name, name_sh, now) values ('Сидоров Тест6', 'Сидоров Т6', 'T')");
+            contact.Text = "сидоров";
+            Ui.Call(main, "comboBoxContact_org_Find_KeyUp", contact, new KeyEventArgs(Keys.Enter));
+            contact.DroppedDown = false;
+            contact.SelectedValue = ContactId("Сидоров Тест6");
+            Ui.Answer(() => Ui.Call(main, "comboBoxContact_org_Find_SelectionChangeCommitted", contact, EventArgs.Empty), Ui.Press(DialogResult.OK));
+            Assert.Equal("Тест6_Орг", Tree.SelectedNode.Text);
         }
 
         [Fact]
@@ -232,6 +251,8 @@ namespace Phone.Tests
                 var c = (AddContactOrg)f;
                 Assert.Equal(Id("Тест6_Орг"), c.CB_Org.SelectedValue);
                 c.NAME.Text = "Новый Тест6";
+                c.CB_Product.Text = "Тест6_Продукт";
+                Assert.Equal(new[] { "Тест6_В1" }, c.CB_Version.Items.Cast<object>().Select(c.CB_Version.GetItemText));
                 c.CB_Org.Text = "Тест6_НоваяОрг";
                 c.CB_Product.Text = "Тест6_Проект";
                 c.CB_Version.Text = "Тест6_2.0";
@@ -259,6 +280,11 @@ namespace Phone.Tests
             Ui.Answer(() => Ui.Call(main, "Grid_Contact_CellMouseDoubleClick", Contact, new DataGridViewCellMouseEventArgs(0, Contact.CurrentRow.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))),
                 f => { var c = (AddContactOrg)f; Assert.False(c.NOW_CHK_BX.Checked); c.NOW_CHK_BX.Checked = true; f.DialogResult = DialogResult.OK; });
             Assert.Equal("T", Db.Scalar("select now from contact where name='Петров Тест6'"));
+
+            // the new version not confirmed: back to editing the contact
+            Ui.Answer(() => Ui.Click(main, "EditContactOrg"), f => { ((AddContactOrg)f).CB_Version.Text = "Тест6_В2"; f.DialogResult = DialogResult.OK; }, Ui.Press(DialogResult.Cancel),
+                f => { f.DialogResult = DialogResult.Cancel; Assert.Equal(new[] { "Редактирование сотрудника", "Петров Тест6" }, new[] { f.Text, ((AddContactOrg)f).NAME.Text }); });
+            Assert.Equal(0, Count("version where version='Тест6_В2'"));
         }
 
         [Fact]
@@ -358,6 +384,11 @@ namespace Phone.Tests
             Assert.Equal(1, Count("device d join type_device t on t.id=d.id_type_device where t.type_device='Тест6_Сканер' and d.name_device='Сканер 1' " +
                 "and d.id_organization=$1 and d.id_contact=$2", Id("Тест6_Орг"), ContactId("Иванов Тест6")));
             Assert.Equal("Сканер 1", Ui.Field<DataGridView>(main, "Grid_Device_Org").Rows[0].Cells["NAME_DEVICE"].Value);
+
+            // the contacts filtered to none
+            Ui.Answer(() => Ui.Click(main, "FilterContact"), f => { ((Filter_Contact)f).NAME.Text = "нет такого"; f.DialogResult = DialogResult.OK; });
+            Assert.Empty(Contacts);
+            Ui.Answer(() => Ui.Click(main, "AddDevice"), Ui.Press(DialogResult.Cancel));
         }
 
         [Fact]

@@ -44,7 +44,7 @@ namespace Phone
                             // Определим котегорию организации под которой будем перемещать организации
                             cmd = new OleDbCommand(@"select office_cod from organization where id=:in_id_org", global_connect);
                             cmd.CommandText = cmd.CommandText.Replace(":in_id_org", TreeOrgList.SelectedNode.Name.ToString());
-                            int office_cod_old = (int)cmd.ExecuteScalar();
+                            int office_cod_old = cmd.ExecuteScalar() is int cod ? cod : 0;
 
                             if (office_cod_old > 0)
                             {
@@ -54,6 +54,7 @@ namespace Phone
                                 orgRecord.Read();
                                 int var_office_cod_new = orgRecord.GetInt32(0);
                                 int var_lvl_new = orgRecord.GetInt32(1);
+                                orgRecord.Close();
                                 cmd = new OleDbCommand(@"update organization set lvl=:var_lvl_new, office_cod=:var_office_cod_new where id = :in_id_org", global_connect);
                                 cmd.CommandText = cmd.CommandText.Replace(":var_lvl_new", var_lvl_new.ToString());
                                 cmd.CommandText = cmd.CommandText.Replace(":var_office_cod_new", var_office_cod_new.ToString());

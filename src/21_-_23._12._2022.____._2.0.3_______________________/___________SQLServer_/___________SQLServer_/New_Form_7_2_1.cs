@@ -25,6 +25,7 @@ namespace Phone
             ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
 
             EditContactOrg.DS_Organization.DataSource = ORG_INFO_reader;
+            ORG_INFO_reader.Close();
             EditContactOrg.CB_Org.DisplayMember = "ORG_NAME";
             EditContactOrg.CB_Org.ValueMember = "ID";
 
@@ -37,6 +38,7 @@ namespace Phone
             OleDbDataReader Product_reader = Cmd_Product.ExecuteReader();
 
             EditContactOrg.DS_Product.DataSource = Product_reader;
+            Product_reader.Close();
             EditContactOrg.CB_Product.DisplayMember = "NAME_PRODUCT";
             EditContactOrg.CB_Product.ValueMember = "ID";
             EditContactOrg.CB_Product.SelectedValue = Grid_Contact.CurrentRow.Cells["ID_PROD"].Value;
@@ -91,7 +93,7 @@ namespace Phone
                     ask_for_new_items.ShowDialog();
                     if (ask_for_new_items.DialogResult == DialogResult.Cancel)
                     {
-                        AddContactOrg(sender, e);
+                        this.EditContactOrg(sender, e);
                         return;
                     }
                 }
@@ -142,8 +144,10 @@ namespace Phone
                         Version_Final_reader.Read();
                         update_contact_command.Append(" version_id =?,");
                         update_contact_params.Add(Version_Final_reader["max_id"]);
+                        Version_Final_reader.Close();
                     }
                     else if (EditContactOrg.CB_Version.Text == "") update_contact_command.Append(" version_id =null,");
+                    Product_Final_reader.Close();
                 }
                 else if (EditContactOrg.CB_Product.Text == "") update_contact_command.Append(" version_id=null,");
                 else
@@ -159,6 +163,7 @@ namespace Phone
                         Version_Final_reader.Read();
                         update_contact_command.Append(" version_id =?,");
                         update_contact_params.Add(Version_Final_reader["max_id"]);
+                        Version_Final_reader.Close();
                     }
                     else if (EditContactOrg.CB_Version.Text == "") update_contact_command.Append(" version_id =null,");
                     else
@@ -180,6 +185,7 @@ namespace Phone
                     Cmd_Org_Insert_Finish_reader.Read();
                     update_contact_command.Append(" organization_id=?");
                     update_contact_params.Add(Cmd_Org_Insert_Finish_reader["max_id"]);
+                    Cmd_Org_Insert_Finish_reader.Close();
                 }
                 else if (EditContactOrg.CB_Org.Text == "") update_contact_command.Append(" organization_id=null");
                 else
@@ -293,7 +299,13 @@ namespace Phone
                 SEL_ORG_FIND.Parameters.AddWithValue("?", comboBoxContact_org_Find.SelectedValue);
                 OleDbDataReader SEL_ORG_FIND_Reader = SEL_ORG_FIND.ExecuteReader();
                 SEL_ORG_FIND_Reader.Read();
-                TreeNode[] test = TreeOrgList.Nodes.Find(SEL_ORG_FIND_Reader[0].ToString(), true);
+                TreeNode[] test = SEL_ORG_FIND_Reader[0] is DBNull ? new TreeNode[0] : TreeOrgList.Nodes.Find(SEL_ORG_FIND_Reader[0].ToString(), true);
+                SEL_ORG_FIND_Reader.Close();
+                if (test.Length == 0)
+                {
+                    MessageBox.Show("Организация сотрудника не показана в дереве организаций");
+                    return;
+                }
                 TreeOrgList.SelectedNode = null;
                 TreeNode curnode = test[0];
                 TreeOrgList.SelectedNode = curnode;
@@ -476,6 +488,7 @@ private void Contract_Org_Tree_AfterSelect(object sender, TreeViewEventArgs e)
             ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
 
             NewContactOrgForm.DS_Organization.DataSource = ORG_INFO_reader;
+            ORG_INFO_reader.Close();
             NewContactOrgForm.CB_Org.DisplayMember = "ORG_NAME";
             NewContactOrgForm.CB_Org.ValueMember = "ID";
 
@@ -484,12 +497,14 @@ private void Contract_Org_Tree_AfterSelect(object sender, TreeViewEventArgs e)
             OleDbCommand Cmd_Period_Closing = new OleDbCommand("select PERIOD_CLOSING, ID from PERIOD_CLOSING ", global_connect);
             OleDbDataReader Period_Closing_reader = Cmd_Period_Closing.ExecuteReader();
             NewContactOrgForm.DS_Period_Closing.DataSource = Period_Closing_reader;
+            Period_Closing_reader.Close();
             NewContactOrgForm.CB_Period_Closing.DisplayMember = "PERIOD_CLOSING";
             NewContactOrgForm.CB_Period_Closing.ValueMember = "ID";
 
             OleDbCommand Cmd_Status = new OleDbCommand("select Status_Contract, ID from Status_Contract ", global_connect);
             OleDbDataReader Status_reader = Cmd_Status.ExecuteReader();
             NewContactOrgForm.DS_Status.DataSource = Status_reader;
+            Status_reader.Close();
             NewContactOrgForm.CB_Status.DisplayMember = "Status_Contract";
             NewContactOrgForm.CB_Status.ValueMember = "ID";
             NewContactOrgForm.EditMode = 1;
