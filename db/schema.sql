@@ -2,7 +2,7 @@
 
 create table access_code (id serial primary key, access_code varchar(50));
 create table people (id serial primary key, people_fio varchar(150), people_fio_sh varchar(50), login varchar(50),
-  pass varchar(50), access_code_id int references access_code, auth_tags varchar(250));
+  pass varchar(100), access_code_id int references access_code, auth_tags varchar(250));
 
 create table service (id serial primary key, service varchar(150));
 create table importance (id serial primary key, importance varchar(150));
@@ -48,5 +48,6 @@ create table list_contract_service (id serial primary key, id_contract int refer
 
 insert into access_code (id, access_code) values (1, 'Администратор'), (2, 'Пользователь');
 select setval('access_code_id_seq', 2);
+-- пароль администратора 'admin', как его хранит программа (Login.HashPass: соль и PBKDF2)
 insert into people (people_fio, people_fio_sh, login, pass, access_code_id, auth_tags)
-  values ('Администратор', 'Администратор', 'admin', 'admin', 1, '');
+  values ('Администратор', 'Администратор', 'admin', 'Cudb4ac7cJZqgoK8lO2n7A==:edSgArj8qFUqMjG5u8NI+uFjO0shdxOFr9JP0mI21Mo=', 1, '');

@@ -55,13 +55,30 @@ namespace Phone.Tests
             Ui.Answer(() => Ui.Click(users, "New"), Fill("Тестов Т.Т.", "test_add", 2));
             Assert.Equal(2, Convert.ToInt32(Db.Scalar("select access_code_id from people where login='test_add' and auth_tags='ТЕХОТДЕЛ'")));
             Assert.Contains(Grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["LOGIN"].Value.Equals("test_add"));
+
+            // the password is stored hashed, logs in, and stays so when the user is saved with it unchanged
+            Assert.NotEqual("p", Db.Scalar("select pass from people where login='test_add'"));
+            LogsIn("test_add", "p");
+            Select("test_add");
+            Ui.Answer(() => Ui.Click(users, "Edit"), Ui.Press(DialogResult.OK));
+            LogsIn("test_add", "p");
+        }
+
+        static void LogsIn(string name, string pass)
+        {
+            var login = new Login();
+            login.LOGIN.Text = name;
+            login.PASS.Text = pass;
+            Ui.Answer(() => Ui.Click(login, "BtnOK_Click"));
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            login.Dispose();
         }
 
         [Fact]
         public void EditsAUser_ByButtonAndByDoubleClick()
         {
             Db.Exec("insert into people (people_fio, people_fio_sh, login, pass, access_code_id, auth_tags) values ('А', 'А', 'test_edit', 'p', 2, '')");
-            Ui.Call(users, "Refresh_Form");
+            Ui.Click(users, "RefreshForm");
             Select("test_edit");
             Ui.Answer(() => Ui.Click(users, "Edit"), Fill("Б", "test_edit", 1));
             Assert.Equal("Б", Db.Scalar("select people_fio from people where login='test_edit'"));

@@ -62,7 +62,7 @@ namespace Phone
         {          
 
             Global_Connect();
-            OleDbCommand command_users = new OleDbCommand("  select people.id, people_fio, people_fio_sh, access_code, access_code_id from " +
+            OleDbCommand command_users = new OleDbCommand("  select people.id, people_fio, people_fio_sh, access_code, access_code_id, login, pass, auth_tags from " +
                                        " people, access_code where access_code.id=access_code_id ", global_connect);
             OleDbDataAdapter da_users = new OleDbDataAdapter(command_users);
             DataTable dt_users = new DataTable();
@@ -95,7 +95,7 @@ namespace Phone
                 new_polz.Parameters.AddWithValue("@people_fio", new_user.PEOPLE_FIO.Text);
                 new_polz.Parameters.AddWithValue("@people_fio_sh", new_user.PEOPLE_FIO_SH.Text);
                 new_polz.Parameters.AddWithValue("@login", new_user.LOGIN.Text);
-                new_polz.Parameters.AddWithValue("@pass", new_user.PASS.Text);
+                new_polz.Parameters.AddWithValue("@pass", Login.HashPass(new_user.PASS.Text));
                 new_polz.Parameters.AddWithValue("@access_code_id", new_user.ACCESS_CODE.SelectedIndex + 1);
                 new_polz.Parameters.AddWithValue("@auth_tags", new_user.textBox1.Text);
                 new_polz.ExecuteNonQuery();
@@ -120,7 +120,8 @@ namespace Phone
                 new_pol.Parameters.AddWithValue("@people_fio", new_user.PEOPLE_FIO.Text);
                 new_pol.Parameters.AddWithValue("@people_fio_sh", new_user.PEOPLE_FIO_SH.Text);
                 new_pol.Parameters.AddWithValue("@login", new_user.LOGIN.Text);
-                new_pol.Parameters.AddWithValue("@pass", new_user.PASS.Text);
+                // пароль хешируется, только если его изменили (иначе в поле уже хеш из базы)
+                new_pol.Parameters.AddWithValue("@pass", new_user.PASS.Text == GRID_USER.CurrentRow.Cells["PASS"].Value.ToString() ? new_user.PASS.Text : Login.HashPass(new_user.PASS.Text));
                 new_pol.Parameters.AddWithValue("@access_code_id", new_user.ACCESS_CODE.SelectedIndex + 1);
                 new_pol.Parameters.AddWithValue("@auth_tags", new_user.textBox1.Text);
                 new_pol.Parameters.AddWithValue("@id", GRID_USER.CurrentRow.Cells["ID"].Value);
@@ -165,7 +166,8 @@ namespace Phone
                 new_pol.Parameters.AddWithValue("@people_fio", new_user.PEOPLE_FIO.Text);
                 new_pol.Parameters.AddWithValue("@people_fio_sh", new_user.PEOPLE_FIO_SH.Text);
                 new_pol.Parameters.AddWithValue("@login", new_user.LOGIN.Text);
-                new_pol.Parameters.AddWithValue("@pass", new_user.PASS.Text);
+                // пароль хешируется, только если его изменили (иначе в поле уже хеш из базы)
+                new_pol.Parameters.AddWithValue("@pass", new_user.PASS.Text == GRID_USER.CurrentRow.Cells["PASS"].Value.ToString() ? new_user.PASS.Text : Login.HashPass(new_user.PASS.Text));
                 new_pol.Parameters.AddWithValue("@access_code_id", new_user.ACCESS_CODE.SelectedIndex + 1);
                 new_pol.Parameters.AddWithValue("@auth_tags", new_user.textBox1.Text);
                 new_pol.Parameters.AddWithValue("@id", GRID_USER.CurrentRow.Cells["ID"].Value);
