@@ -122,12 +122,14 @@ namespace Phone
 		{
 			try
 			{ 
+				if (global_connect != null) global_connect.Close();
 				global_connect = new OleDbConnection("file name=" + System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\phone.udl");
 				global_connect.Open();
 			}
 			catch (Exception ex)
 			{
 					System.Windows.Forms.MessageBox.Show("Ошибка подключения " + ex.Message);
+					throw;
 			}
 		}
 		// Поиск вершины в дереве 
@@ -331,7 +333,9 @@ namespace Phone
 				{
 					Node_Root.Nodes.Add((string)products_1["ID"].ToString(), (string)products_1["VERSION"].ToString(), 1, 1);
 				}
+				products_1.Close();
 			}
+			products_0.Close();
 		}
 		private void Tree_Product_AfterSelect(object sender, TreeViewEventArgs e)
 		{
@@ -354,6 +358,7 @@ namespace Phone
 					pair[1] = (string)products_0["note"].ToString();
 					GRID_Product_Property.Rows.Add(pair);
 				}
+				products_0.Close();
 			}
 			// элемент нижнего уровня
 			if (e.Node.ImageIndex == 1)
@@ -371,6 +376,7 @@ namespace Phone
 					pair[1] = (string)products_0["note"].ToString();
 					GRID_Product_Property.Rows.Add(pair);
 				}
+				products_0.Close();
 			}
 
 		}
@@ -392,6 +398,7 @@ namespace Phone
 		}
 		private void EditService(object sender, EventArgs e)
 		{
+			if (GRID_SERVICE.CurrentRow == null) return;
 			New_Item_Sprav m = new New_Item_Sprav();
 			m.Text = "Редактирование вида работ";
 			m.label1.Text = "Вид работ";
@@ -448,6 +455,7 @@ namespace Phone
 		}
 		private void EditImportance(object sender, EventArgs e)
 		{
+			if (GRID_IMPORTANCE.CurrentRow == null) return;
 			New_Item_Sprav m = new New_Item_Sprav();
 			m.Text = "Редактирование категорияи важности";
 			m.label1.Text = "Категория важности";
@@ -501,6 +509,7 @@ namespace Phone
 		}
 		private void EditStatusContract(object sender, EventArgs e)
 		{
+			if (GRID_STATUS_CONTRACT.CurrentRow == null) return;
 			New_Item_Sprav m = new New_Item_Sprav();
 			m.Text = "Редактирование статуса контракта";
 			m.label1.Text = "Статус контракта";
@@ -553,6 +562,7 @@ namespace Phone
 		}
 		private void EditPeriodClosing(object sender, EventArgs e)
 		{
+			if (GRID_PEIORD_CLOSING.CurrentRow == null) return;
 			New_Item_Sprav m = new New_Item_Sprav();
 			m.Text = "Редактирование периода закрытия";
 			m.label1.Text = "Период закрытия";
@@ -604,6 +614,7 @@ namespace Phone
 		}
 		private void EditStatusDoc(object sender, EventArgs e)
 		{
+			if (GRID_STATUS_DOC.CurrentRow == null) return;
 			New_Item_Sprav m = new New_Item_Sprav();
 			m.Text = "Редактирование статуса документа";
 			m.label1.Text = "Статус документа";
@@ -656,6 +667,7 @@ namespace Phone
 		}
 		private void EditTypeDoc(object sender, EventArgs e)
 		{
+			if (GRID_TYPE_DOC.CurrentRow == null) return;
 			New_Item_Sprav m = new New_Item_Sprav();
 			m.Text = "Редактирование вида документа";
 			m.label1.Text = "Вид документа";
@@ -709,6 +721,7 @@ namespace Phone
 		}
 		private void EditContractService(object sender, EventArgs e)
 		{
+			if (GRID_CONTRACT_SERVICE.CurrentRow == null) return;
 			New_Item_Sprav m = new New_Item_Sprav();
 			m.Text = "Редактирование услуги";
 			m.label1.Text = "Услуга";
@@ -894,7 +907,7 @@ namespace Phone
 					comm1.ExecuteNonQuery();
 					this.RefreshForm();
 
-                    TreeNode FindPr = FindNode(Tree_Product, m.NAME.Text.ToString());
+                    TreeNode FindPr = FindNode(Tree_Product.Nodes[OldNode.Name], m.NAME.Text.ToString());
 					if (FindPr != null)
 					{
 						Tree_Product.SelectedNode = FindPr;

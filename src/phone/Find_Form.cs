@@ -77,18 +77,21 @@ namespace Phone
                 OleDbCommand oleDbCommand = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", this.global_connect);
                 OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
                 this.DS_Product.DataSource = oleDbDataReader;
+                oleDbDataReader.Close();
                 this.CB_Product.DisplayMember = "NAME_PRODUCT";
                 this.CB_Product.ValueMember = "ID";
                 this.CB_Product.SelectedValue = "";
                 OleDbCommand oleDbCommand2 = new OleDbCommand("select distinct Version from Version order by Version", this.global_connect);
                 OleDbDataReader oleDbDataReader2 = oleDbCommand2.ExecuteReader();
                 this.DS_Version.DataSource = oleDbDataReader2;
+                oleDbDataReader2.Close();
                 this.CB_Version.DisplayMember = "Version";
                 this.CB_Version.ValueMember = "Version";
                 this.CB_Version.SelectedValue = "";
                 OleDbCommand oleDbCommand3 = new OleDbCommand("select ORG_NAME, ID from ORGANIZATION order by ORG_NAME", this.global_connect);
                 OleDbDataReader oleDbDataReader3 = oleDbCommand3.ExecuteReader();
                 this.DS_Organization.DataSource = oleDbDataReader3;
+                oleDbDataReader3.Close();
                 this.ORGANIZATION.DisplayMember = "ORG_NAME";
                 this.ORGANIZATION.ValueMember = "ID";
                 this.ORGANIZATION.SelectedValue = "";
@@ -101,12 +104,14 @@ namespace Phone
         {
             try
             {
+                if (this.global_connect != null) this.global_connect.Close();
                 this.global_connect = new OleDbConnection("file name=" + Path.GetDirectoryName(Application.ExecutablePath) + "\\phone.udl");
                 this.global_connect.Open();
             }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+                throw;
             }
         }
 
@@ -489,6 +494,10 @@ namespace Phone
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
+            }
+            if (disposing && this.global_connect != null)
+            {
+                this.global_connect.Close();
             }
             base.Dispose(disposing);
         }

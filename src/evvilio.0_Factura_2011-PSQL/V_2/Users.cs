@@ -49,12 +49,14 @@ namespace Phone
         {
             try
             {
+                if (global_connect != null) global_connect.Close();
                 global_connect = new OleDbConnection("file name=" + Path.GetDirectoryName(Application.ExecutablePath) + "\\phone.udl");
                 global_connect.Open();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Ошибка подключения " + ex.Message);
+                throw;
             }
         }
 
