@@ -16,6 +16,7 @@ namespace Phone
         {
             try
             {
+                if (global_connect != null) global_connect.Close();
                 global_connect = new OleDbConnection("file name=" + Path.GetDirectoryName(Application.ExecutablePath) + "\\phone.udl");
                 global_connect.Open();
                 conn_state = global_connect.State;
@@ -79,6 +80,7 @@ namespace Phone
                 using (OleDbConnection CONNECT = this.global_connect)
                 {
                     this.Global_Connect();
+                    if (conn_state != ConnectionState.Open) return;
                     if (e.Node.Name.ToString().Length == 4)
                     {
                         Date_begin = Convert.ToDateTime("01.01." + e.Node.Name.ToString());
@@ -133,9 +135,11 @@ namespace Phone
         {
             NewContractOrg org = new NewContractOrg();
             this.Global_Connect();
+            if (conn_state != ConnectionState.Open) return;
             OleDbCommand Org_Command = new OleDbCommand("select org_name, id from organization where lvl is not null order by org_name ", this.global_connect);
             OleDbDataReader dr = Org_Command.ExecuteReader();
             org.DS_Organization.DataSource = dr;
+            dr.Close();
             org.CB_Org.DisplayMember = "ORG_NAME";
             org.CB_Org.ValueMember = "ID";
             org.CB_Org.SelectedValue = "";
@@ -143,12 +147,14 @@ namespace Phone
             OleDbCommand Period_Closing_Command = new OleDbCommand("select PERIOD_CLOSING, ID from PERIOD_CLOSING ", this.global_connect);
             OleDbDataReader dr_PC = Period_Closing_Command.ExecuteReader();
             org.DS_Period_Closing.DataSource = dr_PC;
+            dr_PC.Close();
             org.CB_Period_Closing.DisplayMember = "PERIOD_CLOSING";
             org.CB_Period_Closing.ValueMember = "ID";
 
             OleDbCommand Status_Command = new OleDbCommand("select Status_Contract, ID from Status_Contract ", this.global_connect);
             OleDbDataReader dr_St = Status_Command.ExecuteReader();
             org.DS_Status.DataSource = dr_St;
+            dr_St.Close();
             org.CB_Status.DisplayMember = "Status_Contract";
             org.CB_Status.ValueMember = "ID";
             org.EditMode = 1;
@@ -159,9 +165,11 @@ namespace Phone
         //редактирование контракта
         private void EditContract(object sender, EventArgs e)
         {
+            if (GridContract.CurrentRow == null) return;
             NewContractOrg org = new NewContractOrg();
             org.EditMode = 2;
             this.Global_Connect();
+            if (conn_state != ConnectionState.Open) return;
             org.ID_CONTRACT = Convert.ToInt32(GridContract.CurrentRow.Cells["ID"].Value);
             OleDbCommand RecordSet_Contract = new OleDbCommand("select sum_contr, sum_avans, organization_id,  number," +
             " id_status_contract, id_period_closing, date_contr, avans, act_begin, act_end, add_info  " +
@@ -173,6 +181,7 @@ namespace Phone
             OleDbCommand Org_Command = new OleDbCommand("select org_name, id from organization where lvl is not null order by org_name ", this.global_connect);
             OleDbDataReader dr = Org_Command.ExecuteReader();
             org.DS_Organization.DataSource = dr;
+            dr.Close();
             org.CB_Org.DisplayMember = "ORG_NAME";
             org.CB_Org.ValueMember = "ID";
             if (!GridContract.CurrentRow.Cells["ORGANIZATION_ID"].Value.Equals(DBNull.Value))
@@ -182,6 +191,7 @@ namespace Phone
             OleDbCommand Period_Closing_Command = new OleDbCommand("select PERIOD_CLOSING, ID from PERIOD_CLOSING ", this.global_connect);
             OleDbDataReader dr_PC = Period_Closing_Command.ExecuteReader();
             org.DS_Period_Closing.DataSource = dr_PC;
+            dr_PC.Close();
             org.CB_Period_Closing.DisplayMember = "PERIOD_CLOSING";
             org.CB_Period_Closing.ValueMember = "ID";
             try
@@ -197,6 +207,7 @@ namespace Phone
             OleDbCommand Status_Command = new OleDbCommand("select Status_Contract, ID from Status_Contract ", this.global_connect);
             OleDbDataReader dr_St = Status_Command.ExecuteReader();
             org.DS_Status.DataSource = dr_St;
+            dr_St.Close();
             org.CB_Status.DisplayMember = "Status_Contract";
             org.CB_Status.ValueMember = "ID";
             try
@@ -244,6 +255,7 @@ namespace Phone
             if (dr_contract["AVANS"].ToString() == "T")
                 org.AVANS.SelectedIndex = 0;
             else org.AVANS.SelectedIndex = 1;
+            dr_contract.Close();
             org.Text = "Редактирование контракта";
             org.ShowDialog();
             this.btnRefreshCallCalend_Click(sender, e);
@@ -252,7 +264,9 @@ namespace Phone
 
         private void DeleteContract(object sender, EventArgs e)
         {
+            if (GridContract.CurrentRow == null) return;
             this.Global_Connect();
+            if (conn_state != ConnectionState.Open) return;
 
             if (MessageBox.Show(" Вы действительно желаете удалить \n всю информацию о контракте", "Удаление контракта", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
@@ -292,6 +306,7 @@ namespace Phone
             btnFilter.Checked = true;
 
             Global_Connect();
+            if (conn_state != ConnectionState.Open) return;
             if (this.filter_contract.DialogResult == DialogResult.OK)
             {
                 string sql_NUMBER, sql_AVANS, sql_SUM_AVANS, sql_ACT_BEGIN, sql_ADD_INFO, sql_ACT_END;
@@ -327,8 +342,8 @@ namespace Phone
                 string sql_DATE_CONTR, sql_ORGANIZATION, sql_STATUS, sql_PERIOD_CLOSING, sql_SUM_CONTR;
                 if (this.filter_contract.CHBX_SUM_CONTR.Checked)
                 {
-                    sql_SUM_CONTR = " and SUM_CONTR>=" + this.filter_contract.SUM_CONTR_BEGIN.Value.ToString() +
-                        " and SUM_CONTR<=" + this.filter_contract.SUM_CONTR_END.Value.ToString();
+                    sql_SUM_CONTR = " and SUM_CONTR>=" + this.filter_contract.SUM_CONTR_BEGIN.Value.ToString().Replace(",", ".") +
+                        " and SUM_CONTR<=" + this.filter_contract.SUM_CONTR_END.Value.ToString().Replace(",", ".");
 
                 }
                 else sql_SUM_CONTR = "";
@@ -423,11 +438,12 @@ namespace Phone
             if (DataVision_Contract.DialogResult == DialogResult.OK)
             {
                 result = "";
+                int i = 0;
                 foreach (object Data_Col in this.GridContract.Columns)
                 {
                     DataGrid_Col = (DataGridViewColumn)Data_Col;
                     if (!DataGrid_Col.HeaderText[0].Equals('I'))
-                        DataGrid_Col.Visible = DataVision_Contract.List.GetItemChecked(DataGrid_Col.Index);
+                        DataGrid_Col.Visible = DataVision_Contract.List.GetItemChecked(i++);
                     if (DataGrid_Col.Visible)
                         result = result + "1";
                     else result = result + "0";

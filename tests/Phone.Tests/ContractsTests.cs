@@ -98,6 +98,8 @@ namespace Phone.Tests
         [Fact]
         public void EditContract_ByButtonAndByDoubleClick()
         {
+            ShowPeriod("01.01.2007");
+            Ui.Answer(() => Ui.Click(journal, "EditContract"));
             int id = Insert("test_edit");
             Db.Exec("insert into contract_docs (id_contract, num_doc, date_doc, sum_doc, oplata_sum) values ($1, 'Д-1', '16.03.2020', 10, 0)", id);
             ShowPeriod("01.03.2020");
@@ -161,6 +163,7 @@ namespace Phone.Tests
                 f => { f.AVANS.SelectedIndex = 0; f.CHBX_AVANS.Checked = true; },
                 f => f.SUM_AVANS.Value = 30,
                 f => { f.SUM_CONTR_BEGIN.Value = 900; f.SUM_CONTR_END.Value = 1100; },
+                f => { f.SUM_CONTR_BEGIN.Value = 999.5m; f.SUM_CONTR_END.Value = 1000.5m; },
                 f => { f.DATE_CONTR_BEGIN.Value = new DateTime(2020, 3, 1); f.DATE_CONTR_END.Value = new DateTime(2020, 3, 31); },
                 f => f.ACT_BEGIN.Value = new DateTime(2020, 1, 1),
                 f => f.ACT_END.Value = new DateTime(2021, 4, 1),
