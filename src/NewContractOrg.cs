@@ -28,6 +28,7 @@ namespace Phone
         {
             try
             {
+                if (global_connect != null) global_connect.Close();
                 global_connect = new OleDbConnection("file name=" + Path.GetDirectoryName(Application.ExecutablePath) + "\\phone.udl");
                 global_connect.Open();
             }
@@ -69,7 +70,7 @@ namespace Phone
             else
                 cmd = new OleDbCommand("update contract set organization_id=?, number=?, date_contr=?, act_begin=?, act_end=?, sum_contr=?, avans=?, sum_avans=?, " +
                     " id_period_closing=?, id_status_contract=?, add_info=? where id=" + ID_CONTRACT.ToString(), global_connect);
-            cmd.Parameters.AddWithValue("?", CB_Org.SelectedValue);
+            cmd.Parameters.AddWithValue("?", CB_Org.SelectedValue ?? DBNull.Value);
             cmd.Parameters.AddWithValue("?", NUMBER.Text);
             cmd.Parameters.AddWithValue("?", DATE_CONTR.Text);
             cmd.Parameters.AddWithValue("?", ACT_BEGIN.Text);
@@ -77,8 +78,8 @@ namespace Phone
             cmd.Parameters.AddWithValue("?", SUM_CONTR.Value);
             cmd.Parameters.AddWithValue("?", AVANS.SelectedIndex == 0 ? "T" : "F");
             cmd.Parameters.AddWithValue("?", SUM_AVANS.Value);
-            cmd.Parameters.AddWithValue("?", CB_Period_Closing.SelectedValue);
-            cmd.Parameters.AddWithValue("?", CB_Status.SelectedValue);
+            cmd.Parameters.AddWithValue("?", CB_Period_Closing.SelectedValue ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("?", CB_Status.SelectedValue ?? DBNull.Value);
             cmd.Parameters.AddWithValue("?", ADD_INFO.Text);
             try
             {
@@ -124,13 +125,15 @@ namespace Phone
         object Dictionary_Id(ComboBox cb, string table)
         {
             if (cb.SelectedValue != null) return cb.SelectedValue;
-            if (cb.Text == "") return null;
+            if (cb.Text == "") return DBNull.Value;
             OleDbCommand cmd = new OleDbCommand("insert into " + table + " (" + table + ") values (?)", global_connect);
             cmd.Parameters.AddWithValue("?", cb.Text);
             cmd.ExecuteNonQuery();
             OleDbDataReader r = new OleDbCommand("select max(id) as max_id from " + table, global_connect).ExecuteReader();
             r.Read();
-            return r["MAX_ID"];
+            object id = r["MAX_ID"];
+            r.Close();
+            return id;
         }
 
         // новый документ контракта
@@ -152,14 +155,14 @@ namespace Phone
             f2.CB_Status_Doc.ValueMember = "ID";
             f2.CB_Status_Doc.SelectedValue = "";
             f2.OPLATE_DATE.Checked = false;
-            if (f2.ShowDialog() != DialogResult.OK) return;
+            if (f2.ShowDialog() != DialogResult.OK) { f2.Dispose(); return; }
             try
             {
                 OleDbCommand cmd = new OleDbCommand("insert into contract_docs (id_type_doc, id_status_doc, oplata_date, oplata_sum, num_doc, sum_doc, date_doc, id_contract) " +
                     " values (?, ?, ?, ?, ?, ?, ?, ?)", global_connect);
                 cmd.Parameters.AddWithValue("?", Dictionary_Id(f2.CB_Type_Doc, "type_doc"));
                 cmd.Parameters.AddWithValue("?", Dictionary_Id(f2.CB_Status_Doc, "status_doc"));
-                cmd.Parameters.AddWithValue("?", f2.OPLATE_DATE.Checked ? f2.OPLATE_DATE.Text : null);
+                cmd.Parameters.AddWithValue("?", f2.OPLATE_DATE.Checked ? f2.OPLATE_DATE.Text : (object)DBNull.Value);
                 cmd.Parameters.AddWithValue("?", f2.OPLATA_SUM.Value);
                 cmd.Parameters.AddWithValue("?", f2.NUM_DOC.Text);
                 cmd.Parameters.AddWithValue("?", f2.SUM_CONTR.Value);
@@ -170,6 +173,7 @@ namespace Phone
             }
             catch (Exception ex)
             { MessageBox.Show(ex.Message + " Ошибка при добавлении документа"); }
+            f2.Dispose();
         }
 
         private void DeleteDocument(object sender, EventArgs e)
