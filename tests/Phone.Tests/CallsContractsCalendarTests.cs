@@ -332,5 +332,17 @@ namespace Phone.Tests
             }
             Assert.Equal(1L, Db.Scalar("select count(*) from contract where organization_id=$1", org));
         }
+
+        [Fact]
+        public void Contracts_EditDocument_WithoutSums()
+        {
+            int contract = Id("insert into contract (number, date_contr, act_begin, organization_id) values ('T7-3', '15.03.2020', '01.04.2020', $1)", org);
+            int doc = Id("insert into contract_docs (id_contract, num_doc, date_doc) values ($1, 'D-3', '06.05.2020')", contract);
+            Open();
+            Ui.Field<TabControl>(main, "tabCntrlCaP").SelectedTab = Ui.Field<TabPage>(main, "tabDogovorOrg");
+            Pick(Tree("Contract_Org_Tree"), doc, 1);
+            Ui.Answer(() => Ui.Click(main, "Edit_Contract_Org"), Ok<NewDocument>(d => { Assert.Equal(0m, d.SUM_CONTR.Value); d.NUM_DOC.Text = "D-3a"; }));
+            Assert.Equal("D-3a", Db.Scalar("select num_doc from contract_docs where id=$1", doc));
+        }
     }
 }

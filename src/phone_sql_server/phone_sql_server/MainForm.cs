@@ -34,6 +34,7 @@ namespace Phone
 
                 ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
                 f.DS_Organization.DataSource = ORG_INFO_reader;
+                ORG_INFO_reader.Close();
                 f.CB_Org.DisplayMember = "ORG_NAME";
                 f.CB_Org.ValueMember = "ID";
                 if (TreeOrgList.SelectedNode != null) f.CB_Org.SelectedValue = Convert.ToInt32(TreeOrgList.SelectedNode.Name);
@@ -44,6 +45,7 @@ namespace Phone
                 OleDbDataReader r_g1 = g.ExecuteReader();
 				
                 f.DS_Period_Closing.DataSource = r_g1;
+                r_g1.Close();
                 f.CB_Period_Closing.DisplayMember = "PERIOD_CLOSING";
                 f.CB_Period_Closing.ValueMember = "ID";
                 try
@@ -61,13 +63,14 @@ namespace Phone
                 g = new OleDbCommand("select Status_Contract, ID from Status_Contract ", global_connect);
                 r_g1 = g.ExecuteReader();
                 f.DS_Status.DataSource = r_g1;
+                r_g1.Close();
                 f.CB_Status.DisplayMember = "Status_Contract";
                 f.CB_Status.ValueMember = "ID";
                 try
                 {
                     f.CB_Status.SelectedValue = Convert.ToInt32(r_g["ID_STATUS_CONTRACT"].ToString());
                 }
-                catch { }
+                catch { f.CB_Status.SelectedValue = ""; }
 
                 #endregion
 
@@ -111,10 +114,12 @@ namespace Phone
                 #endregion
 
                 if (r_g["AVANS"].ToString() == "T") f.AVANS.SelectedIndex = 0; else f.AVANS.SelectedIndex = 1;
+                r_g.Close();
                 
                
                 f.Text = "Редактирование контракта";
                 f.ShowDialog();
+                f.Dispose();
                 RefreshCallsOrg(sender, e);
             }
             //выбор документов договора
@@ -184,8 +189,8 @@ namespace Phone
                     f2.OPLATE_DATE.Text = r_g1_con["OPLATA_DATE"].ToString();
 
                     f2.NUM_DOC.Text = r_g1_con["NUM_DOC"].ToString();
-                    f2.SUM_CONTR.Value = Convert.ToDecimal(r_g1_con["SUM_DOC"]);
-                    f2.OPLATA_SUM.Value = Convert.ToDecimal(r_g1_con["OPLATA_SUM"]);
+                    if (r_g1_con["SUM_DOC"].ToString() != "") f2.SUM_CONTR.Value = Convert.ToDecimal(r_g1_con["SUM_DOC"]);
+                    if (r_g1_con["OPLATA_SUM"].ToString() != "") f2.OPLATA_SUM.Value = Convert.ToDecimal(r_g1_con["OPLATA_SUM"]);
 
                     f2.Text = "Редактирование документа";
 
@@ -294,6 +299,7 @@ namespace Phone
         {
             btnFilter.Checked = false;
             show_filter_call_calend = false;
+            SplashProgress split = null;
             try
             {
                 DateTime d_o;
@@ -301,7 +307,7 @@ namespace Phone
                 using (OleDbConnection con_select_call2 = global_connect)
                 {
                     Global_Connect();
-                    SplashProgress split = new SplashProgress();
+                    split = new SplashProgress();
                     split.Text = "Обработка запроса";
                     split.Label_action.Text = "Обработка запроса...";
 
@@ -345,7 +351,7 @@ namespace Phone
                 }
             }
             catch (Exception err)
-            { MessageBox.Show(err.Message); }
+            { if (split != null) split.Close(); MessageBox.Show(err.Message); }
             
         }
         #endregion
