@@ -64,6 +64,7 @@ namespace Phone
                 OleDbDataReader myReader = munitSelectCommand.ExecuteReader();
 
                 this.DS_Contract_Number.DataSource = myReader;
+                myReader.Close();
 
                 this.CB_NUMBER.DisplayMember = "NUMBER";
                 this.CB_NUMBER.ValueMember = "ID";
@@ -76,6 +77,7 @@ namespace Phone
                 OleDbDataReader myReader1 = munitSelectCommand1.ExecuteReader();
 
                 this.DS_Type_Doc.DataSource = myReader1;
+                myReader1.Close();
 
                 this.CB_Type_Doc.DisplayMember = "type_doc";
                 this.CB_Type_Doc.ValueMember = "ID";
@@ -88,6 +90,7 @@ namespace Phone
                 OleDbDataReader myReader2 = munitSelectCommand2.ExecuteReader();
 
                 this.DS_Status_doc.DataSource = myReader2;
+                myReader2.Close();
 
                 this.CB_Status_Doc.DisplayMember = "Status_doc";
                 this.CB_Status_Doc.ValueMember = "ID";
@@ -101,6 +104,7 @@ namespace Phone
                 OleDbDataReader myReader3 = munitSelectCommand3.ExecuteReader();
 
                 this.DS_Organization.DataSource = myReader3;
+                myReader3.Close();
 
                 this.ORGANIZATION.DisplayMember = "ORG_NAME";
                 this.ORGANIZATION.ValueMember = "ID";
@@ -110,8 +114,10 @@ namespace Phone
                 object sender = new object();
                 this.Clear(sender,_e); 
             }
-            catch
+            catch (Exception exc)
             {
+                this.Clear(null, EventArgs.Empty);
+                MessageBox.Show(exc.Message);
             }
         }
 
@@ -225,6 +231,7 @@ namespace Phone
             {
                 components.Dispose();
             }
+            if (disposing && global_connect != null) global_connect.Close();
             base.Dispose(disposing);
         }    
             #endregion

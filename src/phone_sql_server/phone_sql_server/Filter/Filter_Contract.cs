@@ -21,6 +21,7 @@ namespace Phone
                         new System.Data.OleDb.OleDbCommand("select ORG_NAME, ID from ORGANIZATION order by ORG_NAME", global_connect);
                     System.Data.OleDb.OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
                     DS_Organization.DataSource = oleDbDataReader;
+                    oleDbDataReader.Close();
                     ORGANIZATION.DisplayMember = "ORG_NAME";   //какое поле отображать
                     ORGANIZATION.ValueMember = "ID";           // ID поле
                     ORGANIZATION.SelectedValue = "";
@@ -30,6 +31,7 @@ namespace Phone
                         new System.Data.OleDb.OleDbCommand("select PERIOD_CLOSING, ID from PERIOD_CLOSING order by PERIOD_CLOSING", global_connect);
                     System.Data.OleDb.OleDbDataReader oleDbDataReader1 = oleDbCommand1.ExecuteReader();
                     DS_Period_Closing.DataSource = oleDbDataReader1;
+                    oleDbDataReader1.Close();
                     CB_Period_Closing.DisplayMember = "PERIOD_CLOSING";   //какое поле отображать
                     CB_Period_Closing.ValueMember = "PERIOD_CLOSING";
                     CB_Period_Closing.SelectedValue = "";
@@ -40,13 +42,15 @@ namespace Phone
                         new System.Data.OleDb.OleDbCommand("select status_contract, ID from status_contract order by status_contract", global_connect);
                     System.Data.OleDb.OleDbDataReader oleDbDataReader2 = oleDbCommand2.ExecuteReader();
                     DS_Status.DataSource = oleDbDataReader2;
+                    oleDbDataReader2.Close();
                     CB_Status.DisplayMember = "status_contract";   //какое поле отображать
                     CB_Status.ValueMember = "status_contract";
                     CB_Status.SelectedValue = "";
                     
                 }
-                catch
+                catch (Exception eSql)
                 {
+                    MessageBox.Show(eSql.Message);
                 }
 
             #endregion
