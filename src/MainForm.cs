@@ -652,7 +652,7 @@ namespace Phone
             //выбранный день текущий месяц
             if (DateTime.Today.Year > 2006)
            {
-                TreeNode[] foundnode = TreeCalendar.Nodes.Find(Convert.ToDateTime("01." + DateTime.Today.Month.ToString() + "." + DateTime.Today.Year.ToString()).ToShortDateString(), true);
+                TreeNode[] foundnode = TreeCalendar.Nodes.Find("01." + DateTime.Today.Month.ToString("00") + "." + DateTime.Today.Year.ToString(), true);
                 this.TreeCalendar.SelectedNode = foundnode[0];
             }
             else { MessageBox.Show("Проверьте системную дату"); }

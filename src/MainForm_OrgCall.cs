@@ -164,10 +164,11 @@ namespace Phone
             if (form_vision.DialogResult == DialogResult.OK)
             {
                 String CalcCol = "";
+                int i = 0;
                 foreach (DataGridViewColumn col in Grid_Calls_Org.Columns)
                 {
                     if (col.HeaderText[0] != 'I')
-                        col.Visible = form_vision.List.GetItemChecked(col.Index);
+                        col.Visible = form_vision.List.GetItemChecked(i++);
                     if (col.Visible == true)
                         CalcCol += "1";
                     else

@@ -18,6 +18,7 @@ namespace Phone
             OleDbCommand comm_CB_Org = new OleDbCommand(@"select org_name, id from organization where lvl is not null order by org_name", global_connect);
             OleDbDataReader myreader_CB_Org = comm_CB_Org.ExecuteReader();
             DS_Organization.DataSource = myreader_CB_Org;
+            myreader_CB_Org.Close();
             CB_Org.DisplayMember = "ORG_NAME";
             CB_Org.ValueMember = "ID";
             CB_Org.SelectedValue = "";
@@ -25,6 +26,7 @@ namespace Phone
             OleDbCommand comm_CB_Contact = new OleDbCommand(@"select NAME_SH,ID from CONTACT ", global_connect);
             OleDbDataReader myreader_CB_Contact = comm_CB_Contact.ExecuteReader();
             DS_Contact.DataSource = myreader_CB_Contact;
+            myreader_CB_Contact.Close();
             CB_Contact.DataSource = DS_Contact;
             try
             {
@@ -39,6 +41,7 @@ namespace Phone
             OleDbCommand comm_CB_Service = new OleDbCommand(@"select Service,ID from Service", global_connect);
             OleDbDataReader myreader_CB_Service = comm_CB_Service.ExecuteReader();
             DS_Service.DataSource = myreader_CB_Service;
+            myreader_CB_Service.Close();
             try
             {
                 CB_Service.DisplayMember = "Service";
@@ -52,6 +55,7 @@ namespace Phone
             OleDbCommand comm_CB_Product = new OleDbCommand(@"select NAME_PRODUCT, ID from PRODUCT", global_connect);
             OleDbDataReader myreader_CB_Product = comm_CB_Product.ExecuteReader();
             DS_Product.DataSource = myreader_CB_Product;
+            myreader_CB_Product.Close();
             try
             {
                 CB_Product.DisplayMember = "NAME_PRODUCT";
@@ -66,6 +70,7 @@ namespace Phone
             OleDbCommand comm_CB_People = new OleDbCommand(@"select PEOPLE_FIO_SH, ID from PEOPLE order by PEOPLE_FIO_SH", global_connect);
             OleDbDataReader myreader_CB_People = comm_CB_People.ExecuteReader();
             DS_People.DataSource = myreader_CB_People;
+            myreader_CB_People.Close();
             try
             {
                 CB_People.DisplayMember = "PEOPLE_FIO_SH";
@@ -81,6 +86,7 @@ namespace Phone
             OleDbCommand comm_CB_Importance = new OleDbCommand(@"select Importance, ID from Importance order by Importance", global_connect);
             OleDbDataReader myreader_CB_Importance = comm_CB_Importance.ExecuteReader();
             DS_Importance.DataSource = myreader_CB_Importance;
+            myreader_CB_Importance.Close();
             try
             {
                 CB_Importance.DisplayMember = "Importance";
@@ -94,6 +100,7 @@ namespace Phone
             OleDbCommand comm_CB_Version = new OleDbCommand(@"select distinct Version from Version order by Version", global_connect);
             OleDbDataReader myreader_CB_Version = comm_CB_Version.ExecuteReader();
             DS_Version.DataSource = myreader_CB_Version;
+            myreader_CB_Version.Close();
             try
             {
                 CB_Version.DisplayMember = "Version";
@@ -115,6 +122,7 @@ namespace Phone
             catch (Exception err)
             {
                 MessageBox.Show(err.Message);
+                throw;
             }
         }
         //===================================================================================================

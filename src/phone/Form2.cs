@@ -35,6 +35,7 @@ namespace Phone
                     ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
 
                     NewCallRecord.DS_Organization.DataSource = ORG_INFO_reader;
+                    ORG_INFO_reader.Close();
                     NewCallRecord.CB_Org.DisplayMember = "ORG_NAME";
                     NewCallRecord.CB_Org.ValueMember = "ID";
                     if (TreeOrgList.SelectedNode != null)
@@ -56,12 +57,14 @@ namespace Phone
                                 NewCallRecord.CB_Contact.SelectedValue = Grid_Calls_Org.SelectedRows[0].Cells["ID_CONTACT"].Value;
                             }
                         }
+                        CONTACT_reader.Close();
                     }
 
                     // загрузка данных о видах работ в выпадающий список
                     OleDbCommand Cmd_SERVICE_GET_INFO = new OleDbCommand("select Service,ID from Service", global_connect);
                     OleDbDataReader SERVICE_reader = Cmd_SERVICE_GET_INFO.ExecuteReader();
                     NewCallRecord.DS_Service.DataSource = SERVICE_reader;
+                    SERVICE_reader.Close();
                     NewCallRecord.CB_Service.DisplayMember = "Service";
                     NewCallRecord.CB_Service.ValueMember = "ID";
                     NewCallRecord.CB_Service.SelectedValue = Grid_Calls_Org.SelectedRows[0].Cells["SERVICE_ID"].Value;
@@ -70,6 +73,7 @@ namespace Phone
                     OleDbCommand Cmd_PRODUCT_GET_INFO = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", global_connect);
                     OleDbDataReader PRODUCT_reader = Cmd_PRODUCT_GET_INFO.ExecuteReader();
                     NewCallRecord.DS_Product.DataSource = PRODUCT_reader;
+                    PRODUCT_reader.Close();
                     NewCallRecord.CB_Product.DisplayMember = "NAME_PRODUCT";
                     NewCallRecord.CB_Product.ValueMember = "ID";
                     NewCallRecord.CB_Product.SelectedValue = Grid_Calls_Org.SelectedRows[0].Cells["ID_PRODUCT"].Value;
@@ -81,6 +85,7 @@ namespace Phone
                     OleDbCommand Cmd_IMPORTANCE_GET_INFO = new OleDbCommand("select IMPORTANCE, ID from IMPORTANCE", global_connect);
                     OleDbDataReader IMPORTANCE_reader = Cmd_IMPORTANCE_GET_INFO.ExecuteReader();
                     NewCallRecord.DS_Importance.DataSource = IMPORTANCE_reader;
+                    IMPORTANCE_reader.Close();
                     NewCallRecord.CB_Importance.DisplayMember = "IMPORTANCE";
                     NewCallRecord.CB_Importance.ValueMember = "ID";
                     NewCallRecord.CB_Importance.SelectedValue = Grid_Calls_Org.SelectedRows[0].Cells["ID_IMPORTANCE"].Value;
@@ -176,6 +181,7 @@ namespace Phone
                             org_idReader.Read();
                             Cmd_Call_Edit_Text.Append(" org_id=" + org_idReader["max_id"].ToString() + ",");
                             org_id = org_idReader["max_id"].ToString();
+                            org_idReader.Close();
                         }
                         else
                         {
@@ -202,6 +208,7 @@ namespace Phone
                             OleDbDataReader con_idReader = Cmd_Con_GetIndex.ExecuteReader();
                             con_idReader.Read();
                             Cmd_Call_Edit_Text.Append(" contact_id=" + con_idReader["max_id"].ToString() + ",");
+                            con_idReader.Close();
                         }
                         else
                             if (NewCallRecord.CB_Contact.Text == "")
@@ -219,6 +226,7 @@ namespace Phone
                             OleDbDataReader serv_idReader = Cmd_Serv_GetIndex.ExecuteReader();
                             serv_idReader.Read();
                             Cmd_Call_Edit_Text.Append(" service_id=" + serv_idReader["max_id"].ToString() + ",");
+                            serv_idReader.Close();
                         }
                         else
                             if (NewCallRecord.CB_Service.Text == "")
@@ -236,6 +244,7 @@ namespace Phone
                             OleDbDataReader import_idReader = Cmd_Import_GetIndex.ExecuteReader();
                             import_idReader.Read();
                             Cmd_Call_Edit_Text.Append(" importance_id=" + import_idReader["max_id"].ToString() + ",");
+                            import_idReader.Close();
                         }
                         else
                             if (NewCallRecord.CB_Importance.Text == "")
@@ -264,10 +273,14 @@ namespace Phone
                                 OleDbDataReader idReader = Cmd_GetIndex.ExecuteReader();
                                 idReader.Read();
                                 Cmd_Call_Edit_Text.Append(" version_id=" + idReader["max_id"].ToString() + ",");
+                                idReader.Close();
                             }
                             else
                                 if (NewCallRecord.CB_Version.Text == "")
                                     Cmd_Call_Edit_Text.Append("version_id=null,");
+                                else
+                                    Cmd_Call_Edit_Text.Append(" version_id=" + NewCallRecord.CB_Version.SelectedValue.ToString() + ",");
+                            prod_idReader.Close();
                         }
                         else
                             if (NewCallRecord.CB_Product.Text == "")
@@ -284,6 +297,7 @@ namespace Phone
                                     OleDbDataReader version_idReader = Cmd_GetIndex.ExecuteReader();
                                     version_idReader.Read();
                                     Cmd_Call_Edit_Text.Append(" product_id=" + NewCallRecord.CB_Product.SelectedValue.ToString() + ", version_id=" + version_idReader["max_id"].ToString() + ",");
+                                    version_idReader.Close();
                                 }
                                 else
                                     if (NewCallRecord.CB_Version.Text == "")
@@ -385,6 +399,7 @@ namespace Phone
             ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
 
             AddContactOrgWin.DS_Organization.DataSource = ORG_INFO_reader;
+            ORG_INFO_reader.Close();
             AddContactOrgWin.CB_Org.DisplayMember = "ORG_NAME";
             AddContactOrgWin.CB_Org.ValueMember = "ID";
             if (TreeOrgList.SelectedNode != null)
@@ -394,6 +409,7 @@ namespace Phone
             OleDbCommand Cmd_PRODUCT_GET_INFO = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", global_connect);
             OleDbDataReader PRODUCT_reader = Cmd_PRODUCT_GET_INFO.ExecuteReader();
             AddContactOrgWin.DS_Product.DataSource = PRODUCT_reader;
+            PRODUCT_reader.Close();
             AddContactOrgWin.CB_Product.DisplayMember = "NAME_PRODUCT";
             AddContactOrgWin.CB_Product.ValueMember = "ID";
             AddContactOrgWin.CB_Product.SelectedIndex = AddContactOrgWin.CB_Product.FindString("--нет--");
@@ -460,9 +476,13 @@ namespace Phone
                         OleDbDataReader idReader = Cmd_GetIndex.ExecuteReader();
                         idReader.Read();
                         Cmd_CONTACT_INSERT.Append(idReader["max_id"].ToString() + ",");
+                        idReader.Close();
                     }
                     else if (AddContactOrgWin.CB_Version.Text == "") 
                         Cmd_CONTACT_INSERT.Append("null,");
+                    else
+                        Cmd_CONTACT_INSERT.Append(AddContactOrgWin.CB_Version.SelectedValue.ToString() + ",");
+                    prod_idReader.Close();
                 }
                 else if (AddContactOrgWin.CB_Product.Text == "")
                     Cmd_CONTACT_INSERT.Append("null,");
@@ -478,6 +498,7 @@ namespace Phone
                         OleDbDataReader version_idReader = Cmd_GetIndex.ExecuteReader();
                         version_idReader.Read();
                         Cmd_CONTACT_INSERT.Append(version_idReader["max_id"].ToString() + ",");
+                        version_idReader.Close();
                     }
                     else
                         if (AddContactOrgWin.CB_Version.Text == "") Cmd_CONTACT_INSERT.Append("null,");
@@ -494,6 +515,7 @@ namespace Phone
                     OleDbDataReader idReader = Cmd_ORG_GetIndex.ExecuteReader();
                     idReader.Read();
                     Cmd_CONTACT_INSERT.Append(idReader["max_id"].ToString() + "," + Cmd_CON_INSERT + ")");
+                    idReader.Close();
                 }
                 else 
                     if (AddContactOrgWin.CB_Org.Text == "")

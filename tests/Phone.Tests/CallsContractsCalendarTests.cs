@@ -98,6 +98,25 @@ namespace Phone.Tests
             Assert.Equal(0L, Count("org_id=$1", org));
         }
 
+        /// <summary>a new product typed while a version of the list is chosen (issue 17)</summary>
+        [Fact]
+        public void OrgCallsAndCalendar_NewCall_NewProductWithAChosenVersion()
+        {
+            Open();
+            Choose("Grid_Contact", "ID", active);
+            foreach (string handler in new[] { "New_CALL", "NewCallCalend" })
+                Ui.Answer(() => Ui.Click(main, handler), Ok<NewCall>(c =>
+                {
+                    c.CB_Product.Text = "test7_new " + handler;
+                    c.CB_Version.DataSource = new[] { new { VERSION = "test7_v1", ID = version } };
+                    c.CB_Version.DisplayMember = "VERSION";
+                    c.CB_Version.ValueMember = "ID";
+                    c.CB_Version.SelectedValue = version;
+                    c.NOTE_CALL.Text = "test7 " + handler;
+                }), Ui.Press(DialogResult.OK));
+            Assert.Equal(2L, Count("note_call in ('test7 New_CALL', 'test7 NewCallCalend') and version_id=$1 and product_id<>$2", version, product));
+        }
+
         [Fact]
         public void OrgCalls_TechDepartment_NewCall_RefusedForAnInactiveContact()
         {
@@ -208,6 +227,43 @@ namespace Phone.Tests
             Assert.NotNull(Row(CalGrid, "NOTE_CALL_GC", "test7 march"));
             Assert.Equal(20, Grid(CalGrid).Rows.Count);
             Assert.Null(Row(CalGrid, "NOTE_CALL_GC", "test7 may 21"));
+        }
+
+        /// <summary>issue 17: the month of today is found whatever the culture's short date</summary>
+        [Fact]
+        public void Calendar_StartsAtThisMonth_UnderAnotherCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try { Ui.Answer(() => main = Ui.Main()); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(DateTime.Today.ToString("01.MM.yyyy"), Tree("TreeCalendar").SelectedNode.Name);
+        }
+
+        /// <summary>issue 17: a call with a contact and no organization</summary>
+        [Fact]
+        public void Calendar_EditsACallWithAContactAndNoOrganization()
+        {
+            Db.Exec("update call set org_id=null where id=$1", Call("test7 no org", "04.03.2009"));
+            Open();
+            Pick(Tree("TreeCalendar"), "01.03.2009");
+            Choose(CalGrid, "NOTE_CALL_GC", "test7 no org");
+            Ui.Answer(() => Ui.Click(main, "EditCallCalend"), Ok<NewCall>(c =>
+            {
+                Assert.Equal(active, c.CB_Contact.SelectedValue);
+                c.NOTE_CALL.Text = "test7 no org edited";
+            }));
+            Assert.Equal(1L, Count("note_call='test7 no org edited' and contact_id=$1", active));
+        }
+
+        /// <summary>issue 17: the calendar's filter stops at a connection that fails</summary>
+        [Fact]
+        public void Calendar_Filter_StopsAtAFailedConnection()
+        {
+            string udl = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "phone.udl");
+            File.Move(udl, udl + ".off");
+            try { Ui.Answer(() => Assert.Throws<FileNotFoundException>(() => new Filter_Calls_Calend()), Ui.Press(DialogResult.OK)); }
+            finally { File.Move(udl + ".off", udl); }
         }
 
         [Fact]

@@ -241,6 +241,26 @@ namespace Phone.Tests
                 "where c.name='Новый Тест6' and c.now='T' and o.org_name='Тест6_НоваяОрг' and o.lvl=0 and v.version='Тест6_2.0' and p.name_product='Тест6_Проект'"));
         }
 
+        /// <summary>issue 17: a new product typed while a version of the list is chosen</summary>
+        [Fact]
+        public void AddsAContact_WithANewProductAndAChosenVersion()
+        {
+            Choose("Тест6_Орг");
+            object version = Db.Scalar("select id from version where version='Тест6_В1'");
+            Ui.Answer(() => Ui.Click(main, "AddContactOrg"), f =>
+            {
+                var c = (AddContactOrg)f;
+                c.NAME.Text = "Новый Тест6";
+                c.CB_Product.Text = "Тест6_Проект";
+                c.CB_Version.DataSource = new[] { new { VERSION = "Тест6_В1", ID = version } };
+                c.CB_Version.DisplayMember = "VERSION";
+                c.CB_Version.ValueMember = "ID";
+                c.CB_Version.SelectedValue = version;
+                f.DialogResult = DialogResult.OK;
+            }, Ui.Press(DialogResult.OK));
+            Assert.Equal(1, Count("contact where name='Новый Тест6' and version_id=$1", version));
+        }
+
         [Fact]
         public void EditsAContact_ByButtonAndByDoubleClick()
         {

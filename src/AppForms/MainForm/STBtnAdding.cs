@@ -35,9 +35,10 @@ namespace Phone
                 #region" <<< Заполняем источник (DS) данных ComboBox'ов >>>"
                 Global_Connect();
                 Cmd_ORG_INFO = new OleDbCommand(@"select org_name, id from organization where lvl is not null order by org_name", global_connect);
-                ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
                 Cmd_ORG_INFO.CommandTimeout = 60;
+                ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
                 NewCalls.DS_Organization.DataSource = ORG_INFO_reader;
+                ORG_INFO_reader.Close();
                 NewCalls.CB_Org.DisplayMember = "ORG_NAME";
                 NewCalls.CB_Org.ValueMember = "ID";
                 // Если выбран пункт в дереве с организацией, то установим его как наиболее вероятный
@@ -46,8 +47,8 @@ namespace Phone
                     NewCalls.CB_Org.SelectedValue = Convert.ToInt32(TreeOrgList.SelectedNode.Name);
                     // Заполним список контактов в выбранной организации
                     OleDbCommand cmd_contact = new OleDbCommand(@"select NAME,ID from CONTACT where ORGANIZATION_ID=" + TreeOrgList.SelectedNode.Name.ToString(), global_connect);
-                    OleDbDataReader readerCont_contact = cmd_contact.ExecuteReader();
                     cmd_contact.CommandTimeout = 60;
+                    OleDbDataReader readerCont_contact = cmd_contact.ExecuteReader();
                     NewCalls.DS_Contact.DataSource = null;
                     if (readerCont_contact.HasRows == true)
                     {
@@ -56,19 +57,22 @@ namespace Phone
                         NewCalls.CB_Contact.ValueMember = "ID";
                         NewCalls.CB_Contact.SelectedValue = Grid_Contact.CurrentRow.Cells["ID"].Value;
                     }
+                    readerCont_contact.Close();
                 }
                 try
                 {
                     OleDbCommand cmd_service_field = new OleDbCommand(@"select Service,ID from Service", global_connect);
-                    OleDbDataReader ServiceReader = cmd_service_field.ExecuteReader();
                     cmd_service_field.CommandTimeout = 60;
+                    OleDbDataReader ServiceReader = cmd_service_field.ExecuteReader();
                     NewCalls.DS_Service.DataSource = ServiceReader;
+                    ServiceReader.Close();
                     NewCalls.CB_Service.DisplayMember = "Service";
                     NewCalls.CB_Service.ValueMember = "ID";
                     OleDbCommand cmd_product = new OleDbCommand(@"select NAME_PRODUCT, ID from PRODUCT", global_connect);
-                    OleDbDataReader readerProduct = cmd_product.ExecuteReader();
                     cmd_product.CommandTimeout = 60;
+                    OleDbDataReader readerProduct = cmd_product.ExecuteReader();
                     NewCalls.DS_Product.DataSource = readerProduct;
+                    readerProduct.Close();
                     NewCalls.CB_Product.DisplayMember = "NAME_PRODUCT";
                     NewCalls.CB_Product.ValueMember = "ID";
                 }
@@ -92,9 +96,10 @@ namespace Phone
                 try
                 {
                     OleDbCommand cmd_importance_field = new OleDbCommand(@"select IMPORTANCE, ID from IMPORTANCE", global_connect);
-                    OleDbDataReader ImportanceReader = cmd_importance_field.ExecuteReader();
                     cmd_importance_field.CommandTimeout = 60;
+                    OleDbDataReader ImportanceReader = cmd_importance_field.ExecuteReader();
                     NewCalls.DS_Importance.DataSource = ImportanceReader;
+                    ImportanceReader.Close();
                     NewCalls.CB_Importance.DisplayMember = "IMPORTANCE";
                     NewCalls.CB_Importance.ValueMember = "ID";
                 }
@@ -153,9 +158,10 @@ namespace Phone
                 #region" <<< Заполняем источник (DS) данных ComboBox'ов >>>"
                 Global_Connect();
                 Cmd_ORG_INFO = new OleDbCommand(@"select org_name, id from organization where lvl is not null order by org_name", global_connect);
-                ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
                 Cmd_ORG_INFO.CommandTimeout = 60;
+                ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
                 NewCallsTehotdel.DS_Organization.DataSource = ORG_INFO_reader;
+                ORG_INFO_reader.Close();
                 NewCallsTehotdel.CB_Org.DisplayMember = "ORG_NAME";
                 NewCallsTehotdel.CB_Org.ValueMember = "ID";
                 // Если выбран пункт в дереве с организацией, то установим его как наиболее вероятный
@@ -164,8 +170,8 @@ namespace Phone
                     NewCallsTehotdel.CB_Org.SelectedValue = Convert.ToInt32(TreeOrgList.SelectedNode.Name);
                     // Заполним список контактов в выбранной организации
                     OleDbCommand cmd_contact = new OleDbCommand(@"select NAME,ID, OFFICE, COALESCE(NOW,'F') AS TNOW from CONTACT WHERE COALESCE(NOW,'F') <> 'F' and ORGANIZATION_ID=" + TreeOrgList.SelectedNode.Name.ToString(), global_connect);
-                    OleDbDataReader readerCont_contact = cmd_contact.ExecuteReader();
                     cmd_contact.CommandTimeout = 60;
+                    OleDbDataReader readerCont_contact = cmd_contact.ExecuteReader();
                     NewCallsTehotdel.DS_Contact.DataSource = null;
                     if (readerCont_contact.HasRows == true)
                     {
@@ -185,13 +191,15 @@ namespace Phone
                         catch (Exception ess)
                         { }
                     }
+                    readerCont_contact.Close();
                 }
                 try
                 {
                     OleDbCommand cmd_service_field = new OleDbCommand(@"select Service,ID from Service order by 1", global_connect);
-                    OleDbDataReader ServiceReader = cmd_service_field.ExecuteReader();
                     cmd_service_field.CommandTimeout = 60;
+                    OleDbDataReader ServiceReader = cmd_service_field.ExecuteReader();
                     NewCallsTehotdel.DS_Service.DataSource = ServiceReader;
+                    ServiceReader.Close();
                     NewCallsTehotdel.CB_Service.DisplayMember = "Service";
                     NewCallsTehotdel.CB_Service.ValueMember = "ID";
                     // По умолчанию выбираем "ТО и ремонт"
@@ -259,6 +267,7 @@ namespace Phone
                     readerOrgCount.Read();
                     NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
                     org_id = readerOrgCount["max_id"].ToString();
+                    readerOrgCount.Close();
                 }
                 else
                     if (NewCalls.CB_Org.Text == "")
@@ -282,6 +291,7 @@ namespace Phone
                     OleDbDataReader readerOrgCount = cmd2.ExecuteReader();
                     readerOrgCount.Read();
                     NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
+                    readerOrgCount.Close();
                 }
                 else
                 {
@@ -300,6 +310,7 @@ namespace Phone
                     OleDbDataReader readerOrgCount = cmd2.ExecuteReader();
                     readerOrgCount.Read();
                     NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
+                    readerOrgCount.Close();
                 }
                 else
                 {
@@ -317,6 +328,7 @@ namespace Phone
                     OleDbDataReader readerOrgCount = cmd2.ExecuteReader();
                     readerOrgCount.Read();
                     NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
+                    readerOrgCount.Close();
                 }
                 else
                 {
@@ -345,12 +357,16 @@ namespace Phone
                         OleDbDataReader readerVersionMaxId = cmd_max_id_new_version.ExecuteReader();
                         readerVersionMaxId.Read();
                         NEW_CALL_SQL.Append(readerVersionMaxId["max_id"].ToString() + ",");
+                        readerVersionMaxId.Close();
                     }
                     else
                     {
                         if (NewCalls.CB_Version.Text == "")
                             NEW_CALL_SQL.Append("null,");
+                        else
+                            NEW_CALL_SQL.Append(NewCalls.CB_Version.SelectedValue.ToString() + ",");
                     }
+                    readerProductMaxId.Close();
                 }
                 else
                 {
@@ -368,6 +384,7 @@ namespace Phone
                             OleDbDataReader readerVersionMaxId = cmd_max_id_new_version.ExecuteReader();
                             readerVersionMaxId.Read();
                             NEW_CALL_SQL.Append(NewCalls.CB_Product.SelectedValue.ToString() + "," + readerVersionMaxId["max_id"].ToString() + ",");
+                            readerVersionMaxId.Close();
                         }
                         else
                         {
@@ -397,6 +414,7 @@ namespace Phone
                     readerOrgCount.Read();
                     NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
                     org_id = readerOrgCount["max_id"].ToString();
+                    readerOrgCount.Close();
                 }
                 else
                     if (NewCallsTehotdel.CB_Org.Text == "")
@@ -421,6 +439,7 @@ namespace Phone
                     OleDbDataReader readerOrgCount = cmd2.ExecuteReader();
                     readerOrgCount.Read();
                     NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
+                    readerOrgCount.Close();
                 }
                 else
                 {
@@ -439,6 +458,7 @@ namespace Phone
                     OleDbDataReader readerOrgCount = cmd2.ExecuteReader();
                     readerOrgCount.Read();
                     NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
+                    readerOrgCount.Close();
                 }
                 else
                 {

@@ -37,6 +37,7 @@ namespace Phone
             Cmd_ORG_INFO = new OleDbCommand("select org_name, id from organization where lvl is not null order by org_name", global_connect);
             ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
             t.DS_Organization.DataSource = ORG_INFO_reader;
+            ORG_INFO_reader.Close();
             t.CB_Org.DisplayMember = "ORG_NAME";
             t.CB_Org.ValueMember = "ID";
             t.CB_Org.SelectedValue = GridCalls.CurrentRow.Cells["ID_ORG_GC"].Value;
@@ -59,8 +60,8 @@ namespace Phone
             }
             else
             {
-                comm_cont = new OleDbCommand("select NAME,ID from CONTACT where ORGANIZATION_ID=" 
-                    + GridCalls.CurrentRow.Cells["ID_ORG_GC"].Value.ToString(), global_connect);
+                comm_cont = new OleDbCommand("select NAME,ID from CONTACT where ORGANIZATION_ID=?" + d, global_connect);
+                comm_cont.Parameters.AddWithValue("@organization_id", GridCalls.CurrentRow.Cells["ID_ORG_GC"].Value);
                 comm_cont_reader = comm_cont.ExecuteReader();
                 t.DS_Contact.DataSource = comm_cont_reader;
             }            
@@ -71,10 +72,12 @@ namespace Phone
                 t.CB_Contact.ValueMember = "ID";
                 t.CB_Contact.SelectedValue = GridCalls.CurrentRow.Cells["ID_CONTACT_GC"].Value;
             }
+            comm_cont_reader.Close();
 
             OleDbCommand comm_serv = new OleDbCommand("select Service,ID from Service", global_connect);
             OleDbDataReader comm_serv_reader = comm_serv.ExecuteReader();
             t.DS_Service.DataSource = comm_serv_reader;
+            comm_serv_reader.Close();
             t.CB_Service.DisplayMember = "Service";
             t.CB_Service.ValueMember = "ID";
             t.CB_Service.SelectedValue = GridCalls.CurrentRow.Cells["SERVICE_ID_GC"].Value;
@@ -82,6 +85,7 @@ namespace Phone
             OleDbCommand comm_prod = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", global_connect);
             OleDbDataReader comm_prod_reader = comm_prod.ExecuteReader();
             t.DS_Product.DataSource = comm_prod_reader;
+            comm_prod_reader.Close();
             t.CB_Product.DisplayMember = "NAME_PRODUCT";
             t.CB_Product.ValueMember = "ID";
             t.CB_Product.SelectedValue = GridCalls.CurrentRow.Cells["ID_PRODUCT_GC"].Value;
@@ -91,6 +95,7 @@ namespace Phone
             OleDbCommand comm_import = new OleDbCommand("select IMPORTANCE, ID from IMPORTANCE", global_connect);
             OleDbDataReader comm_import_reader = comm_import.ExecuteReader();
             t.DS_Importance.DataSource = comm_import_reader;
+            comm_import_reader.Close();
             t.CB_Importance.DisplayMember = "IMPORTANCE";
             t.CB_Importance.ValueMember = "ID";
             t.CB_Importance.SelectedValue = GridCalls.CurrentRow.Cells["ID_IMPORTANCE_GC"].Value;
@@ -183,6 +188,7 @@ namespace Phone
 
                     call_comm.Append(" org_id=" + comm_org_get_id_reader["max_id"].ToString() + ",");
                     org_id = comm_org_get_id_reader["max_id"].ToString();
+                    comm_org_get_id_reader.Close();
                 } else if (t.CB_Org.Text == "") {
                     call_comm.Append(" org_id=null,");
                     org_id = "null";
@@ -206,6 +212,7 @@ namespace Phone
                     comm_cont_get_id_reader.Read();
 
                     call_comm.Append(" contact_id=" + comm_cont_get_id_reader["max_id"].ToString() + ",");
+                    comm_cont_get_id_reader.Close();
                 }
                 else if (t.CB_Contact.Text =="")
                     call_comm.Append(" contact_id=null,");
@@ -224,6 +231,7 @@ namespace Phone
                     comm_serv_get_id_reader.Read();
 
                     call_comm.Append(" service_id=" + comm_serv_get_id_reader["max_id"].ToString() + ",");
+                    comm_serv_get_id_reader.Close();
                 }
                 else if (t.CB_Service.Text == "")
                     call_comm.Append(" service_id=null,");
@@ -242,6 +250,7 @@ namespace Phone
                     comm_import_get_id_reader.Read();
 
                     call_comm.Append(" importance_id=" + comm_import_get_id_reader["max_id"].ToString()+",");
+                    comm_import_get_id_reader.Close();
                 }
                 else if (t.CB_Importance.Text == "")
                     call_comm.Append(" importance_id=null,");
@@ -273,9 +282,13 @@ namespace Phone
                         comm_version_get_id_reader.Read();
 
                         call_comm.Append(" version_id=" + comm_version_get_id_reader["max_id"].ToString() + ",");
+                        comm_version_get_id_reader.Close();
                     }
                     else if(t.CB_Version.Text == "")
                         call_comm.Append("version_id=null,");
+                    else
+                        call_comm.Append(" version_id=" + t.CB_Version.SelectedValue.ToString() + ",");
+                    comm_prod_get_id_reader.Close();
                 }
                 else if (t.CB_Product.Text == "")
                     call_comm.Append("version_id=null, product_id=null,");
@@ -294,6 +307,7 @@ namespace Phone
 
                         call_comm.Append(" product_id=" + t.CB_Product.SelectedValue.ToString() + ", version_id=" +
                                 comm_version_get_id_reader["max_id"].ToString() + ",");
+                        comm_version_get_id_reader.Close();
                     }
                     else if(t.CB_Version.Text=="")
                         call_comm.Append(" product_id=" + t.CB_Product.SelectedValue.ToString() + ", version_id=null,");
@@ -372,6 +386,7 @@ namespace Phone
             Cmd_ORG_INFO = new OleDbCommand("select org_name, id from organization where lvl is not null order by org_name", global_connect);
             ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
             my_add.DS_Organization.DataSource = ORG_INFO_reader;
+            ORG_INFO_reader.Close();
             my_add.CB_Org.DisplayMember = "ORG_NAME";
             my_add.CB_Org.ValueMember = "ID";
 
@@ -389,17 +404,20 @@ namespace Phone
                     my_add.CB_Contact.ValueMember = "ID";
                     my_add.CB_Contact.SelectedValue = Grid_Contact.CurrentRow.Cells["ID"].Value;
                 }
+                comm_cont_reader.Close();
             }
 
             OleDbCommand comm_serv = new OleDbCommand("select Service,ID from Service", global_connect);
             OleDbDataReader comm_serv_reader = comm_serv.ExecuteReader();
             my_add.DS_Service.DataSource = comm_serv_reader;
+            comm_serv_reader.Close();
             my_add.CB_Service.DisplayMember = "Service";
             my_add.CB_Service.ValueMember = "ID";
 
             OleDbCommand comm_prod = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", global_connect); 
             OleDbDataReader comm_prod_reader = comm_prod.ExecuteReader();
             my_add.DS_Product.DataSource = comm_prod_reader;
+            comm_prod_reader.Close();
             my_add.CB_Product.DisplayMember = "NAME_PRODUCT";
             my_add.CB_Product.ValueMember = "ID";
 
@@ -419,6 +437,7 @@ namespace Phone
             OleDbCommand comm_import = new OleDbCommand("select IMPORTANCE, ID from IMPORTANCE", global_connect);
             OleDbDataReader comm_import_reader = comm_import.ExecuteReader();
             my_add.DS_Importance.DataSource = comm_import_reader;
+            comm_import_reader.Close();
             my_add.CB_Importance.DisplayMember = "IMPORTANCE";
             my_add.CB_Importance.ValueMember = "ID";
 
@@ -505,6 +524,7 @@ namespace Phone
 
                     call_comm.Append(comm_org_get_id_reader["max_id"].ToString() + ",");
                     org_id = comm_org_get_id_reader["max_id"].ToString();
+                    comm_org_get_id_reader.Close();
                 }
                 else if (my_add.CB_Org.Text == "")
                 {
@@ -529,6 +549,7 @@ namespace Phone
                     comm_cont_get_id_reader.Read();
 
                     call_comm.Append(comm_cont_get_id_reader["max_id"].ToString() + ",");
+                    comm_cont_get_id_reader.Close();
                 }
                 else if (my_add.CB_Contact.Text=="")
                 {
@@ -550,6 +571,7 @@ namespace Phone
                     comm_serv_get_id_reader.Read();
 
                     call_comm.Append(comm_serv_get_id_reader["max_id"].ToString() + ",");
+                    comm_serv_get_id_reader.Close();
                 }
                 else if (my_add.CB_Service.Text == "")
                 {
@@ -571,6 +593,7 @@ namespace Phone
                     comm_import_get_id_reader.Read();
 
                     call_comm.Append(comm_import_get_id_reader["max_id"].ToString() + ",");
+                    comm_import_get_id_reader.Close();
                 }
                 else if (my_add.CB_Importance.Text == "")
                 {
@@ -605,11 +628,17 @@ namespace Phone
                         comm_version_get_id_reader.Read();
 
                         call_comm.Append(comm_version_get_id_reader["max_id"].ToString() + ",");
+                        comm_version_get_id_reader.Close();
                     }
                     else if (my_add.CB_Version.Text == "")
                     {
                         call_comm.Append("null,");
                     }
+                    else
+                    {
+                        call_comm.Append(my_add.CB_Version.SelectedValue.ToString() + ",");
+                    }
+                    comm_prod_get_id_reader.Close();
                 }
                 else if (my_add.CB_Product.Text == "")
                 {
@@ -630,6 +659,7 @@ namespace Phone
 
                         call_comm.Append(my_add.CB_Product.SelectedValue.ToString() + "," +
                                 comm_version_get_id_reader["max_id"].ToString() + ",");
+                        comm_version_get_id_reader.Close();
                     }
                     else if (my_add.CB_Version.Text == "")
                     {
