@@ -89,8 +89,9 @@ namespace Phone
                 this.CB_Version.ValueMember = "Version";
                 this.CB_Version.SelectedValue = "";
             }
-            catch
+            catch (Exception exception)
             {
+                MessageBox.Show(exception.Message);
             }
         }
 
@@ -104,6 +105,7 @@ namespace Phone
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message);
+                throw;
             }
         }
 

@@ -76,7 +76,7 @@ namespace Phone
                     NewCalls.CB_Product.DisplayMember = "NAME_PRODUCT";
                     NewCalls.CB_Product.ValueMember = "ID";
                 }
-                catch { }
+                catch (Exception err) { MessageBox.Show(err.Message); }
                 if ((Grid_Contact.RowCount > 0) && (DS_Contact.Count > 0))
                 {
                     if (Grid_Contact.CurrentRow.Cells["ID_PROD"].Value != null)
@@ -103,7 +103,7 @@ namespace Phone
                     NewCalls.CB_Importance.DisplayMember = "IMPORTANCE";
                     NewCalls.CB_Importance.ValueMember = "ID";
                 }
-                catch { }
+                catch (Exception err) { MessageBox.Show(err.Message); }
                 #endregion
                 NewCalls.ShowDialog();
                 if (NewCalls.DialogResult != DialogResult.OK)
