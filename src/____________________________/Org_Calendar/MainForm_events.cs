@@ -170,7 +170,7 @@ namespace Phone
 
                     if (win.DialogResult == System.Windows.Forms.DialogResult.Cancel)
                     {
-                        Edit_Call_org(sender, e);
+                        EditCallCalend(sender, e);
                         return;
                     }
                 }
@@ -506,7 +506,7 @@ namespace Phone
 
                     if (win.DialogResult == System.Windows.Forms.DialogResult.Cancel)
                     {
-                        New_CALL(sender, e);
+                        NewCallCalend(sender, e);
                         return;
                     }
                 }
