@@ -49,42 +49,49 @@ namespace Phone
                 OleDbCommand cmd = new OleDbCommand("select NAME_SH,ID from CONTACT ", this.global_connect);
                 OleDbDataReader reader = cmd.ExecuteReader();
                 this.DS_Contact.DataSource = reader;
+                reader.Close();
                 this.CB_Contact.DisplayMember = "NAME_SH";
                 this.CB_Contact.ValueMember = "ID";
                 this.CB_Contact.SelectedValue = "";
                 OleDbCommand command2 = new OleDbCommand("select Service,ID from Service", this.global_connect);
                 OleDbDataReader reader2 = command2.ExecuteReader();
                 this.DS_Service.DataSource = reader2;
+                reader2.Close();
                 this.CB_Service.DisplayMember = "Service";
                 this.CB_Service.ValueMember = "ID";
                 this.CB_Service.SelectedValue = "";
                 OleDbCommand command3 = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", this.global_connect);
                 OleDbDataReader reader3 = command3.ExecuteReader();
                 this.DS_Product.DataSource = reader3;
+                reader3.Close();
                 this.CB_Product.DisplayMember = "NAME_PRODUCT";
                 this.CB_Product.ValueMember = "ID";
                 this.CB_Product.SelectedValue = "";
                 OleDbCommand command4 = new OleDbCommand("select PEOPLE_FIO_SH, ID from PEOPLE order by PEOPLE_FIO_SH", this.global_connect);
                 OleDbDataReader reader4 = command4.ExecuteReader();
                 this.DS_People.DataSource = reader4;
+                reader4.Close();
                 this.CB_People.DisplayMember = "PEOPLE_FIO_SH";
                 this.CB_People.ValueMember = "ID";
                 this.CB_People.SelectedValue = "";
                 OleDbCommand command5 = new OleDbCommand("select Importance, ID from Importance order by Importance", this.global_connect);
                 OleDbDataReader reader5 = command5.ExecuteReader();
                 this.DS_Importance.DataSource = reader5;
+                reader5.Close();
                 this.CB_Importance.DisplayMember = "Importance";
                 this.CB_Importance.ValueMember = "ID";
                 this.CB_Importance.SelectedValue = "";
                 OleDbCommand command6 = new OleDbCommand("select distinct Version from Version order by Version", this.global_connect);
                 OleDbDataReader reader6 = command6.ExecuteReader();
                 this.DS_Version.DataSource = reader6;
+                reader6.Close();
                 this.CB_Version.DisplayMember = "Version";
                 this.CB_Version.ValueMember = "Version";
                 this.CB_Version.SelectedValue = "";
             }
-            catch
+            catch (Exception exception)
             {
+                MessageBox.Show(exception.Message);
             }
         }
 
@@ -98,6 +105,7 @@ namespace Phone
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message);
+                throw;
             }
         }
 
