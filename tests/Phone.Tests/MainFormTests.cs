@@ -301,9 +301,9 @@ namespace Phone.Tests
                 f => { var c = (AddContactOrg)f; Assert.False(c.NOW_CHK_BX.Checked); c.NOW_CHK_BX.Checked = true; f.DialogResult = DialogResult.OK; });
             Assert.Equal("T", Db.Scalar("select now from contact where name='Петров Тест6'"));
 
-            // the new version not confirmed: back to editing the contact
-            Ui.Answer(() => Ui.Click(main, "EditContactOrg"), f => { ((AddContactOrg)f).CB_Version.Text = "Тест6_В2"; f.DialogResult = DialogResult.OK; }, Ui.Press(DialogResult.Cancel),
-                f => { f.DialogResult = DialogResult.Cancel; Assert.Equal(new[] { "Редактирование сотрудника", "Петров Тест6" }, new[] { f.Text, ((AddContactOrg)f).NAME.Text }); });
+            // the new version not confirmed: back to editing the contact, with what was typed
+            Ui.Answer(() => Ui.Click(main, "EditContactOrg"), f => { var c = (AddContactOrg)f; c.OFFICE.Text = "Бухгалтер"; c.CB_Version.Text = "Тест6_В2"; f.DialogResult = DialogResult.OK; }, Ui.Press(DialogResult.Cancel),
+                f => { var c = (AddContactOrg)f; f.DialogResult = DialogResult.Cancel; Assert.Equal(new[] { "Редактирование сотрудника", "Петров Тест6", "Бухгалтер", "Тест6_В2" }, new[] { f.Text, c.NAME.Text, c.OFFICE.Text, c.CB_Version.Text }); });
             Assert.Equal(0, Count("version where version='Тест6_В2'"));
         }
 

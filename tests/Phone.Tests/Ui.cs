@@ -21,6 +21,7 @@ namespace Phone.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
+                seen.RemoveWhere(f => !f.Visible); // a dialog shown again is answered again
                 Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
                 if (modal == null) return;
                 seen.Add(modal);

@@ -57,6 +57,7 @@ namespace Phone
             if  (Grid_Contact.CurrentRow.Cells["NOW_CONTACT"].Value.Equals("T") ) EditContactOrg.NOW_CHK_BX.Checked=true;
             else EditContactOrg.NOW_CHK_BX.Checked=false;
 
+        edit_contact: // отказ от новых элементов возвращает к правке сотрудника с введёнными данными
             EditContactOrg.ShowDialog();
             if (EditContactOrg.DialogResult == DialogResult.OK)
             {
@@ -93,8 +94,7 @@ namespace Phone
                     ask_for_new_items.ShowDialog();
                     if (ask_for_new_items.DialogResult == DialogResult.Cancel)
                     {
-                        this.EditContactOrg(sender, e);
-                        return;
+                        goto edit_contact;
                     }
                 }
  #endregion
@@ -133,11 +133,13 @@ namespace Phone
                     Сmd_Insert_Product_Version.ExecuteNonQuery();
                     OleDbDataReader Product_Final_reader = Final_Cmd_Last_Insert_Product_Version.ExecuteReader();
                     Product_Final_reader.Read();
+                    object product_id = Product_Final_reader["max_id"];
+                    Product_Final_reader.Close();
                     if (EditContactOrg.CB_Version.SelectedValue == null && EditContactOrg.CB_Version.Text != "")
                     {
                         OleDbCommand Cmd_Insert_Version = new OleDbCommand("insert into VERSION(VERSION,PRODUCT_ID) values (?,?)", global_connect);
                         Cmd_Insert_Version.Parameters.AddWithValue("?", EditContactOrg.CB_Version.Text);
-                        Cmd_Insert_Version.Parameters.AddWithValue("?", Product_Final_reader["max_id"]);
+                        Cmd_Insert_Version.Parameters.AddWithValue("?", product_id);
                         OleDbCommand Cmd_Last_Insert_Version = new OleDbCommand("select max(id) as max_id from version", global_connect);
                         Cmd_Insert_Version.ExecuteNonQuery();
                         OleDbDataReader Version_Final_reader = Cmd_Last_Insert_Version.ExecuteReader();
@@ -147,7 +149,6 @@ namespace Phone
                         Version_Final_reader.Close();
                     }
                     else if (EditContactOrg.CB_Version.Text == "") update_contact_command.Append(" version_id =null,");
-                    Product_Final_reader.Close();
                 }
                 else if (EditContactOrg.CB_Product.Text == "") update_contact_command.Append(" version_id=null,");
                 else
