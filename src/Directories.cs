@@ -23,7 +23,7 @@ namespace Phone
         private ToolStripButton BtnEditService;
         private ToolStripButton btnDeleteService;
         private ToolStripSeparator toolStripSeparator8;
-        private ToolStripButton btnRefreshCallCalend;
+        private ToolStripButton btnRefreshService;
         private DataGridView GRID_SERVICE;
         private ToolStrip toolStrip1;
         private ToolStripButton btnNewImportance;
@@ -59,7 +59,7 @@ namespace Phone
 		private ToolStripButton btnDelPeriodClosing;
 		private ToolStripSeparator toolStripSeparator3;
 		private ToolStripButton toolStripButton12;
-		private DataGridView GRID_PEIORD_CLOSING;
+		private DataGridView GRID_PERIOD_CLOSING;
 		public BindingSource DS_Period_Closing;
 		private ToolStrip toolStrip5;
 		private ToolStripButton btnNewStatusDoc;
@@ -98,7 +98,7 @@ namespace Phone
 		public BindingSource DS_Contract_Service;
 		private SplitContainer splitContainer_Product;
 		private TreeView Tree_Product;
-		private ToolStrip btn;
+		private ToolStrip toolStrip8;
 		private ToolStripButton btnNewProduct;
 		private ToolStripButton btnEditProduct;
 		private ToolStripButton btnDeleteProduct;
@@ -237,46 +237,46 @@ namespace Phone
 					//service
 					OleDbCommand Command_service = new OleDbCommand("select Service,ID from Service", global_connect);
 					OleDbDataAdapter Adapter_service = new OleDbDataAdapter(Command_service);
-					DataTable snils_table_service = new DataTable();
-					Adapter_service.Fill(snils_table_service);
-					DS_Service.DataSource = snils_table_service;
+					DataTable Table_service = new DataTable();
+					Adapter_service.Fill(Table_service);
+					DS_Service.DataSource = Table_service;
 
 					// Importance
 					OleDbCommand Command_Importance = new OleDbCommand("select Importance,ID from Importance", global_connect);
 					OleDbDataAdapter Adapter_Importance = new OleDbDataAdapter(Command_Importance);
-					DataTable snils_table_Importance = new DataTable();
-					Adapter_Importance.Fill(snils_table_Importance);
-					DS_Importance.DataSource = snils_table_Importance;
+					DataTable Table_Importance = new DataTable();
+					Adapter_Importance.Fill(Table_Importance);
+					DS_Importance.DataSource = Table_Importance;
 					// Status_Contract
 					OleDbCommand Command_Status_Contract = new OleDbCommand("select Status_Contract,ID from Status_Contract", global_connect);
 					OleDbDataAdapter Adapter_Status_Contract = new OleDbDataAdapter(Command_Status_Contract);
-					DataTable snils_table_Status_Contract = new DataTable();
-					Adapter_Status_Contract.Fill(snils_table_Status_Contract);
-					DS_Status_Contract.DataSource = snils_table_Status_Contract;
+					DataTable Table_Status_Contract = new DataTable();
+					Adapter_Status_Contract.Fill(Table_Status_Contract);
+					DS_Status_Contract.DataSource = Table_Status_Contract;
 					// Period Closing
 					OleDbCommand Command_Period_Clos = new OleDbCommand("select Period_Closing,ID from Period_Closing", global_connect);
 					OleDbDataAdapter Adapter_Period_Clos = new OleDbDataAdapter(Command_Period_Clos);
-					DataTable snils_table_Period_Clos = new DataTable();
-					Adapter_Period_Clos.Fill(snils_table_Period_Clos);
-					DS_Period_Closing.DataSource = snils_table_Period_Clos;
+					DataTable Table_Period_Clos = new DataTable();
+					Adapter_Period_Clos.Fill(Table_Period_Clos);
+					DS_Period_Closing.DataSource = Table_Period_Clos;
 					// Status_doc
 					OleDbCommand Command_Status_Doc = new OleDbCommand("select STATUS_DOC,ID from STATUS_DOC", global_connect);
-					OleDbDataAdapter Adaper_Status_Doc = new OleDbDataAdapter(Command_Status_Doc);
-					DataTable snils_table_Status_Doc = new DataTable();
-					Adaper_Status_Doc.Fill(snils_table_Status_Doc);
-					DS_Status_Doc.DataSource = snils_table_Status_Doc;
+					OleDbDataAdapter Adapter_Status_Doc = new OleDbDataAdapter(Command_Status_Doc);
+					DataTable Table_Status_Doc = new DataTable();
+					Adapter_Status_Doc.Fill(Table_Status_Doc);
+					DS_Status_Doc.DataSource = Table_Status_Doc;
 					// Type Doc
 					OleDbCommand Command_Type_Doc = new OleDbCommand("select TYPE_DOC,ID from TYPE_DOC", global_connect);
 					OleDbDataAdapter Adapter_Type_Doc = new OleDbDataAdapter(Command_Type_Doc);
-					DataTable snils_table_Type_Doc = new DataTable();
-					Adapter_Type_Doc.Fill(snils_table_Type_Doc);
-					DS_Type_Doc.DataSource = snils_table_Type_Doc;
+					DataTable Table_Type_Doc = new DataTable();
+					Adapter_Type_Doc.Fill(Table_Type_Doc);
+					DS_Type_Doc.DataSource = Table_Type_Doc;
 					// Contract Service
 					OleDbCommand Command_Contract_Service = new OleDbCommand("select CONTRACT_SERVICE,ID from CONTRACT_SERVICE", global_connect);
-					OleDbDataAdapter Adapter_Сontract_Service = new OleDbDataAdapter(Command_Contract_Service);
-					DataTable snils_table_Contract_Service = new DataTable();
-					Adapter_Сontract_Service.Fill(snils_table_Contract_Service);
-					DS_Contract_Service.DataSource = snils_table_Contract_Service;
+					OleDbDataAdapter Adapter_Contract_Service = new OleDbDataAdapter(Command_Contract_Service);
+					DataTable Table_Contract_Service = new DataTable();
+					Adapter_Contract_Service.Fill(Table_Contract_Service);
+					DS_Contract_Service.DataSource = Table_Contract_Service;
 
 			  }
 			}
@@ -286,7 +286,7 @@ namespace Phone
 			}
 			this.GRID_CONTRACT_SERVICE.Columns[0].Visible = false;
 			this.GRID_IMPORTANCE.Columns[0].Visible = false;
-			this.GRID_PEIORD_CLOSING.Columns[0].Visible = false;
+			this.GRID_PERIOD_CLOSING.Columns[0].Visible = false;
 			this.GRID_SERVICE.Columns[0].Visible = false;
 			this.GRID_STATUS_CONTRACT.Columns[0].Visible = false;
 			this.GRID_STATUS_DOC.Columns[0].Visible = false;
@@ -319,23 +319,23 @@ namespace Phone
 
 			TreeNode Node_Root;
 
-			OleDbCommand command_product_0 = new OleDbCommand("Select id, name_product, note from product order by name_product", this.global_connect);
-			OleDbDataReader products_0 = command_product_0.ExecuteReader();
-			while (products_0.Read())
+			OleDbCommand command_product = new OleDbCommand("Select id, name_product, note from product order by name_product", this.global_connect);
+			OleDbDataReader products = command_product.ExecuteReader();
+			while (products.Read())
 			{
-				Node_Root = Tree_Product.Nodes.Add((string)products_0["ID"].ToString(), (string)products_0["NAME_PRODUCT"].ToString(), 0, 0);
+				Node_Root = Tree_Product.Nodes.Add(products["ID"].ToString(), products["NAME_PRODUCT"].ToString(), 0, 0);
 				
-				OleDbCommand command_product_1 = new OleDbCommand("Select id, version, note from version  where  product_id=?   order by version", this.global_connect);
-				command_product_1.Parameters.AddWithValue("?", products_0["ID"]);
-				OleDbDataReader products_1 = command_product_1.ExecuteReader();
+				OleDbCommand command_version = new OleDbCommand("Select id, version, note from version  where  product_id=?   order by version", this.global_connect);
+				command_version.Parameters.AddWithValue("?", products["ID"]);
+				OleDbDataReader versions = command_version.ExecuteReader();
 
-				while (products_1.Read())
+				while (versions.Read())
 				{
-					Node_Root.Nodes.Add((string)products_1["ID"].ToString(), (string)products_1["VERSION"].ToString(), 1, 1);
+					Node_Root.Nodes.Add(versions["ID"].ToString(), versions["VERSION"].ToString(), 1, 1);
 				}
-				products_1.Close();
+				versions.Close();
 			}
-			products_0.Close();
+			products.Close();
 		}
 		private void Tree_Product_AfterSelect(object sender, TreeViewEventArgs e)
 		{
@@ -345,38 +345,38 @@ namespace Phone
 			// элемент верхнего уровня
 			if (e.Node.ImageIndex == 0)
 			{
-				OleDbCommand command_product_0 = new OleDbCommand("Select name_product, note from product where id=?"
+				OleDbCommand command_product = new OleDbCommand("Select name_product, note from product where id=?"
 					+ " order by name_product", this.global_connect);
-				command_product_0.Parameters.AddWithValue("?", e.Node.Name.ToString());
-				OleDbDataReader products_0 = command_product_0.ExecuteReader();
-				while (products_0.Read())
+				command_product.Parameters.AddWithValue("?", e.Node.Name.ToString());
+				OleDbDataReader products = command_product.ExecuteReader();
+				while (products.Read())
 				{
 					pair[0] = "Программный продукт";
-					pair[1] = (string)products_0["NAME_PRODUCT"].ToString();
+					pair[1] = products["NAME_PRODUCT"].ToString();
 					GRID_Product_Property.Rows.Add(pair);
 					pair[0] = "Сведения о продукте";
-					pair[1] = (string)products_0["note"].ToString();
+					pair[1] = products["note"].ToString();
 					GRID_Product_Property.Rows.Add(pair);
 				}
-				products_0.Close();
+				products.Close();
 			}
 			// элемент нижнего уровня
 			if (e.Node.ImageIndex == 1)
 			{
-				OleDbCommand command_product_0 = new OleDbCommand("Select version, note from version where id=?"
+				OleDbCommand command_version = new OleDbCommand("Select version, note from version where id=?"
 					, this.global_connect);
-				command_product_0.Parameters.AddWithValue("?", e.Node.Name.ToString());
-				OleDbDataReader products_0 = command_product_0.ExecuteReader();
-				while (products_0.Read())
+				command_version.Parameters.AddWithValue("?", e.Node.Name.ToString());
+				OleDbDataReader versions = command_version.ExecuteReader();
+				while (versions.Read())
 				{
 					pair[0] = "Версия";
-					pair[1] = (string)products_0["VERSION"].ToString();
+					pair[1] = versions["VERSION"].ToString();
 					GRID_Product_Property.Rows.Add(pair);
 					pair[0] = "Сведения о версии";
-					pair[1] = (string)products_0["note"].ToString();
+					pair[1] = versions["note"].ToString();
 					GRID_Product_Property.Rows.Add(pair);
 				}
-				products_0.Close();
+				versions.Close();
 			}
 
 		}
@@ -562,18 +562,18 @@ namespace Phone
 		}
 		private void EditPeriodClosing(object sender, EventArgs e)
 		{
-			if (GRID_PEIORD_CLOSING.CurrentRow == null) return;
+			if (GRID_PERIOD_CLOSING.CurrentRow == null) return;
 			New_Item_Sprav m = new New_Item_Sprav();
 			m.Text = "Редактирование периода закрытия";
 			m.label1.Text = "Период закрытия";
-			m.NAME.Text = GRID_PEIORD_CLOSING.CurrentRow.Cells[1].Value.ToString();
+			m.NAME.Text = GRID_PERIOD_CLOSING.CurrentRow.Cells[1].Value.ToString();
 			m.ShowDialog();
 			if (m.DialogResult == DialogResult.OK)
 			{
 				this.Global_Connect();
 				OleDbCommand comm1 = new OleDbCommand("update period_closing set period_closing=? where id= ? ", this.global_connect);
 				comm1.Parameters.AddWithValue("?", m.NAME.Text);
-				comm1.Parameters.AddWithValue("?", GRID_PEIORD_CLOSING.CurrentRow.Cells[0].Value);
+				comm1.Parameters.AddWithValue("?", GRID_PERIOD_CLOSING.CurrentRow.Cells[0].Value);
 				comm1.ExecuteNonQuery();
 				this.RefreshForm();
 			}
@@ -586,7 +586,7 @@ namespace Phone
 				try
 				{
 					OleDbCommand comm2 = new OleDbCommand(" delete from period_closing where id=?", this.global_connect);
-					comm2.Parameters.AddWithValue("?", GRID_PEIORD_CLOSING.CurrentRow.Cells[0].Value);
+					comm2.Parameters.AddWithValue("?", GRID_PERIOD_CLOSING.CurrentRow.Cells[0].Value);
 					comm2.ExecuteNonQuery();
 					this.RefreshForm();
 				}
@@ -941,7 +941,7 @@ namespace Phone
 		{
 			EditStatusContract(sender, e);
 		}
-		private void GRID_PEIORD_CLOSING_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		private void GRID_PERIOD_CLOSING_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 			EditPeriodClosing(sender, e);
 		}
@@ -1017,7 +1017,7 @@ namespace Phone
 			this.BtnEditService = new System.Windows.Forms.ToolStripButton();
 			this.btnDeleteService = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
-			this.btnRefreshCallCalend = new System.Windows.Forms.ToolStripButton();
+			this.btnRefreshService = new System.Windows.Forms.ToolStripButton();
 			this.GRID_SERVICE = new System.Windows.Forms.DataGridView();
 			this.ID_SERVICE = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.SERVICE = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1034,7 +1034,7 @@ namespace Phone
 			this.IMPORTANCE = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.DS_Importance = new System.Windows.Forms.BindingSource(this.components);
 			this.TP_Product = new System.Windows.Forms.TabPage();
-			this.btn = new System.Windows.Forms.ToolStrip();
+			this.toolStrip8 = new System.Windows.Forms.ToolStrip();
 			this.btnNewProduct = new System.Windows.Forms.ToolStripButton();
 			this.btnEditProduct = new System.Windows.Forms.ToolStripButton();
 			this.btnAddVersion = new System.Windows.Forms.ToolStripButton();
@@ -1065,7 +1065,7 @@ namespace Phone
 			this.btnDelPeriodClosing = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
 			this.toolStripButton12 = new System.Windows.Forms.ToolStripButton();
-			this.GRID_PEIORD_CLOSING = new System.Windows.Forms.DataGridView();
+			this.GRID_PERIOD_CLOSING = new System.Windows.Forms.DataGridView();
 			this.ID_PERIOD_CLOSING = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.PERIOD_CLOSING = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.DS_Period_Closing = new System.Windows.Forms.BindingSource(this.components);
@@ -1117,7 +1117,7 @@ namespace Phone
 			((System.ComponentModel.ISupportInitialize)(this.GRID_IMPORTANCE)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.DS_Importance)).BeginInit();
 			this.TP_Product.SuspendLayout();
-			this.btn.SuspendLayout();
+			this.toolStrip8.SuspendLayout();
 			this.splitContainer_Product.Panel1.SuspendLayout();
 			this.splitContainer_Product.Panel2.SuspendLayout();
 			this.splitContainer_Product.SuspendLayout();
@@ -1128,7 +1128,7 @@ namespace Phone
 			((System.ComponentModel.ISupportInitialize)(this.DS_Status_Contract)).BeginInit();
 			this.TP_Period_Closing.SuspendLayout();
 			this.toolStrip4.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.GRID_PEIORD_CLOSING)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.GRID_PERIOD_CLOSING)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.DS_Period_Closing)).BeginInit();
 			this.TP_Doc_Status.SuspendLayout();
 			this.toolStrip5.SuspendLayout();
@@ -1232,7 +1232,7 @@ namespace Phone
             this.BtnEditService,
             this.btnDeleteService,
             this.toolStripSeparator8,
-            this.btnRefreshCallCalend});
+            this.btnRefreshService});
 			this.toolStrip3.Location = new System.Drawing.Point(3, 470);
 			this.toolStrip3.Name = "toolStrip3";
 			this.toolStrip3.Size = new System.Drawing.Size(630, 25);
@@ -1273,14 +1273,14 @@ namespace Phone
 			this.toolStripSeparator8.Name = "toolStripSeparator8";
 			this.toolStripSeparator8.Size = new System.Drawing.Size(6, 25);
 			// 
-			// btnRefreshCallCalend
+			// btnRefreshService
 			// 
-			this.btnRefreshCallCalend.Image = ((System.Drawing.Image)(resources.GetObject("btnRefreshCallCalend.Image")));
-			this.btnRefreshCallCalend.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.btnRefreshCallCalend.Name = "btnRefreshCallCalend";
-			this.btnRefreshCallCalend.Size = new System.Drawing.Size(81, 22);
-			this.btnRefreshCallCalend.Text = "Обновить";
-			this.btnRefreshCallCalend.Click += new System.EventHandler(this.Refresh);
+			this.btnRefreshService.Image = ((System.Drawing.Image)(resources.GetObject("btnRefreshService.Image")));
+			this.btnRefreshService.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.btnRefreshService.Name = "btnRefreshService";
+			this.btnRefreshService.Size = new System.Drawing.Size(81, 22);
+			this.btnRefreshService.Text = "Обновить";
+			this.btnRefreshService.Click += new System.EventHandler(this.Refresh);
 			// 
 			// GRID_SERVICE
 			// 
@@ -1470,7 +1470,7 @@ namespace Phone
 			// 
 			// TP_Product
 			// 
-			this.TP_Product.Controls.Add(this.btn);
+			this.TP_Product.Controls.Add(this.toolStrip8);
 			this.TP_Product.Controls.Add(this.splitContainer_Product);
 			this.TP_Product.Location = new System.Drawing.Point(4, 22);
 			this.TP_Product.Name = "TP_Product";
@@ -1480,21 +1480,21 @@ namespace Phone
 			this.TP_Product.Text = "Продукты";
 			this.TP_Product.UseVisualStyleBackColor = true;
 			// 
-			// btn
+			// toolStrip8
 			// 
-			this.btn.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.btn.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolStrip8.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.toolStrip8.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnNewProduct,
             this.btnEditProduct,
             this.btnAddVersion,
             this.btnDeleteProduct,
             this.toolStripSeparator7,
             this.toolStripButton28});
-			this.btn.Location = new System.Drawing.Point(3, 470);
-			this.btn.Name = "btn";
-			this.btn.Size = new System.Drawing.Size(630, 25);
-			this.btn.TabIndex = 25;
-			this.btn.Text = "toolStrip8";
+			this.toolStrip8.Location = new System.Drawing.Point(3, 470);
+			this.toolStrip8.Name = "toolStrip8";
+			this.toolStrip8.Size = new System.Drawing.Size(630, 25);
+			this.toolStrip8.TabIndex = 25;
+			this.toolStrip8.Text = "toolStrip8";
 			// 
 			// btnNewProduct
 			// 
@@ -1772,7 +1772,7 @@ namespace Phone
 			// TP_Period_Closing
 			// 
 			this.TP_Period_Closing.Controls.Add(this.toolStrip4);
-			this.TP_Period_Closing.Controls.Add(this.GRID_PEIORD_CLOSING);
+			this.TP_Period_Closing.Controls.Add(this.GRID_PERIOD_CLOSING);
 			this.TP_Period_Closing.Location = new System.Drawing.Point(4, 22);
 			this.TP_Period_Closing.Name = "TP_Period_Closing";
 			this.TP_Period_Closing.Padding = new System.Windows.Forms.Padding(3);
@@ -1839,23 +1839,23 @@ namespace Phone
 			this.toolStripButton12.Text = "Обновить";
 			this.toolStripButton12.Click += new System.EventHandler(this.Refresh);
 			// 
-			// GRID_PEIORD_CLOSING
+			// GRID_PERIOD_CLOSING
 			// 
-			this.GRID_PEIORD_CLOSING.AllowUserToAddRows = false;
-			this.GRID_PEIORD_CLOSING.AllowUserToDeleteRows = false;
-			this.GRID_PEIORD_CLOSING.AllowUserToOrderColumns = true;
+			this.GRID_PERIOD_CLOSING.AllowUserToAddRows = false;
+			this.GRID_PERIOD_CLOSING.AllowUserToDeleteRows = false;
+			this.GRID_PERIOD_CLOSING.AllowUserToOrderColumns = true;
 			dataGridViewCellStyle10.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-			this.GRID_PEIORD_CLOSING.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle10;
-			this.GRID_PEIORD_CLOSING.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.GRID_PERIOD_CLOSING.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle10;
+			this.GRID_PERIOD_CLOSING.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.GRID_PEIORD_CLOSING.AutoGenerateColumns = false;
-			this.GRID_PEIORD_CLOSING.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
-			this.GRID_PEIORD_CLOSING.BackgroundColor = System.Drawing.Color.AliceBlue;
-			this.GRID_PEIORD_CLOSING.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.GRID_PERIOD_CLOSING.AutoGenerateColumns = false;
+			this.GRID_PERIOD_CLOSING.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
+			this.GRID_PERIOD_CLOSING.BackgroundColor = System.Drawing.Color.AliceBlue;
+			this.GRID_PERIOD_CLOSING.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.ID_PERIOD_CLOSING,
             this.PERIOD_CLOSING});
-			this.GRID_PEIORD_CLOSING.DataSource = this.DS_Period_Closing;
+			this.GRID_PERIOD_CLOSING.DataSource = this.DS_Period_Closing;
 			dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			dataGridViewCellStyle11.BackColor = System.Drawing.SystemColors.Window;
 			dataGridViewCellStyle11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
@@ -1863,23 +1863,23 @@ namespace Phone
 			dataGridViewCellStyle11.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			dataGridViewCellStyle11.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
 			dataGridViewCellStyle11.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-			this.GRID_PEIORD_CLOSING.DefaultCellStyle = dataGridViewCellStyle11;
-			this.GRID_PEIORD_CLOSING.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-			this.GRID_PEIORD_CLOSING.Location = new System.Drawing.Point(3, 5);
-			this.GRID_PEIORD_CLOSING.MultiSelect = false;
-			this.GRID_PEIORD_CLOSING.Name = "GRID_PEIORD_CLOSING";
-			this.GRID_PEIORD_CLOSING.ReadOnly = true;
-			this.GRID_PEIORD_CLOSING.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
-			this.GRID_PEIORD_CLOSING.RowHeadersVisible = false;
-			this.GRID_PEIORD_CLOSING.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToDisplayedHeaders;
-			this.GRID_PEIORD_CLOSING.RowTemplate.Height = 20;
-			this.GRID_PEIORD_CLOSING.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-			this.GRID_PEIORD_CLOSING.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.GRID_PEIORD_CLOSING.ShowCellErrors = false;
-			this.GRID_PEIORD_CLOSING.ShowRowErrors = false;
-			this.GRID_PEIORD_CLOSING.Size = new System.Drawing.Size(448, 391);
-			this.GRID_PEIORD_CLOSING.TabIndex = 23;
-			this.GRID_PEIORD_CLOSING.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GRID_PEIORD_CLOSING_CellDoubleClick);
+			this.GRID_PERIOD_CLOSING.DefaultCellStyle = dataGridViewCellStyle11;
+			this.GRID_PERIOD_CLOSING.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+			this.GRID_PERIOD_CLOSING.Location = new System.Drawing.Point(3, 5);
+			this.GRID_PERIOD_CLOSING.MultiSelect = false;
+			this.GRID_PERIOD_CLOSING.Name = "GRID_PERIOD_CLOSING";
+			this.GRID_PERIOD_CLOSING.ReadOnly = true;
+			this.GRID_PERIOD_CLOSING.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+			this.GRID_PERIOD_CLOSING.RowHeadersVisible = false;
+			this.GRID_PERIOD_CLOSING.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToDisplayedHeaders;
+			this.GRID_PERIOD_CLOSING.RowTemplate.Height = 20;
+			this.GRID_PERIOD_CLOSING.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+			this.GRID_PERIOD_CLOSING.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.GRID_PERIOD_CLOSING.ShowCellErrors = false;
+			this.GRID_PERIOD_CLOSING.ShowRowErrors = false;
+			this.GRID_PERIOD_CLOSING.Size = new System.Drawing.Size(448, 391);
+			this.GRID_PERIOD_CLOSING.TabIndex = 23;
+			this.GRID_PERIOD_CLOSING.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GRID_PERIOD_CLOSING_CellDoubleClick);
 			// 
 			// ID_PERIOD_CLOSING
 			// 
@@ -2312,8 +2312,8 @@ namespace Phone
 			((System.ComponentModel.ISupportInitialize)(this.DS_Importance)).EndInit();
 			this.TP_Product.ResumeLayout(false);
 			this.TP_Product.PerformLayout();
-			this.btn.ResumeLayout(false);
-			this.btn.PerformLayout();
+			this.toolStrip8.ResumeLayout(false);
+			this.toolStrip8.PerformLayout();
 			this.splitContainer_Product.Panel1.ResumeLayout(false);
 			this.splitContainer_Product.Panel2.ResumeLayout(false);
 			this.splitContainer_Product.ResumeLayout(false);
@@ -2328,7 +2328,7 @@ namespace Phone
 			this.TP_Period_Closing.PerformLayout();
 			this.toolStrip4.ResumeLayout(false);
 			this.toolStrip4.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.GRID_PEIORD_CLOSING)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.GRID_PERIOD_CLOSING)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.DS_Period_Closing)).EndInit();
 			this.TP_Doc_Status.ResumeLayout(false);
 			this.TP_Doc_Status.PerformLayout();

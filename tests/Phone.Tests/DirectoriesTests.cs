@@ -69,7 +69,7 @@ namespace Phone.Tests
                 new[] { "service", "GRID_SERVICE", "NewService", "EditService", "DeleteService" },
                 new[] { "importance", "GRID_IMPORTANCE", "NewImportance", "EditImportance", "DelImportance" },
                 new[] { "status_contract", "GRID_STATUS_CONTRACT", "NewStatusContract", "EditStatusContract", "DelStatusContract" },
-                new[] { "period_closing", "GRID_PEIORD_CLOSING", "NewPeriodClosing", "EditPeriodClosing", "DelPeriodClosing" },
+                new[] { "period_closing", "GRID_PERIOD_CLOSING", "NewPeriodClosing", "EditPeriodClosing", "DelPeriodClosing" },
                 new[] { "status_doc", "GRID_STATUS_DOC", "NewStatusDoc", "EditStatusDoc", "DelStatusDoc" },
                 new[] { "type_doc", "GRID_TYPE_DOC", "NewTypeDoc", "EditTypeDoc", "DelTypeDoc" },
                 new[] { "contract_service", "GRID_CONTRACT_SERVICE", "NewContractService", "EditContractService", "DelContractService" } })
