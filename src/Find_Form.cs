@@ -74,24 +74,24 @@ namespace Phone
             this.Global_Connect();
             try
             {
-                OleDbCommand oleDbCommand = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", this.global_connect);
-                OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
-                this.DS_Product.DataSource = oleDbDataReader;
-                oleDbDataReader.Close();
+                OleDbCommand cmd_Product = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", this.global_connect);
+                OleDbDataReader reader_Product = cmd_Product.ExecuteReader();
+                this.DS_Product.DataSource = reader_Product;
+                reader_Product.Close();
                 this.CB_Product.DisplayMember = "NAME_PRODUCT";
                 this.CB_Product.ValueMember = "ID";
                 this.CB_Product.SelectedValue = "";
-                OleDbCommand oleDbCommand2 = new OleDbCommand("select distinct Version from Version order by Version", this.global_connect);
-                OleDbDataReader oleDbDataReader2 = oleDbCommand2.ExecuteReader();
-                this.DS_Version.DataSource = oleDbDataReader2;
-                oleDbDataReader2.Close();
+                OleDbCommand cmd_Version = new OleDbCommand("select distinct Version from Version order by Version", this.global_connect);
+                OleDbDataReader reader_Version = cmd_Version.ExecuteReader();
+                this.DS_Version.DataSource = reader_Version;
+                reader_Version.Close();
                 this.CB_Version.DisplayMember = "Version";
                 this.CB_Version.ValueMember = "Version";
                 this.CB_Version.SelectedValue = "";
-                OleDbCommand oleDbCommand3 = new OleDbCommand("select ORG_NAME, ID from ORGANIZATION order by ORG_NAME", this.global_connect);
-                OleDbDataReader oleDbDataReader3 = oleDbCommand3.ExecuteReader();
-                this.DS_Organization.DataSource = oleDbDataReader3;
-                oleDbDataReader3.Close();
+                OleDbCommand cmd_Organization = new OleDbCommand("select ORG_NAME, ID from ORGANIZATION order by ORG_NAME", this.global_connect);
+                OleDbDataReader reader_Organization = cmd_Organization.ExecuteReader();
+                this.DS_Organization.DataSource = reader_Organization;
+                reader_Organization.Close();
                 this.ORGANIZATION.DisplayMember = "ORG_NAME";
                 this.ORGANIZATION.ValueMember = "ID";
                 this.ORGANIZATION.SelectedValue = "";
@@ -131,52 +131,51 @@ namespace Phone
 
         private void ON_FIND(object sender, System.EventArgs e)
         {
-            OleDbCommand oleDbCommand = new OleDbCommand();
-            Results_Find results_Find = new Results_Find();
-            results_Find.MdiParent = this.MdiParent;
+            OleDbCommand cmd = new OleDbCommand();
+            Results_Find results = new Results_Find();
+            results.MdiParent = this.MdiParent;
             this.Global_Connect();
             StringBuilder sb = new StringBuilder("select org_name, org_name_full, adress, note_org, phone_number, org_boss, now, id from organization where 1=1");
             if (this.NAME_ORG.Text != "")
             {
                 sb.Append(" and upper(ORG_NAME ) like upper(? )");
-                AddLikeParameter(oleDbCommand, true, this.NAME_ORG.Text);
+                AddLikeParameter(cmd, true, this.NAME_ORG.Text);
             }
             if (this.ORG_NAME_FULL.Text != "")
             {
                 sb.Append(" and upper(ORG_NAME_FULL ) like upper(? )");
-                AddLikeParameter(oleDbCommand, true, this.ORG_NAME_FULL.Text);
+                AddLikeParameter(cmd, true, this.ORG_NAME_FULL.Text);
             }
             if (this.ADRESS.Text != "")
             {
                 sb.Append(" and upper(ADRESS ) like upper(? )");
-                AddLikeParameter(oleDbCommand, true, this.ADRESS.Text);
+                AddLikeParameter(cmd, true, this.ADRESS.Text);
             }
             if (this.NOTE_ORG.Text != "")
             {
                 sb.Append(" and upper(NOTE_ORG ) like upper(? )");
-                AddLikeParameter(oleDbCommand, true, this.NOTE_ORG.Text);
+                AddLikeParameter(cmd, true, this.NOTE_ORG.Text);
             }
             if (this.PHONE_NUMBER.Text != "")
             {
                 sb.Append(" and PHONE_NUMBER like ?");
-                AddLikeParameter(oleDbCommand, true, this.PHONE_NUMBER.Text);
+                AddLikeParameter(cmd, true, this.PHONE_NUMBER.Text);
             }
             if (this.ORG_BOSS.Text != "")
             {
                 sb.Append(" and upper(ORG_BOSS ) like upper(? )");
-                AddLikeParameter(oleDbCommand, true, this.ORG_BOSS.Text);
+                AddLikeParameter(cmd, true, this.ORG_BOSS.Text);
             }
-            oleDbCommand.CommandText = sb.ToString();
-            oleDbCommand.Connection = this.global_connect;
+            cmd.CommandText = sb.ToString();
+            cmd.Connection = this.global_connect;
             DataTable dt = new DataTable();
-            OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter(oleDbCommand);
-            oleDbDataAdapter.Fill(dt);
+            OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
+            adapter.Fill(dt);
             if (dt.Rows.Count > 0)
             {
-                results_Find.DS_RESULT_ORG.DataSource = dt;
-                results_Find.Show();
-                results_Find.Show();
-                results_Find.Count_Records.Text = " Найдено:" + dt.Rows.Count.ToString();
+                results.DS_RESULT_ORG.DataSource = dt;
+                results.Show();
+                results.Count_Records.Text = " Найдено:" + dt.Rows.Count.ToString();
                 this.WindowState = FormWindowState.Minimized;
             }
             else
@@ -192,10 +191,9 @@ namespace Phone
 
         private void NAME_ORG_KeyDown(object sender, KeyEventArgs e)
         {
-            EventArgs e2 = new EventArgs();
             if (e.KeyCode == Keys.Return)
             {
-                ON_FIND(sender, e2);
+                ON_FIND(sender, EventArgs.Empty);
             }
         }
 
@@ -316,8 +314,8 @@ namespace Phone
 
         private void FindContact(object sender, System.EventArgs e)
         {
-            Results_Find results_Find = new Results_Find();
-            results_Find.MdiParent = this.MdiParent;
+            Results_Find results = new Results_Find();
+            results.MdiParent = this.MdiParent;
             string text_NAME, text_NAME_SH;
             if (this.CHBX_NAME_SH.Checked)
             {
@@ -335,143 +333,135 @@ namespace Phone
             {
                 text_NAME = "";
             }
-            string text;
+            string text_OFFICE;
             if (this.CHBX_OFFICE.Checked)
             {
-                text = " and upper(c.OFFICE ) like upper(? )";
+                text_OFFICE = " and upper(c.OFFICE ) like upper(? )";
             }
             else
             {
-                text = "";
+                text_OFFICE = "";
             }
-            string text2;
+            string text_PHONE_OFFICE;
             if (this.CHBX_PHONE_OFFICE.Checked)
             {
-                text2 = " and upper(c.PHONE_OFFICE ) like upper(? )";
+                text_PHONE_OFFICE = " and upper(c.PHONE_OFFICE ) like upper(? )";
             }
             else
             {
-                text2 = "";
+                text_PHONE_OFFICE = "";
             }
-            string text3;
+            string text_PHONE_MOBILE;
             if (this.CHBX_PHONE_MOBILE.Checked)
             {
-                text3 = " and upper(c.PHONE_MOBILE ) like upper(? )";
+                text_PHONE_MOBILE = " and upper(c.PHONE_MOBILE ) like upper(? )";
             }
             else
             {
-                text3 = "";
+                text_PHONE_MOBILE = "";
             }
-            string text4;
+            string text_PHONE_HOME;
             if (this.CHBX_PHONE_HOME.Checked)
             {
-                text4 = " and upper(c.PHONE_HOME ) like upper(? )";
+                text_PHONE_HOME = " and upper(c.PHONE_HOME ) like upper(? )";
             }
             else
             {
-                text4 = "";
+                text_PHONE_HOME = "";
             }
-            string text5;
+            string text_LOGIN;
             if (this.CHBX_LOGIN.Checked)
             {
-                text5 = " and upper(c.LOGIN ) like upper(? )";
+                text_LOGIN = " and upper(c.LOGIN ) like upper(? )";
             }
             else
             {
-                text5 = "";
+                text_LOGIN = "";
             }
-            string text6;
+            string text_PASS;
             if (this.CHBX_PASS.Checked)
             {
-                text6 = " and upper(c.PASS ) like upper(? )";
+                text_PASS = " and upper(c.PASS ) like upper(? )";
             }
             else
             {
-                text6 = "";
+                text_PASS = "";
             }
-            if (this.CHBX_PASS.Checked)
-            {
-                text6 = " and upper(c.PASS ) like upper(? )";
-            }
-            else
-            {
-                text6 = "";
-            }
-            string text7;
+            string text_Version;
             if (this.CHBX_Version.Checked)
             {
-                text7 = " and upper(v.VERSION ) like upper(? )";
+                text_Version = " and upper(v.VERSION ) like upper(? )";
             }
             else
             {
-                text7 = "";
+                text_Version = "";
             }
-            string text8;
+            string text_Product;
             if (this.CHBX_Product.Checked)
             {
-                text8 = " and upper(p.NAME_PRODUCT ) like upper(? )";
+                text_Product = " and upper(p.NAME_PRODUCT ) like upper(? )";
             }
             else
             {
-                text8 = "";
+                text_Product = "";
             }
-            string text9;
+            string text_COMP;
             if (this.CHBX_COMP.Checked)
             {
-                text9 = " and upper(c.COMP ) like upper(? )";
+                text_COMP = " and upper(c.COMP ) like upper(? )";
             }
             else
             {
-                text9 = "";
+                text_COMP = "";
             }
-            string text10;
+            string text_NOTE;
             if (this.CHBX_NOTE.Checked)
             {
-                text10 = " and upper(c.NOTE ) like upper(? )";
+                text_NOTE = " and upper(c.NOTE ) like upper(? )";
             }
             else
             {
-                text10 = "";
+                text_NOTE = "";
             }
-            string text11;
+            string text_ORGANIZATION;
             if (this.CHBX_ORGANIZATION.Checked)
             {
                 if (!this.ORGANIZATION.Text.Equals(""))
                 {
-                    text11 = " and upper(o.ORG_NAME ) like upper(? )";
+                    text_ORGANIZATION = " and upper(o.ORG_NAME ) like upper(? )";
                 }
                 else
                 {
-                    text11 = " and c.ORGANIZATION_ID is null";
+                    text_ORGANIZATION = " and c.ORGANIZATION_ID is null";
                 }
             }
             else
             {
-                text11 = "";
+                text_ORGANIZATION = "";
             }
-            OleDbCommand oleDbCommand = new OleDbCommand("       SELECT c.name,        c.office,        c.login,        c.pass,        c.comp,        c.phone_office,        c.id,        c.name_sh,        c.note,        c.phone_mobile,        c.phone_home,        c.now,        o.org_name,        c.organization_id,        v.version,        v.id AS id_vers,        p.id AS id_prod,        p.name_product  FROM   contact c        LEFT JOIN version v               ON v.id = c.version_id        LEFT JOIN product p ON p.id = v.product_id        LEFT JOIN organization o        ON o.id = c.organization_id         WHERE  1 = 1 " + text_NAME_SH + text_NAME + text + text2 + text3 + text4 + text5 + text6 + text9 + text7 + text8 + text10 + text11, this.global_connect);
-            AddLikeParameter(oleDbCommand, this.CHBX_NAME_SH.Checked, this.NAME_SH.Text);
-            AddLikeParameter(oleDbCommand, this.CHBX_NAME.Checked, this.NAME.Text);
-            AddLikeParameter(oleDbCommand, this.CHBX_OFFICE.Checked, this.OFFICE.Text);
-            AddLikeParameter(oleDbCommand, this.CHBX_PHONE_OFFICE.Checked, this.PHONE_OFFICE.Text);
-            AddLikeParameter(oleDbCommand, this.CHBX_PHONE_MOBILE.Checked, this.PHONE_MOBILE.Text);
-            AddLikeParameter(oleDbCommand, this.CHBX_PHONE_HOME.Checked, this.PHONE_HOME.Text);
-            AddLikeParameter(oleDbCommand, this.CHBX_LOGIN.Checked, this.LOGIN.Text);
-            AddLikeParameter(oleDbCommand, this.CHBX_PASS.Checked, this.PASS.Text);
-            AddLikeParameter(oleDbCommand, this.CHBX_COMP.Checked, this.COMP.Text);
-            AddLikeParameter(oleDbCommand, this.CHBX_Version.Checked, this.CB_Version.Text);
-            AddLikeParameter(oleDbCommand, this.CHBX_Product.Checked, this.CB_Product.Text);
-            AddLikeParameter(oleDbCommand, this.CHBX_NOTE.Checked, this.NOTE.Text);
-            AddLikeParameter(oleDbCommand, this.CHBX_ORGANIZATION.Checked && !this.ORGANIZATION.Text.Equals(""), this.ORGANIZATION.Text);
-            OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter(oleDbCommand);
-            DataTable dataTable = new DataTable();
-            oleDbDataAdapter.Fill(dataTable);
-            if (dataTable.Rows.Count > 0)
+            OleDbCommand cmd = new OleDbCommand("       SELECT c.name,        c.office,        c.login,        c.pass,        c.comp,        c.phone_office,        c.id,        c.name_sh,        c.note,        c.phone_mobile,        c.phone_home,        c.now,        o.org_name,        c.organization_id,        v.version,        v.id AS id_vers,        p.id AS id_prod,        p.name_product  FROM   contact c        LEFT JOIN version v               ON v.id = c.version_id        LEFT JOIN product p ON p.id = v.product_id        LEFT JOIN organization o        ON o.id = c.organization_id         WHERE  1 = 1 " + text_NAME_SH + text_NAME + text_OFFICE + text_PHONE_OFFICE + text_PHONE_MOBILE + text_PHONE_HOME + text_LOGIN + text_PASS + text_COMP + text_Version + text_Product + text_NOTE + text_ORGANIZATION, this.global_connect);
+            AddLikeParameter(cmd, this.CHBX_NAME_SH.Checked, this.NAME_SH.Text);
+            AddLikeParameter(cmd, this.CHBX_NAME.Checked, this.NAME.Text);
+            AddLikeParameter(cmd, this.CHBX_OFFICE.Checked, this.OFFICE.Text);
+            AddLikeParameter(cmd, this.CHBX_PHONE_OFFICE.Checked, this.PHONE_OFFICE.Text);
+            AddLikeParameter(cmd, this.CHBX_PHONE_MOBILE.Checked, this.PHONE_MOBILE.Text);
+            AddLikeParameter(cmd, this.CHBX_PHONE_HOME.Checked, this.PHONE_HOME.Text);
+            AddLikeParameter(cmd, this.CHBX_LOGIN.Checked, this.LOGIN.Text);
+            AddLikeParameter(cmd, this.CHBX_PASS.Checked, this.PASS.Text);
+            AddLikeParameter(cmd, this.CHBX_COMP.Checked, this.COMP.Text);
+            AddLikeParameter(cmd, this.CHBX_Version.Checked, this.CB_Version.Text);
+            AddLikeParameter(cmd, this.CHBX_Product.Checked, this.CB_Product.Text);
+            AddLikeParameter(cmd, this.CHBX_NOTE.Checked, this.NOTE.Text);
+            AddLikeParameter(cmd, this.CHBX_ORGANIZATION.Checked && !this.ORGANIZATION.Text.Equals(""), this.ORGANIZATION.Text);
+            OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
+            DataTable dt = new DataTable();
+            adapter.Fill(dt);
+            if (dt.Rows.Count > 0)
             {
-                results_Find.DS_Contact.DataSource = dataTable;
-                results_Find.tabResult.SelectTab(1);
-                results_Find.Count_Records.Text = "Найдено: " + dataTable.Rows.Count.ToString();
-                results_Find.Show();
+                results.DS_Contact.DataSource = dt;
+                results.tabResult.SelectTab(1);
+                results.Count_Records.Text = "Найдено: " + dt.Rows.Count.ToString();
+                results.Show();
                 this.WindowState = FormWindowState.Minimized;
             }
             else
@@ -482,10 +472,9 @@ namespace Phone
 
         private void NAME_KeyDown(object sender, KeyEventArgs e)
         {
-            EventArgs e2 = new EventArgs();
             if (e.KeyCode == Keys.Return)
             {
-                FindContact(sender, e2);
+                FindContact(sender, EventArgs.Empty);
             }
         }
 
