@@ -66,9 +66,8 @@ namespace Phone
 
         private void Grid_Result_Org_KeyDown(object sender, KeyEventArgs e)
         {
-            EventArgs ea = new EventArgs();
             if (e.KeyCode == Keys.Return)
-                BtnChoose_Click(sender,ea);
+                BtnChoose_Click(sender, EventArgs.Empty);
 
         }
 

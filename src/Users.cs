@@ -19,11 +19,11 @@ namespace Phone
 
         private DataGridView GRID_USER;
         private ToolStrip toolStrip3;
-        private ToolStripButton btnNewService;
-        private ToolStripButton BtnEditService;
-        private ToolStripButton btnDeleteService;
+        private ToolStripButton btnNewUser;
+        private ToolStripButton BtnEditUser;
+        private ToolStripButton btnDeleteUser;
         private ToolStripSeparator toolStripSeparator8;
-        private ToolStripButton btnRefreshCallCalend;
+        private ToolStripButton btnRefreshUsers;
         private BindingSource DS_USERS;
         private DataGridViewTextBoxColumn ID;
         private DataGridViewTextBoxColumn LOGIN;
@@ -202,11 +202,11 @@ namespace Phone
             this.GRID_USER = new System.Windows.Forms.DataGridView();
             this.DS_USERS = new System.Windows.Forms.BindingSource(this.components);
             this.toolStrip3 = new System.Windows.Forms.ToolStrip();
-            this.btnNewService = new System.Windows.Forms.ToolStripButton();
-            this.BtnEditService = new System.Windows.Forms.ToolStripButton();
-            this.btnDeleteService = new System.Windows.Forms.ToolStripButton();
+            this.btnNewUser = new System.Windows.Forms.ToolStripButton();
+            this.BtnEditUser = new System.Windows.Forms.ToolStripButton();
+            this.btnDeleteUser = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
-            this.btnRefreshCallCalend = new System.Windows.Forms.ToolStripButton();
+            this.btnRefreshUsers = new System.Windows.Forms.ToolStripButton();
             this.ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.LOGIN = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PASS = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -270,59 +270,59 @@ namespace Phone
             // 
             this.toolStrip3.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.toolStrip3.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.btnNewService,
-            this.BtnEditService,
-            this.btnDeleteService,
+            this.btnNewUser,
+            this.BtnEditUser,
+            this.btnDeleteUser,
             this.toolStripSeparator8,
-            this.btnRefreshCallCalend});
+            this.btnRefreshUsers});
             this.toolStrip3.Location = new System.Drawing.Point(0, 418);
             this.toolStrip3.Name = "toolStrip3";
             this.toolStrip3.Size = new System.Drawing.Size(575, 25);
             this.toolStrip3.TabIndex = 24;
             this.toolStrip3.Text = "toolStrip3";
             // 
-            // btnNewService
+            // btnNewUser
             // 
-            this.btnNewService.Image = ((System.Drawing.Image)(resources.GetObject("btnNewService.Image")));
-            this.btnNewService.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnNewService.Name = "btnNewService";
-            this.btnNewService.Size = new System.Drawing.Size(65, 22);
-            this.btnNewService.Text = "Новый";
-            this.btnNewService.Click += new System.EventHandler(this.New);
+            this.btnNewUser.Image = ((System.Drawing.Image)(resources.GetObject("btnNewUser.Image")));
+            this.btnNewUser.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnNewUser.Name = "btnNewUser";
+            this.btnNewUser.Size = new System.Drawing.Size(65, 22);
+            this.btnNewUser.Text = "Новый";
+            this.btnNewUser.Click += new System.EventHandler(this.New);
             // 
-            // BtnEditService
+            // BtnEditUser
             // 
-            this.BtnEditService.Image = ((System.Drawing.Image)(resources.GetObject("BtnEditService.Image")));
-            this.BtnEditService.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.BtnEditService.Name = "BtnEditService";
-            this.BtnEditService.Size = new System.Drawing.Size(107, 22);
-            this.BtnEditService.Text = "Редактировать";
-            this.BtnEditService.ToolTipText = "Редактировать";
-            this.BtnEditService.Click += new System.EventHandler(this.Edit);
+            this.BtnEditUser.Image = ((System.Drawing.Image)(resources.GetObject("BtnEditUser.Image")));
+            this.BtnEditUser.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.BtnEditUser.Name = "BtnEditUser";
+            this.BtnEditUser.Size = new System.Drawing.Size(107, 22);
+            this.BtnEditUser.Text = "Редактировать";
+            this.BtnEditUser.ToolTipText = "Редактировать";
+            this.BtnEditUser.Click += new System.EventHandler(this.Edit);
             // 
-            // btnDeleteService
+            // btnDeleteUser
             // 
-            this.btnDeleteService.Image = ((System.Drawing.Image)(resources.GetObject("btnDeleteService.Image")));
-            this.btnDeleteService.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnDeleteService.Name = "btnDeleteService";
-            this.btnDeleteService.Size = new System.Drawing.Size(71, 22);
-            this.btnDeleteService.Text = "Удалить";
-            this.btnDeleteService.ToolTipText = "Удалить";
-            this.btnDeleteService.Click += new System.EventHandler(this.Delete);
+            this.btnDeleteUser.Image = ((System.Drawing.Image)(resources.GetObject("btnDeleteUser.Image")));
+            this.btnDeleteUser.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnDeleteUser.Name = "btnDeleteUser";
+            this.btnDeleteUser.Size = new System.Drawing.Size(71, 22);
+            this.btnDeleteUser.Text = "Удалить";
+            this.btnDeleteUser.ToolTipText = "Удалить";
+            this.btnDeleteUser.Click += new System.EventHandler(this.Delete);
             // 
             // toolStripSeparator8
             // 
             this.toolStripSeparator8.Name = "toolStripSeparator8";
             this.toolStripSeparator8.Size = new System.Drawing.Size(6, 25);
             // 
-            // btnRefreshCallCalend
+            // btnRefreshUsers
             // 
-            this.btnRefreshCallCalend.Image = ((System.Drawing.Image)(resources.GetObject("btnRefreshCallCalend.Image")));
-            this.btnRefreshCallCalend.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnRefreshCallCalend.Name = "btnRefreshCallCalend";
-            this.btnRefreshCallCalend.Size = new System.Drawing.Size(81, 22);
-            this.btnRefreshCallCalend.Text = "Обновить";
-            this.btnRefreshCallCalend.Click += new System.EventHandler(this.RefreshForm);
+            this.btnRefreshUsers.Image = ((System.Drawing.Image)(resources.GetObject("btnRefreshUsers.Image")));
+            this.btnRefreshUsers.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnRefreshUsers.Name = "btnRefreshUsers";
+            this.btnRefreshUsers.Size = new System.Drawing.Size(81, 22);
+            this.btnRefreshUsers.Text = "Обновить";
+            this.btnRefreshUsers.Click += new System.EventHandler(this.RefreshForm);
             // 
             // ID
             // 
