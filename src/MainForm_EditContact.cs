@@ -127,11 +127,11 @@ namespace Phone
                 #region ADDING_PRODUCT_VERSION
                 if (EditContactOrg.CB_Product.SelectedValue == null && EditContactOrg.CB_Product.Text != "")
                 {
-                    OleDbCommand Сmd_Insert_Product_Version = new OleDbCommand("insert into PRODUCT(NAME_PRODUCT) values (?)", global_connect);
-                    Сmd_Insert_Product_Version.Parameters.AddWithValue("?", EditContactOrg.CB_Product.Text);
-                    OleDbCommand Final_Cmd_Last_Insert_Product_Version = new OleDbCommand("select max(id) as max_id from product", global_connect);
-                    Сmd_Insert_Product_Version.ExecuteNonQuery();
-                    OleDbDataReader Product_Final_reader = Final_Cmd_Last_Insert_Product_Version.ExecuteReader();
+                    OleDbCommand Cmd_Insert_Product = new OleDbCommand("insert into PRODUCT(NAME_PRODUCT) values (?)", global_connect);
+                    Cmd_Insert_Product.Parameters.AddWithValue("?", EditContactOrg.CB_Product.Text);
+                    OleDbCommand Cmd_Last_Insert_Product = new OleDbCommand("select max(id) as max_id from product", global_connect);
+                    Cmd_Insert_Product.ExecuteNonQuery();
+                    OleDbDataReader Product_Final_reader = Cmd_Last_Insert_Product.ExecuteReader();
                     Product_Final_reader.Read();
                     object product_id = Product_Final_reader["max_id"];
                     Product_Final_reader.Close();
@@ -217,8 +217,8 @@ namespace Phone
                 foreach (DataGridViewCell Cell in Grid_Contact.Rows[e.RowIndex].Cells)
                     if (Cell.Value.ToString() != "" && Cell.Visible || Cell.OwningColumn.Name == "NOTE")
                     {
-                        DataGridViewCell CurrentRow = Grid_Contact.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                        CurrentRow.ToolTipText = CurrentRow.ToolTipText + Cell.Value.ToString() + "\n";
+                        DataGridViewCell HoveredCell = Grid_Contact.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                        HoveredCell.ToolTipText = HoveredCell.ToolTipText + Cell.Value.ToString() + "\n";
                     }
             }
             catch (Exception) { return; }
@@ -251,8 +251,7 @@ namespace Phone
 
         private void Grid_Contact_KeyDown(object sender, KeyEventArgs e)
         {
-            EventArgs e2 = new EventArgs();
-            if (e.KeyCode.ToString() == "Delete") DelContactOrg(sender, e2);
+            if (e.KeyCode.ToString() == "Delete") DelContactOrg(sender, EventArgs.Empty);
         }
 
         private void comboBoxContact_org_Find_KeyUp(object sender, KeyEventArgs e)
@@ -300,15 +299,15 @@ namespace Phone
                 SEL_ORG_FIND.Parameters.AddWithValue("?", comboBoxContact_org_Find.SelectedValue);
                 OleDbDataReader SEL_ORG_FIND_Reader = SEL_ORG_FIND.ExecuteReader();
                 SEL_ORG_FIND_Reader.Read();
-                TreeNode[] test = SEL_ORG_FIND_Reader[0] is DBNull ? new TreeNode[0] : TreeOrgList.Nodes.Find(SEL_ORG_FIND_Reader[0].ToString(), true);
+                TreeNode[] orgNodes = SEL_ORG_FIND_Reader[0] is DBNull ? new TreeNode[0] : TreeOrgList.Nodes.Find(SEL_ORG_FIND_Reader[0].ToString(), true);
                 SEL_ORG_FIND_Reader.Close();
-                if (test.Length == 0)
+                if (orgNodes.Length == 0)
                 {
                     MessageBox.Show("Организация сотрудника не показана в дереве организаций");
                     return;
                 }
                 TreeOrgList.SelectedNode = null;
-                TreeNode curnode = test[0];
+                TreeNode curnode = orgNodes[0];
                 TreeOrgList.SelectedNode = curnode;
                 TreeOrgList_AfterSelect(null, new TreeViewEventArgs(curnode));
                 Grid_Contact.ClearSelection(); // Mono не снимает выбор с первой строки при выборе другой (MultiSelect = false)
@@ -326,8 +325,7 @@ namespace Phone
 
         private void Grid_Contact_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            EventArgs e2 = new EventArgs();
-            EditContactOrg(sender, e2);
+            EditContactOrg(sender, EventArgs.Empty);
         }
         #endregion
 
@@ -483,33 +481,33 @@ private void Contract_Org_Tree_AfterSelect(object sender, TreeViewEventArgs e)
 
         private void NewContractOrg(object sender, EventArgs e)
         {
-            NewContractOrg NewContactOrgForm = new NewContractOrg();
+            NewContractOrg NewContractOrgForm = new NewContractOrg();
             Global_Connect();
             Cmd_ORG_INFO = new OleDbCommand("select org_name, id from organization where lvl is not null order by org_name ", global_connect);
             ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
 
-            NewContactOrgForm.DS_Organization.DataSource = ORG_INFO_reader;
+            NewContractOrgForm.DS_Organization.DataSource = ORG_INFO_reader;
             ORG_INFO_reader.Close();
-            NewContactOrgForm.CB_Org.DisplayMember = "ORG_NAME";
-            NewContactOrgForm.CB_Org.ValueMember = "ID";
+            NewContractOrgForm.CB_Org.DisplayMember = "ORG_NAME";
+            NewContractOrgForm.CB_Org.ValueMember = "ID";
 
-            if (TreeOrgList.SelectedNode != null) NewContactOrgForm.CB_Org.SelectedValue = Convert.ToInt32(TreeOrgList.SelectedNode.Name);
+            if (TreeOrgList.SelectedNode != null) NewContractOrgForm.CB_Org.SelectedValue = Convert.ToInt32(TreeOrgList.SelectedNode.Name);
 
             OleDbCommand Cmd_Period_Closing = new OleDbCommand("select PERIOD_CLOSING, ID from PERIOD_CLOSING ", global_connect);
             OleDbDataReader Period_Closing_reader = Cmd_Period_Closing.ExecuteReader();
-            NewContactOrgForm.DS_Period_Closing.DataSource = Period_Closing_reader;
+            NewContractOrgForm.DS_Period_Closing.DataSource = Period_Closing_reader;
             Period_Closing_reader.Close();
-            NewContactOrgForm.CB_Period_Closing.DisplayMember = "PERIOD_CLOSING";
-            NewContactOrgForm.CB_Period_Closing.ValueMember = "ID";
+            NewContractOrgForm.CB_Period_Closing.DisplayMember = "PERIOD_CLOSING";
+            NewContractOrgForm.CB_Period_Closing.ValueMember = "ID";
 
             OleDbCommand Cmd_Status = new OleDbCommand("select Status_Contract, ID from Status_Contract ", global_connect);
             OleDbDataReader Status_reader = Cmd_Status.ExecuteReader();
-            NewContactOrgForm.DS_Status.DataSource = Status_reader;
+            NewContractOrgForm.DS_Status.DataSource = Status_reader;
             Status_reader.Close();
-            NewContactOrgForm.CB_Status.DisplayMember = "Status_Contract";
-            NewContactOrgForm.CB_Status.ValueMember = "ID";
-            NewContactOrgForm.EditMode = 1;
-            NewContactOrgForm.ShowDialog();
+            NewContractOrgForm.CB_Status.DisplayMember = "Status_Contract";
+            NewContractOrgForm.CB_Status.ValueMember = "ID";
+            NewContractOrgForm.EditMode = 1;
+            NewContractOrgForm.ShowDialog();
             RefreshCallsOrg(sender, e);
         }
         #endregion

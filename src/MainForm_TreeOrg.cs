@@ -78,9 +78,8 @@ namespace Phone
 
         private void TreeOrgList_KeyDown(object sender, KeyEventArgs e)
         {
-            EventArgs textbox = new EventArgs();
             if (e.KeyCode.ToString() == "Delete")
-                BtnDeleteOrg_Click(sender, textbox);
+                BtnDeleteOrg_Click(sender, EventArgs.Empty);
         }
    }
 }
