@@ -36,7 +36,7 @@ namespace Phone
             this.tabDogovorOrg = new System.Windows.Forms.TabPage();
             this.splitContainerContractOrg = new System.Windows.Forms.SplitContainer();
             this.Contract_Org_Tree = new System.Windows.Forms.TreeView();
-            this.imgListCotract_Org = new System.Windows.Forms.ImageList(this.components);
+            this.imgListContract_Org = new System.Windows.Forms.ImageList(this.components);
             this.TabDeviceOrg = new System.Windows.Forms.TabPage();
             this.splitContainerCalls = new System.Windows.Forms.SplitContainer();
             this.TreeCalendar = new System.Windows.Forms.TreeView();
@@ -1116,10 +1116,10 @@ namespace Phone
             this.imglistTreeOrg.Images.AddRange(new System.Drawing.Image[] {
             new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16)});
             // 
-            // imgListCotract_Org: 0 договор, 1 документ, 2 папка, 3 услуга, 4 год
+            // imgListContract_Org: 0 договор, 1 документ, 2 папка, 3 услуга, 4 год
             // 
-            this.imgListCotract_Org.ImageSize = new System.Drawing.Size(16, 16);
-            this.imgListCotract_Org.Images.AddRange(new System.Drawing.Image[] {
+            this.imgListContract_Org.ImageSize = new System.Drawing.Size(16, 16);
+            this.imgListContract_Org.Images.AddRange(new System.Drawing.Image[] {
             new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16)});
             // 
             // imglistTreeCalendar: 0 выбранный, 1 год/месяц
@@ -1356,7 +1356,7 @@ namespace Phone
             // 
             this.Contract_Org_Tree.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Contract_Org_Tree.HideSelection = false;
-            this.Contract_Org_Tree.ImageList = this.imgListCotract_Org;
+            this.Contract_Org_Tree.ImageList = this.imgListContract_Org;
             this.Contract_Org_Tree.Name = "Contract_Org_Tree";
             this.Contract_Org_Tree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.Contract_Org_Tree_AfterSelect);
             // 

@@ -199,7 +199,7 @@ namespace Phone
         private ToolStripButton toolStripButton2;
         private BindingSource DS_ComBox_Cont;
         private TreeView Contract_Org_Tree;
-        private ImageList imgListCotract_Org;
+        private ImageList imgListContract_Org;
         private SplitContainer splitContainerContractOrg;
         private ToolStrip TS_Contract_Org;
         private ToolStripButton BtnEditContract_Org;
@@ -444,7 +444,6 @@ namespace Phone
         private TreeNode FindNode(TreeNode treenode, string name)
         {
             TreeNode tnFound;
-            TreeNode tnChild;
             foreach (TreeNode rn in treenode.Nodes)
             {
                 if (rn.Text == name)
@@ -454,8 +453,7 @@ namespace Phone
             }
             foreach (TreeNode rn in treenode.Nodes)
             {
-                tnChild = (TreeNode)rn;
-                tnFound = FindNode(tnChild, name);
+                tnFound = FindNode(rn, name);
                 if (tnFound != null)
                 {
                     return tnFound;
@@ -473,7 +471,6 @@ namespace Phone
         private TreeNode FindNode(TreeView tv, string name)
         {
             TreeNode tnFound;
-            TreeNode tnChild;
             foreach (TreeNode rn in tv.Nodes)
             {
                 if (rn.Text == name)
@@ -483,8 +480,7 @@ namespace Phone
             }
             foreach (TreeNode rn in tv.Nodes)
             {
-                tnChild = (TreeNode)rn;
-                tnFound = FindNode(tnChild, name);
+                tnFound = FindNode(rn, name);
                 if (tnFound != null)
                 {
                     return tnFound;
@@ -504,7 +500,6 @@ namespace Phone
         public TreeNode GetNodeByName(TreeNode treenode, string name)
         {
             TreeNode tnFound;
-            TreeNode tnChild;
             foreach (TreeNode rn in treenode.Nodes)
             {
                 if (rn.Name == name)
@@ -514,8 +509,7 @@ namespace Phone
             }
             foreach (TreeNode rn in treenode.Nodes)
             {
-                tnChild = (TreeNode)rn;
-                tnFound = GetNodeByName(tnChild, name);
+                tnFound = GetNodeByName(rn, name);
                 if (tnFound != null)
                 {
                     return tnFound;
@@ -532,7 +526,6 @@ namespace Phone
         public TreeNode GetNodeByName(TreeView tv, string name)
         {
             TreeNode tnFound;
-            TreeNode tnChild;
             foreach (TreeNode rn in tv.Nodes)
             {
                 if (rn.Name == name)
@@ -542,8 +535,7 @@ namespace Phone
             }
             foreach (TreeNode rn in tv.Nodes)
             {
-                tnChild = (TreeNode)rn;
-                tnFound = GetNodeByName(tnChild, name);
+                tnFound = GetNodeByName(rn, name);
                 if (tnFound != null)
                 {
                     return tnFound;
@@ -562,13 +554,12 @@ namespace Phone
         {
             //применяем сохраненные видимости колонок в таблице звонков календаря 
             Global_Connect();
-            DataGridViewColumn col;
             try
             {
-                foreach (DataGridViewColumn col_col in this.GridCalls.Columns)
+                foreach (DataGridViewColumn col in this.GridCalls.Columns)
                 {
-                    if (Properties.Settings.Default.GridCallsCalend_Col[col_col.Index].Equals('0')) col_col.Visible = false;
-                    else col_col.Visible = true;
+                    if (Properties.Settings.Default.GridCallsCalend_Col[col.Index].Equals('0')) col.Visible = false;
+                    else col.Visible = true;
                 }
             }
             catch
@@ -578,10 +569,10 @@ namespace Phone
             //применяем сохраненные видимости колонок в таблице звонков организации
             try
             {
-                foreach (DataGridViewColumn col_col in this.Grid_Calls_Org.Columns)
+                foreach (DataGridViewColumn col in this.Grid_Calls_Org.Columns)
                 {
-                    if (Properties.Settings.Default.GridCallsOrg_Col[col_col.Index].Equals('0')) col_col.Visible = false;
-                    else col_col.Visible = true;
+                    if (Properties.Settings.Default.GridCallsOrg_Col[col.Index].Equals('0')) col.Visible = false;
+                    else col.Visible = true;
                 }
             }
             catch
@@ -591,10 +582,10 @@ namespace Phone
             //применяем сохраненные видимости колонок в таблице контактов 
             try
             {
-                foreach (DataGridViewColumn col_col in this.Grid_Contact.Columns)
+                foreach (DataGridViewColumn col in this.Grid_Contact.Columns)
                 {
-                    if (Properties.Settings.Default.GridContact_Col[col_col.Index].Equals('0')) col_col.Visible = false;
-                    else col_col.Visible = true;
+                    if (Properties.Settings.Default.GridContact_Col[col.Index].Equals('0')) col.Visible = false;
+                    else col.Visible = true;
                 }
             }
             catch
@@ -617,8 +608,8 @@ namespace Phone
 
 
             TreeOrgBuilding(); // строим дерево организаций 
-            TreeCaledarBuilding(); // строим дерево календаря
-            RemindBuiding(); // строим дерево просмотра
+            TreeCalendarBuilding(); // строим дерево календаря
+            RemindBuilding(); // строим дерево просмотра
             TypeMissions_Tree.SelectedNode = TypeMissions_Tree.Nodes[0];
             RemindTreeVision.SelectedNode = RemindTreeVision.Nodes[0];
             tabControl1.SelectTab(1); // выбираем вкладку орагнизаций
@@ -629,7 +620,7 @@ namespace Phone
         /// <summary>
         /// Строим календарь
         /// </summary>
-        public void TreeCaledarBuilding()
+        public void TreeCalendarBuilding()
         {
             DateTime dat = DateTime.Today.Date;
             int i = 2007;

@@ -95,12 +95,6 @@ namespace Phone
                 
                 else
                     V_PASSWORD = "";
-                //*** Часть запроса по пассворду ***
-                if (filter_contact.CHBX_PASS.Checked == true)
-                    V_PASSWORD = " and upper(PASS ) like upper(? )";
-                
-                else
-                    V_PASSWORD = "";
                 //*** Часть запроса по версии программы ***
                 string V_VERSION;
                 if (filter_contact.CHBX_Version.Checked == true)

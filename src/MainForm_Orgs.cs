@@ -74,7 +74,7 @@ namespace Phone
             //будем отображать индикатор загрузки=)
             //
 
-            okno_progress.progressBar1.Maximum = Convert.ToInt32(intMaxOrg);
+            okno_progress.progressBar1.Maximum = intMaxOrg;
             okno_progress.progressBar1.Value += 1;
 
 
@@ -309,7 +309,7 @@ namespace Phone
           timer1.Tag = html_org_info.ToString();
           timer1.Enabled = true;
 
-          Cotract_Org_Tree_Building(Convert.ToInt32(e.Node.Name));
+          Contract_Org_Tree_Building(Convert.ToInt32(e.Node.Name));
           if (Contract_Org_Tree.Nodes.Count > 0)
             Contract_Org_Tree.SelectedNode = Contract_Org_Tree.Nodes[0];
         }
@@ -331,7 +331,7 @@ namespace Phone
     /// Построение дерева контрактов у данной организации
     /// </summary>
     /// <param name="id_org">id организации</param>
-    private void Cotract_Org_Tree_Building(int id_org)
+    private void Contract_Org_Tree_Building(int id_org)
     {
       Contract_Org_Tree.Nodes.Clear();
       DG_Contract_Property.Rows.Clear();
@@ -491,18 +491,16 @@ namespace Phone
     /// </summary>
     private void comboBoxOrg_Find_SelectionChangeCommitted(object sender, EventArgs e)
     {
-      PovtorWTF();
+      SelectComboOrgInTree();
     }
 
-    private void PovtorWTF()
+    private void SelectComboOrgInTree()
     {
-      TreeNode FIND_NODE = null;
       try
       {
         TreeNode[] tmp_find_node = TreeOrgList.Nodes.Find(comboBoxOrg_Find.SelectedValue.ToString(), true);
         TreeOrgList.SelectedNode = null;
-        FIND_NODE = tmp_find_node[0];
-        TreeOrgList.SelectedNode = FIND_NODE;
+        TreeOrgList.SelectedNode = tmp_find_node[0];
         TreeOrgList.Focus();
       }
       catch (Exception Ex)
@@ -596,7 +594,7 @@ namespace Phone
                 string in_name = openAddFolder.textBox1.Text;
                 string in_id_org = SEL_ID_ORG.ToString();
 
-                //дополнительные for a new folder
+                //дополнительные для новой папки
                 if (comp_org_reader.HasRows)
                 {
                   int IN_lvl = int.Parse(comp_org_reader["lvl"].ToString());

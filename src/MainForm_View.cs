@@ -9,7 +9,7 @@ namespace Phone
         /// <summary>
         /// строим дерево просмотра напоминаний
         /// </summary>
-        public void RemindBuiding()
+        public void RemindBuilding()
         {
             RemindTreeVision.Nodes.Clear();
             RemindTreeVision.Nodes.Add("0", "Мне");
