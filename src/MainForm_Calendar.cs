@@ -31,23 +31,23 @@ namespace Phone
                 return;
             }
 
-            NewCall t = new NewCall();
-            t.Text = "Редактирование звонка";
+            NewCall my_edit = new NewCall();
+            my_edit.Text = "Редактирование звонка";
             Global_Connect();
             Cmd_ORG_INFO = new OleDbCommand("select org_name, id from organization where lvl is not null order by org_name", global_connect);
             ORG_INFO_reader = Cmd_ORG_INFO.ExecuteReader();
-            t.DS_Organization.DataSource = ORG_INFO_reader;
+            my_edit.DS_Organization.DataSource = ORG_INFO_reader;
             ORG_INFO_reader.Close();
-            t.CB_Org.DisplayMember = "ORG_NAME";
-            t.CB_Org.ValueMember = "ID";
-            t.CB_Org.SelectedValue = GridCalls.CurrentRow.Cells["ID_ORG_GC"].Value;
+            my_edit.CB_Org.DisplayMember = "ORG_NAME";
+            my_edit.CB_Org.ValueMember = "ID";
+            my_edit.CB_Org.SelectedValue = GridCalls.CurrentRow.Cells["ID_ORG_GC"].Value;
 
-            string d;
+            string own_contact_cond;
 
             if (GridCalls.CurrentRow.Cells["ID_CONTACT_GC"].Value.ToString().Equals(""))
-                d = "";
+                own_contact_cond = "";
             else
-                d = " OR ID=" + GridCalls.CurrentRow.Cells["ID_CONTACT_GC"].Value.ToString();
+                own_contact_cond = " OR ID=" + GridCalls.CurrentRow.Cells["ID_CONTACT_GC"].Value.ToString();
 
             OleDbDataReader comm_cont_reader;
             OleDbCommand comm_cont;
@@ -56,66 +56,66 @@ namespace Phone
             {
                 comm_cont = new OleDbCommand("select NAME,ID from CONTACT", global_connect);
                 comm_cont_reader = comm_cont.ExecuteReader();
-                t.DS_Contact.DataSource = comm_cont_reader;
+                my_edit.DS_Contact.DataSource = comm_cont_reader;
             }
             else
             {
-                comm_cont = new OleDbCommand("select NAME,ID from CONTACT where ORGANIZATION_ID=?" + d, global_connect);
+                comm_cont = new OleDbCommand("select NAME,ID from CONTACT where ORGANIZATION_ID=?" + own_contact_cond, global_connect);
                 comm_cont.Parameters.AddWithValue("@organization_id", GridCalls.CurrentRow.Cells["ID_ORG_GC"].Value);
                 comm_cont_reader = comm_cont.ExecuteReader();
-                t.DS_Contact.DataSource = comm_cont_reader;
+                my_edit.DS_Contact.DataSource = comm_cont_reader;
             }            
 
             if (comm_cont_reader.HasRows)
             {
-                t.CB_Contact.DisplayMember = "NAME";
-                t.CB_Contact.ValueMember = "ID";
-                t.CB_Contact.SelectedValue = GridCalls.CurrentRow.Cells["ID_CONTACT_GC"].Value;
+                my_edit.CB_Contact.DisplayMember = "NAME";
+                my_edit.CB_Contact.ValueMember = "ID";
+                my_edit.CB_Contact.SelectedValue = GridCalls.CurrentRow.Cells["ID_CONTACT_GC"].Value;
             }
             comm_cont_reader.Close();
 
             OleDbCommand comm_serv = new OleDbCommand("select Service,ID from Service", global_connect);
             OleDbDataReader comm_serv_reader = comm_serv.ExecuteReader();
-            t.DS_Service.DataSource = comm_serv_reader;
+            my_edit.DS_Service.DataSource = comm_serv_reader;
             comm_serv_reader.Close();
-            t.CB_Service.DisplayMember = "Service";
-            t.CB_Service.ValueMember = "ID";
-            t.CB_Service.SelectedValue = GridCalls.CurrentRow.Cells["SERVICE_ID_GC"].Value;
+            my_edit.CB_Service.DisplayMember = "Service";
+            my_edit.CB_Service.ValueMember = "ID";
+            my_edit.CB_Service.SelectedValue = GridCalls.CurrentRow.Cells["SERVICE_ID_GC"].Value;
 
             OleDbCommand comm_prod = new OleDbCommand("select NAME_PRODUCT, ID from PRODUCT", global_connect);
             OleDbDataReader comm_prod_reader = comm_prod.ExecuteReader();
-            t.DS_Product.DataSource = comm_prod_reader;
+            my_edit.DS_Product.DataSource = comm_prod_reader;
             comm_prod_reader.Close();
-            t.CB_Product.DisplayMember = "NAME_PRODUCT";
-            t.CB_Product.ValueMember = "ID";
-            t.CB_Product.SelectedValue = GridCalls.CurrentRow.Cells["ID_PRODUCT_GC"].Value;
+            my_edit.CB_Product.DisplayMember = "NAME_PRODUCT";
+            my_edit.CB_Product.ValueMember = "ID";
+            my_edit.CB_Product.SelectedValue = GridCalls.CurrentRow.Cells["ID_PRODUCT_GC"].Value;
 
-            t.CB_Version.SelectedValue = GridCalls.CurrentRow.Cells["ID_VERSION_GC"].Value;
+            my_edit.CB_Version.SelectedValue = GridCalls.CurrentRow.Cells["ID_VERSION_GC"].Value;
 
             OleDbCommand comm_import = new OleDbCommand("select IMPORTANCE, ID from IMPORTANCE", global_connect);
             OleDbDataReader comm_import_reader = comm_import.ExecuteReader();
-            t.DS_Importance.DataSource = comm_import_reader;
+            my_edit.DS_Importance.DataSource = comm_import_reader;
             comm_import_reader.Close();
-            t.CB_Importance.DisplayMember = "IMPORTANCE";
-            t.CB_Importance.ValueMember = "ID";
-            t.CB_Importance.SelectedValue = GridCalls.CurrentRow.Cells["ID_IMPORTANCE_GC"].Value;
+            my_edit.CB_Importance.DisplayMember = "IMPORTANCE";
+            my_edit.CB_Importance.ValueMember = "ID";
+            my_edit.CB_Importance.SelectedValue = GridCalls.CurrentRow.Cells["ID_IMPORTANCE_GC"].Value;
 
             try
             {
-                t.CALL_SERV_TIME.Value = Convert.ToInt32(GridCalls.CurrentRow.Cells["CALL_SERV_TIME_GC"].Value);
+                my_edit.CALL_SERV_TIME.Value = Convert.ToInt32(GridCalls.CurrentRow.Cells["CALL_SERV_TIME_GC"].Value);
             }
             catch {
-                t.CALL_SERV_TIME.Value = 0;
+                my_edit.CALL_SERV_TIME.Value = 0;
             }
 
-            t.dateTimePicker1.Text = GridCalls.CurrentRow.Cells["CALL_DATE_GC"].Value.ToString();
-            t.dateTimePicker2.Text = GridCalls.CurrentRow.Cells["CALL_TIME_GC"].Value.ToString();
+            my_edit.dateTimePicker1.Text = GridCalls.CurrentRow.Cells["CALL_DATE_GC"].Value.ToString();
+            my_edit.dateTimePicker2.Text = GridCalls.CurrentRow.Cells["CALL_TIME_GC"].Value.ToString();
             
-            t.NOTE_CALL.Text = GridCalls.CurrentRow.Cells["NOTE_CALL_GC"].Value.ToString();
-            t.pictureBox1.Hide();
-            t.ShowDialog();
+            my_edit.NOTE_CALL.Text = GridCalls.CurrentRow.Cells["NOTE_CALL_GC"].Value.ToString();
+            my_edit.pictureBox1.Hide();
+            my_edit.ShowDialog();
 
-            if (t.DialogResult == System.Windows.Forms.DialogResult.OK)
+            if (my_edit.DialogResult == System.Windows.Forms.DialogResult.OK)
             {                
                 string org_id;
                 StringBuilder call_comm = new StringBuilder("update call set ");
@@ -126,40 +126,40 @@ namespace Phone
 
                 TreeNode add_node;
                 
-                if ((t.CB_Org.SelectedValue == null) && (t.CB_Org.Text !=""))
+                if ((my_edit.CB_Org.SelectedValue == null) && (my_edit.CB_Org.Text !=""))
                 {
                     add_node = win.TreeAddings.Nodes.Add("1", "Организации", 0, 0);
-                    add_node.Nodes.Add("1", t.CB_Org.Text.ToString(), 1, 1);
+                    add_node.Nodes.Add("1", my_edit.CB_Org.Text.ToString(), 1, 1);
                     al_find = true;
                 }
-                if (t.CB_Contact.SelectedValue == null & t.CB_Contact.Text != "")
+                if (my_edit.CB_Contact.SelectedValue == null & my_edit.CB_Contact.Text != "")
                 {
                     add_node = win.TreeAddings.Nodes.Add("1", "Контакты", 0, 0);
-                    add_node.Nodes.Add("1", t.CB_Contact.Text, 1, 1);
+                    add_node.Nodes.Add("1", my_edit.CB_Contact.Text, 1, 1);
                     al_find = true;
                 }
-                if (t.CB_Service.SelectedValue == null & t.CB_Service.Text != "")
+                if (my_edit.CB_Service.SelectedValue == null & my_edit.CB_Service.Text != "")
                 {
                     add_node = win.TreeAddings.Nodes.Add("1", "Вид работ", 0, 0);
-                    add_node.Nodes.Add("1", t.CB_Service.Text.ToString(), 1, 1);
+                    add_node.Nodes.Add("1", my_edit.CB_Service.Text.ToString(), 1, 1);
                     al_find = true;
                 }
-                if (t.CB_Importance.SelectedValue == null & t.CB_Importance.Text != "")
+                if (my_edit.CB_Importance.SelectedValue == null & my_edit.CB_Importance.Text != "")
                 {
                     add_node = win.TreeAddings.Nodes.Add("1", "Категории", 0, 0);
-                    add_node.Nodes.Add("1", t.CB_Importance.Text.ToString(), 1, 1);
+                    add_node.Nodes.Add("1", my_edit.CB_Importance.Text.ToString(), 1, 1);
                     al_find = true;
                 }
-                if (t.CB_Product.SelectedValue == null && t.CB_Product.Text != "")
+                if (my_edit.CB_Product.SelectedValue == null && my_edit.CB_Product.Text != "")
                 {
                     add_node = win.TreeAddings.Nodes.Add("1", "Проекты", 0, 0);
-                    add_node.Nodes.Add("1", t.CB_Product.Text.ToString(), 1, 1);
+                    add_node.Nodes.Add("1", my_edit.CB_Product.Text.ToString(), 1, 1);
                     al_find = true;
                 }
-                if (t.CB_Version.SelectedValue == null && t.CB_Version.Text != "")
+                if (my_edit.CB_Version.SelectedValue == null && my_edit.CB_Version.Text != "")
                 {
                     add_node = win.TreeAddings.Nodes.Add("1", "Версии", 0, 0);
-                    add_node.Nodes.Add("1", t.CB_Version.Text.ToString(), 1, 1);
+                    add_node.Nodes.Add("1", my_edit.CB_Version.Text.ToString(), 1, 1);
                     al_find = true;
                 }
 
@@ -176,10 +176,10 @@ namespace Phone
                 }
 
                   //добавление значения в таблицу организаций
-                if ((t.CB_Org.SelectedValue == null) && (t.CB_Org.Text != ""))
+                if ((my_edit.CB_Org.SelectedValue == null) && (my_edit.CB_Org.Text != ""))
                 {
                     OleDbCommand comm_org_insert = new OleDbCommand("insert into organization(org_name,lvl,office_cod) values (?,0,0)", global_connect);
-                    comm_org_insert.Parameters.AddWithValue("@org_name", t.CB_Org.Text);
+                    comm_org_insert.Parameters.AddWithValue("@org_name", my_edit.CB_Org.Text);
                     OleDbCommand comm_org_get_id = new OleDbCommand("select max(id) as max_id from organization", global_connect);
 
                     comm_org_insert.ExecuteNonQuery();
@@ -189,22 +189,22 @@ namespace Phone
                     call_comm.Append(" org_id=" + comm_org_get_id_reader["max_id"].ToString() + ",");
                     org_id = comm_org_get_id_reader["max_id"].ToString();
                     comm_org_get_id_reader.Close();
-                } else if (t.CB_Org.Text == "") {
+                } else if (my_edit.CB_Org.Text == "") {
                     call_comm.Append(" org_id=null,");
                     org_id = "null";
                 }
                 else
                 {
-                    call_comm.Append(" org_id=" + t.CB_Org.SelectedValue.ToString() + ",");
-                    org_id = t.CB_Org.SelectedValue.ToString();
+                    call_comm.Append(" org_id=" + my_edit.CB_Org.SelectedValue.ToString() + ",");
+                    org_id = my_edit.CB_Org.SelectedValue.ToString();
                 }
 
                 
-                if ((t.CB_Contact.SelectedValue == null) && (t.CB_Contact.Text != ""))
+                if ((my_edit.CB_Contact.SelectedValue == null) && (my_edit.CB_Contact.Text != ""))
                 {
                     OleDbCommand comm_cont_insert = new OleDbCommand("insert into contact(NAME,NAME_SH,ORGANIZATION_ID) values (?,?, " + org_id + ")", global_connect);
-                    comm_cont_insert.Parameters.AddWithValue("@name", t.CB_Contact.Text);
-                    comm_cont_insert.Parameters.AddWithValue("@name_sh", t.CB_Contact.Text);
+                    comm_cont_insert.Parameters.AddWithValue("@name", my_edit.CB_Contact.Text);
+                    comm_cont_insert.Parameters.AddWithValue("@name_sh", my_edit.CB_Contact.Text);
                     OleDbCommand comm_cont_get_id = new OleDbCommand("select max(id) as max_id from contact", global_connect);
 
                     comm_cont_insert.ExecuteNonQuery();
@@ -214,16 +214,16 @@ namespace Phone
                     call_comm.Append(" contact_id=" + comm_cont_get_id_reader["max_id"].ToString() + ",");
                     comm_cont_get_id_reader.Close();
                 }
-                else if (t.CB_Contact.Text =="")
+                else if (my_edit.CB_Contact.Text =="")
                     call_comm.Append(" contact_id=null,");
                 else
-                    call_comm.Append(" contact_id=" + t.CB_Contact.SelectedValue.ToString() + ",");
+                    call_comm.Append(" contact_id=" + my_edit.CB_Contact.SelectedValue.ToString() + ",");
                 
                  
-                if ((t.CB_Service.SelectedValue == null) && (t.CB_Service.Text != ""))
+                if ((my_edit.CB_Service.SelectedValue == null) && (my_edit.CB_Service.Text != ""))
                 {
                     OleDbCommand comm_serv_insert = new OleDbCommand("insert into SERVICE (SERVICE) values (?)", global_connect);
-                    comm_serv_insert.Parameters.AddWithValue("@service", t.CB_Service.Text);
+                    comm_serv_insert.Parameters.AddWithValue("@service", my_edit.CB_Service.Text);
                     OleDbCommand comm_serv_get_id = new OleDbCommand("select max(id) as max_id from service", global_connect);
 
                     comm_serv_insert.ExecuteNonQuery();
@@ -233,16 +233,16 @@ namespace Phone
                     call_comm.Append(" service_id=" + comm_serv_get_id_reader["max_id"].ToString() + ",");
                     comm_serv_get_id_reader.Close();
                 }
-                else if (t.CB_Service.Text == "")
+                else if (my_edit.CB_Service.Text == "")
                     call_comm.Append(" service_id=null,");
                 else
-                    call_comm.Append(" service_id=" + t.CB_Service.SelectedValue.ToString() + ",");
+                    call_comm.Append(" service_id=" + my_edit.CB_Service.SelectedValue.ToString() + ",");
 
 
-                if ((t.CB_Importance.SelectedValue == null) && (t.CB_Importance.Text != ""))
+                if ((my_edit.CB_Importance.SelectedValue == null) && (my_edit.CB_Importance.Text != ""))
                 {
                     OleDbCommand comm_import_insert = new OleDbCommand("insert into Importance (Importance) values (?)", global_connect);
-                    comm_import_insert.Parameters.AddWithValue("@importance", t.CB_Importance.Text);
+                    comm_import_insert.Parameters.AddWithValue("@importance", my_edit.CB_Importance.Text);
                     OleDbCommand comm_import_get_id = new OleDbCommand("select max(id) as max_id from importance", global_connect);
 
                     comm_import_insert.ExecuteNonQuery();
@@ -252,16 +252,16 @@ namespace Phone
                     call_comm.Append(" importance_id=" + comm_import_get_id_reader["max_id"].ToString()+",");
                     comm_import_get_id_reader.Close();
                 }
-                else if (t.CB_Importance.Text == "")
+                else if (my_edit.CB_Importance.Text == "")
                     call_comm.Append(" importance_id=null,");
                 else
-                    call_comm.Append(" importance_id=" + t.CB_Importance.SelectedValue.ToString() + ",");
+                    call_comm.Append(" importance_id=" + my_edit.CB_Importance.SelectedValue.ToString() + ",");
 
 
-                if ((t.CB_Product.SelectedValue == null) && (t.CB_Product.Text != ""))
+                if ((my_edit.CB_Product.SelectedValue == null) && (my_edit.CB_Product.Text != ""))
                 {
                     OleDbCommand comm_prod_insert = new OleDbCommand("insert into PRODUCT(NAME_PRODUCT) values (?)", global_connect);
-                    comm_prod_insert.Parameters.AddWithValue("@name_product", t.CB_Product.Text);
+                    comm_prod_insert.Parameters.AddWithValue("@name_product", my_edit.CB_Product.Text);
                     OleDbCommand comm_prod_get_id = new OleDbCommand("select max(id) as max_id from product", global_connect);
 
                     comm_prod_insert.ExecuteNonQuery();
@@ -270,11 +270,11 @@ namespace Phone
 
                     call_comm.Append(" product_id=" + comm_prod_get_id_reader["max_id"].ToString() + ",");
 
-                    if ((t.CB_Version.SelectedValue == null)& (t.CB_Version.Text != ""))
+                    if ((my_edit.CB_Version.SelectedValue == null)& (my_edit.CB_Version.Text != ""))
                     {
                         OleDbCommand comm_version_insert = new OleDbCommand("insert into VERSION(VERSION,PRODUCT_ID) values (?," 
                             + comm_prod_get_id_reader["max_id"].ToString() + ")", global_connect);
-                        comm_version_insert.Parameters.AddWithValue("@version", t.CB_Version.Text);
+                        comm_version_insert.Parameters.AddWithValue("@version", my_edit.CB_Version.Text);
                         OleDbCommand comm_version_get_id = new OleDbCommand("select max(id) as max_id from version", global_connect);
 
                         comm_version_insert.ExecuteNonQuery();
@@ -284,52 +284,51 @@ namespace Phone
                         call_comm.Append(" version_id=" + comm_version_get_id_reader["max_id"].ToString() + ",");
                         comm_version_get_id_reader.Close();
                     }
-                    else if(t.CB_Version.Text == "")
+                    else if(my_edit.CB_Version.Text == "")
                         call_comm.Append("version_id=null,");
                     else
-                        call_comm.Append(" version_id=" + t.CB_Version.SelectedValue.ToString() + ",");
+                        call_comm.Append(" version_id=" + my_edit.CB_Version.SelectedValue.ToString() + ",");
                     comm_prod_get_id_reader.Close();
                 }
-                else if (t.CB_Product.Text == "")
+                else if (my_edit.CB_Product.Text == "")
                     call_comm.Append("version_id=null, product_id=null,");
                 else
                 {
-                    if ((t.CB_Version.SelectedValue == null)&(t.CB_Version.Text != ""))
+                    if ((my_edit.CB_Version.SelectedValue == null)&(my_edit.CB_Version.Text != ""))
                     {
                         OleDbCommand comm_version_insert = new OleDbCommand("insert into VERSION(VERSION,PRODUCT_ID) values (?," 
-                            + t.CB_Product.SelectedValue.ToString() + ")", global_connect);
-                        comm_version_insert.Parameters.AddWithValue("@version", t.CB_Version.Text);
+                            + my_edit.CB_Product.SelectedValue.ToString() + ")", global_connect);
+                        comm_version_insert.Parameters.AddWithValue("@version", my_edit.CB_Version.Text);
                         OleDbCommand comm_version_get_id = new OleDbCommand("select max(id) as max_id from version", global_connect);
 
                         comm_version_insert.ExecuteNonQuery();
                         OleDbDataReader comm_version_get_id_reader = comm_version_get_id.ExecuteReader();
                         comm_version_get_id_reader.Read();
 
-                        call_comm.Append(" product_id=" + t.CB_Product.SelectedValue.ToString() + ", version_id=" +
+                        call_comm.Append(" product_id=" + my_edit.CB_Product.SelectedValue.ToString() + ", version_id=" +
                                 comm_version_get_id_reader["max_id"].ToString() + ",");
                         comm_version_get_id_reader.Close();
                     }
-                    else if(t.CB_Version.Text=="")
-                        call_comm.Append(" product_id=" + t.CB_Product.SelectedValue.ToString() + ", version_id=null,");
+                    else if(my_edit.CB_Version.Text=="")
+                        call_comm.Append(" product_id=" + my_edit.CB_Product.SelectedValue.ToString() + ", version_id=null,");
                     else
-                        call_comm.Append(" product_id=" + t.CB_Product.SelectedValue.ToString() + ", version_id=" +
-                                t.CB_Version.SelectedValue.ToString() + ",");
+                        call_comm.Append(" product_id=" + my_edit.CB_Product.SelectedValue.ToString() + ", version_id=" +
+                                my_edit.CB_Version.SelectedValue.ToString() + ",");
                 }
                 
 
                 call_comm.Append(" NOTE_CALL=?,  CALL_DATE=?, CALL_TIME=?,PEOPLE_ID=" 
-                    + ID_PEOPLE_CURRENT.ToString()+ ", CALL_SERV_TIME=" + t.CALL_SERV_TIME.Value.ToString() +" where ID=" + 
+                    + ID_PEOPLE_CURRENT.ToString()+ ", CALL_SERV_TIME=" + my_edit.CALL_SERV_TIME.Value.ToString() +" where ID=" + 
                     GridCalls.CurrentRow.Cells["ID_CALL_GC"].Value.ToString());
 
-                    OleDbCommand comm_empty = new OleDbCommand(call_comm.ToString(), global_connect);
-                    comm_empty.Parameters.AddWithValue("@note_call", t.NOTE_CALL.Text.Replace("'", "\""));
-                    comm_empty.Parameters.AddWithValue("@call_date", t.dateTimePicker1.Text.ToString());
-                    comm_empty.Parameters.AddWithValue("@call_time", t.dateTimePicker2.Text.ToString());
-                    comm_empty.ExecuteNonQuery();
+                    OleDbCommand comm_call_update = new OleDbCommand(call_comm.ToString(), global_connect);
+                    comm_call_update.Parameters.AddWithValue("@note_call", my_edit.NOTE_CALL.Text.Replace("'", "\""));
+                    comm_call_update.Parameters.AddWithValue("@call_date", my_edit.dateTimePicker1.Text.ToString());
+                    comm_call_update.Parameters.AddWithValue("@call_time", my_edit.dateTimePicker2.Text.ToString());
+                    comm_call_update.ExecuteNonQuery();
 
-                    EventArgs my_e = new EventArgs();
-                    RefreshCallsOrg(sender, my_e);                
-                    RefreshCallsCalend(sender, my_e);
+                    RefreshCallsOrg(sender, EventArgs.Empty);                
+                    RefreshCallsCalend(sender, EventArgs.Empty);
             }
         }
 
@@ -337,8 +336,7 @@ namespace Phone
         {
             if (TreeCalendar.SelectedNode != null)
             {
-                TreeViewEventArgs a = new TreeViewEventArgs(TreeCalendar.SelectedNode);
-                TreeCalendar_AfterSelect(sender, a);
+                TreeCalendar_AfterSelect(sender, new TreeViewEventArgs(TreeCalendar.SelectedNode));
             }
         }
 
@@ -675,31 +673,26 @@ namespace Phone
                 call_comm.Append("?, ?, ?," 
                     + ID_PEOPLE_CURRENT.ToString()  + ")");
 
-                    OleDbCommand comm_empty = new OleDbCommand(call_comm.ToString(), global_connect);
-                    comm_empty.Parameters.AddWithValue("@note_call", my_add.NOTE_CALL.Text.Replace("'","\""));
-                    comm_empty.Parameters.AddWithValue("@call_date", my_add.dateTimePicker1.Text.ToString());
-                    comm_empty.Parameters.AddWithValue("@call_time", my_add.dateTimePicker2.Text.ToString());
-                    comm_empty.ExecuteNonQuery();
+                    OleDbCommand comm_call_insert = new OleDbCommand(call_comm.ToString(), global_connect);
+                    comm_call_insert.Parameters.AddWithValue("@note_call", my_add.NOTE_CALL.Text.Replace("'","\""));
+                    comm_call_insert.Parameters.AddWithValue("@call_date", my_add.dateTimePicker1.Text.ToString());
+                    comm_call_insert.Parameters.AddWithValue("@call_time", my_add.dateTimePicker2.Text.ToString());
+                    comm_call_insert.ExecuteNonQuery();
 
-                    EventArgs my_e = new EventArgs();
-
-                    RefreshCallsOrg(sender, my_e);
-                    RefreshCallsCalend(sender, my_e);
+                    RefreshCallsOrg(sender, EventArgs.Empty);
+                    RefreshCallsCalend(sender, EventArgs.Empty);
             }            
         }
 
         void GridCalls_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            EventArgs Edit = new EventArgs();
-            EditCallCalend(sender, Edit);
+            EditCallCalend(sender, EventArgs.Empty);
         }
 
         void GridCalls_KeyDown(object sender, KeyEventArgs e)
         {
-            EventArgs Del = new EventArgs();
-
             if (e.KeyCode.ToString() == "Delete")
-                DeleteCallCalend(sender, Del);
+                DeleteCallCalend(sender, EventArgs.Empty);
         }
 
 
