@@ -114,51 +114,51 @@ namespace Phone
                         System.Text.StringBuilder Cmd_Call_Edit_Text = new System.Text.StringBuilder("update call set ");
 
                         AddingItems AdministAdding = new AddingItems();
-                        bool BB = false;
+                        bool hasNewItems = false;
                         // проверка организации
                         if (NewCallRecord.CB_Org.SelectedValue == null && NewCallRecord.CB_Org.Text != "")
                         {
                             TreeNode Nroot = AdministAdding.TreeAddings.Nodes.Add("1", "Организации", 0, 0);
                             Nroot.Nodes.Add("1", NewCallRecord.CB_Org.Text.ToString(), 1, 1);
-                            BB = true;
+                            hasNewItems = true;
                         }
                         // проверка контакта
                         if (NewCallRecord.CB_Contact.SelectedValue == null && NewCallRecord.CB_Contact.Text != "")
                         {
                             TreeNode Nroot = AdministAdding.TreeAddings.Nodes.Add("1", "Контакты", 0, 0);
                             Nroot.Nodes.Add("1", NewCallRecord.CB_Contact.Text, 1, 1);
-                            BB = true;
+                            hasNewItems = true;
                         }
                         // проверка видов работ
                         if (NewCallRecord.CB_Service.SelectedValue == null && NewCallRecord.CB_Service.Text != "")
                         {
                             TreeNode Nroot = AdministAdding.TreeAddings.Nodes.Add("1", "Вид работ", 0, 0);
                             Nroot.Nodes.Add("1", NewCallRecord.CB_Service.Text.ToString(), 1, 1);
-                            BB = true;
+                            hasNewItems = true;
                         }
                         // проверка значимости
                         if (NewCallRecord.CB_Importance.SelectedValue == null && NewCallRecord.CB_Importance.Text != "")
                         {
                             TreeNode Nroot = AdministAdding.TreeAddings.Nodes.Add("1", "Категории", 0, 0);
                             Nroot.Nodes.Add("1", NewCallRecord.CB_Importance.Text.ToString(), 1, 1);
-                            BB = true;
+                            hasNewItems = true;
                         }
                         // проверка проекта
                         if (NewCallRecord.CB_Product.SelectedValue == null && NewCallRecord.CB_Product.Text != "")
                         {
                             TreeNode Nroot = AdministAdding.TreeAddings.Nodes.Add("1", "Проекты", 0, 0);
                             Nroot.Nodes.Add("1", NewCallRecord.CB_Product.Text.ToString(), 1, 1);
-                            BB = true;
+                            hasNewItems = true;
                         }
                         // проверка версии
                         if (NewCallRecord.CB_Version.SelectedValue == null && NewCallRecord.CB_Version.Text != "")
                         {
                             TreeNode Nroot = AdministAdding.TreeAddings.Nodes.Add("1", "Версии", 0, 0);
                             Nroot.Nodes.Add("1", NewCallRecord.CB_Version.Text.ToString(), 1, 1);
-                            BB = true;
+                            hasNewItems = true;
                         }
                         // если были новые записи в справочниках, то спрашиваем о выполнении операции
-                        if (BB == true)
+                        if (hasNewItems == true)
                         {
                             AdministAdding.TreeAddings.ExpandAll();
                             AdministAdding.ShowDialog();
@@ -313,9 +313,8 @@ namespace Phone
                         Cmd_Call_Edit.Parameters.AddWithValue("?", NewCallRecord.NOTE_CALL.Text.Replace("'", "\""));
                         Cmd_Call_Edit.ExecuteNonQuery();
 
-                        EventArgs eArgs = new EventArgs();
-                        RefreshCallsOrg(sender, eArgs);
-                        RefreshCallsCalend(sender, eArgs);
+                        RefreshCallsOrg(sender, EventArgs.Empty);
+                        RefreshCallsCalend(sender, EventArgs.Empty);
                     }
                 }
             }
@@ -360,22 +359,19 @@ namespace Phone
         private void FindLink(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Form1 f1 = System.Windows.Forms.Application.OpenForms["Form1"] as Form1;
-            EventArgs ez = new EventArgs();
-            f1.BtnFIND_Click(sender, ez);
+            f1.BtnFIND_Click(sender, EventArgs.Empty);
         }
 
         // двойной клик мыышью по ячейке таблицы звонков организаций
         private void Grid_Calls_Org_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            EventArgs E = new EventArgs();
-            Edit_Call_org(sender, E);
+            Edit_Call_org(sender, EventArgs.Empty);
         }
 
         // нажатие кнопок клавы на Grid_CallsOrg
         private void Grid_Calls_Org_KeyDown(object sender, KeyEventArgs e)
         {
-            EventArgs E = new EventArgs();
-            if (e.KeyCode.ToString() == "Delete") DEL_Call_Org(sender, E);
+            if (e.KeyCode.ToString() == "Delete") DEL_Call_Org(sender, EventArgs.Empty);
         }
 
         private void BtnSortContactOrg_Click(object sender, EventArgs e)
@@ -417,32 +413,32 @@ namespace Phone
             AddContactOrgWin.ShowDialog();
             if (AddContactOrgWin.DialogResult == DialogResult.OK)
             {
-                string Cmd_CON_INSERT;
-                if (AddContactOrgWin.NOW_CHK_BX.Checked) Cmd_CON_INSERT = "'T'";
-                else Cmd_CON_INSERT = "'F'";
+                string nowValue;
+                if (AddContactOrgWin.NOW_CHK_BX.Checked) nowValue = "'T'";
+                else nowValue = "'F'";
 
                 AddingItems AdministAdding = new AddingItems();
-                bool B = false;
+                bool hasNewItems = false;
                 if (AddContactOrgWin.CB_Org.SelectedValue == null && AddContactOrgWin.CB_Org.Text != "")
                 {
                     TreeNode root = AdministAdding.TreeAddings.Nodes.Add("1", "Организации", 0, 0);
                     root.Nodes.Add("1", AddContactOrgWin.CB_Org.Text.ToString(), 1, 1);
-                    B = true;
+                    hasNewItems = true;
                 }
                 if (AddContactOrgWin.CB_Product.SelectedValue == null && AddContactOrgWin.CB_Product.Text != "")
                 {
                     TreeNode root = AdministAdding.TreeAddings.Nodes.Add("1", "Проекты", 0, 0);
                     root.Nodes.Add("1", AddContactOrgWin.CB_Product.Text.ToString(), 1, 1);
-                    B = true;
+                    hasNewItems = true;
                 }
                 if (AddContactOrgWin.CB_Version.SelectedValue == null && AddContactOrgWin.CB_Version.Text != "")
                 {
                     TreeNode root = AdministAdding.TreeAddings.Nodes.Add("1", "Версии", 0, 0);
                     root.Nodes.Add("1", AddContactOrgWin.CB_Version.Text.ToString(), 1, 1);
-                    B = true;
+                    hasNewItems = true;
                 }
                 // если были новые записи в справочниках, то спрашиваем о выполнении операции
-                if (B == true)
+                if (hasNewItems == true)
                 {
 
                     AdministAdding.TreeAddings.ExpandAll();
@@ -514,14 +510,14 @@ namespace Phone
                     Cmd_ORG_INSERT.ExecuteNonQuery();
                     OleDbDataReader idReader = Cmd_ORG_GetIndex.ExecuteReader();
                     idReader.Read();
-                    Cmd_CONTACT_INSERT.Append(idReader["max_id"].ToString() + "," + Cmd_CON_INSERT + ")");
+                    Cmd_CONTACT_INSERT.Append(idReader["max_id"].ToString() + "," + nowValue + ")");
                     idReader.Close();
                 }
                 else 
                     if (AddContactOrgWin.CB_Org.Text == "")
-                        Cmd_CONTACT_INSERT.Append("null," + Cmd_CON_INSERT + ")");
+                        Cmd_CONTACT_INSERT.Append("null," + nowValue + ")");
                     else
-                        Cmd_CONTACT_INSERT.Append(AddContactOrgWin.CB_Org.SelectedValue.ToString() + "," + Cmd_CON_INSERT + ")");
+                        Cmd_CONTACT_INSERT.Append(AddContactOrgWin.CB_Org.SelectedValue.ToString() + "," + nowValue + ")");
 
                 OleDbCommand Cmd = new OleDbCommand(Cmd_CONTACT_INSERT.ToString(), global_connect);
                 foreach (string value in new string[] { AddContactOrgWin.NAME.Text, AddContactOrgWin.NAME_SH.Text, AddContactOrgWin.LOGIN.Text, AddContactOrgWin.PASS.Text, AddContactOrgWin.OFFICE.Text,

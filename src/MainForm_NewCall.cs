@@ -116,38 +116,38 @@ namespace Phone
 
                 if (NewCalls.CB_Org.SelectedValue == null && NewCalls.CB_Org.Text != "")
                 {
-                    TreeNode userNode = AddItems.TreeAddings.Nodes.Add("1", "Организации", 0, 0);
-                    userNode.Nodes.Add("1", NewCalls.CB_Org.Text.ToString(), 1, 1);
+                    TreeNode groupNode = AddItems.TreeAddings.Nodes.Add("1", "Организации", 0, 0);
+                    groupNode.Nodes.Add("1", NewCalls.CB_Org.Text.ToString(), 1, 1);
                     Adding_tree = true;
                 }
                 if (NewCalls.CB_Contact.SelectedValue == null && NewCalls.CB_Contact.Text != "")
                 {
-                    TreeNode userNode = AddItems.TreeAddings.Nodes.Add("1", "Контакты", 0, 0);
-                    userNode.Nodes.Add("1", NewCalls.CB_Contact.Text, 1, 1);
+                    TreeNode groupNode = AddItems.TreeAddings.Nodes.Add("1", "Контакты", 0, 0);
+                    groupNode.Nodes.Add("1", NewCalls.CB_Contact.Text, 1, 1);
                     Adding_tree = true;
                 }
                 if (NewCalls.CB_Service.SelectedValue == null && NewCalls.CB_Service.Text != "")
                 {
-                    TreeNode userNode = AddItems.TreeAddings.Nodes.Add("1", "Вид работ", 0, 0);
-                    userNode.Nodes.Add("1", NewCalls.CB_Service.Text.ToString(), 1, 1);
+                    TreeNode groupNode = AddItems.TreeAddings.Nodes.Add("1", "Вид работ", 0, 0);
+                    groupNode.Nodes.Add("1", NewCalls.CB_Service.Text.ToString(), 1, 1);
                     Adding_tree = true;
                 }
                 if (NewCalls.CB_Importance.SelectedValue == null && NewCalls.CB_Importance.Text != "")
                 {
-                    TreeNode userNode = AddItems.TreeAddings.Nodes.Add("1", "Категории", 0, 0);
-                    userNode.Nodes.Add("1", NewCalls.CB_Importance.Text.ToString(), 1, 1);
+                    TreeNode groupNode = AddItems.TreeAddings.Nodes.Add("1", "Категории", 0, 0);
+                    groupNode.Nodes.Add("1", NewCalls.CB_Importance.Text.ToString(), 1, 1);
                     Adding_tree = true;
                 }
                 if (NewCalls.CB_Product.SelectedValue == null && NewCalls.CB_Product.Text != "")
                 {
-                    TreeNode userNode = AddItems.TreeAddings.Nodes.Add("1", "Проекты", 0, 0);
-                    userNode.Nodes.Add("1", NewCalls.CB_Product.Text.ToString(), 1, 1);
+                    TreeNode groupNode = AddItems.TreeAddings.Nodes.Add("1", "Проекты", 0, 0);
+                    groupNode.Nodes.Add("1", NewCalls.CB_Product.Text.ToString(), 1, 1);
                     Adding_tree = true;
                 }
                 if (NewCalls.CB_Version.SelectedValue == null && NewCalls.CB_Version.Text != "")
                 {
-                    TreeNode userNode = AddItems.TreeAddings.Nodes.Add("1", "Версии", 0, 0);
-                    userNode.Nodes.Add("1", NewCalls.CB_Version.Text.ToString(), 1, 1);
+                    TreeNode groupNode = AddItems.TreeAddings.Nodes.Add("1", "Версии", 0, 0);
+                    groupNode.Nodes.Add("1", NewCalls.CB_Version.Text.ToString(), 1, 1);
                     Adding_tree = true;
                 }
                 #endregion
@@ -224,20 +224,20 @@ namespace Phone
 
                 if (NewCallsTehotdel.CB_Org.SelectedValue == null && NewCallsTehotdel.CB_Org.Text != "")
                 {
-                    TreeNode userNode = AddItems.TreeAddings.Nodes.Add("1", "Организации", 0, 0);
-                    userNode.Nodes.Add("1", NewCallsTehotdel.CB_Org.Text.ToString(), 1, 1);
+                    TreeNode groupNode = AddItems.TreeAddings.Nodes.Add("1", "Организации", 0, 0);
+                    groupNode.Nodes.Add("1", NewCallsTehotdel.CB_Org.Text.ToString(), 1, 1);
                     Adding_tree = true;
                 }
                 if (NewCallsTehotdel.CB_Contact.SelectedValue == null && NewCallsTehotdel.CB_Contact.Text != "")
                 {
-                    TreeNode userNode = AddItems.TreeAddings.Nodes.Add("1", "Контакты", 0, 0);
-                    userNode.Nodes.Add("1", NewCallsTehotdel.CB_Contact.Text, 1, 1);
+                    TreeNode groupNode = AddItems.TreeAddings.Nodes.Add("1", "Контакты", 0, 0);
+                    groupNode.Nodes.Add("1", NewCallsTehotdel.CB_Contact.Text, 1, 1);
                     Adding_tree = true;
                 }
                 if (NewCallsTehotdel.CB_Service.SelectedValue == null && NewCallsTehotdel.CB_Service.Text != "")
                 {
-                    TreeNode userNode = AddItems.TreeAddings.Nodes.Add("1", "Вид работ", 0, 0);
-                    userNode.Nodes.Add("1", NewCallsTehotdel.CB_Service.Text.ToString(), 1, 1);
+                    TreeNode groupNode = AddItems.TreeAddings.Nodes.Add("1", "Вид работ", 0, 0);
+                    groupNode.Nodes.Add("1", NewCallsTehotdel.CB_Service.Text.ToString(), 1, 1);
                     Adding_tree = true;
                 }
                 #endregion
@@ -263,11 +263,11 @@ namespace Phone
                     cmd.Parameters.AddWithValue("@org_name", NewCalls.CB_Org.Text);
                     OleDbCommand cmd2 = new OleDbCommand(@"select max(id) as max_id from organization", global_connect);
                     cmd.ExecuteNonQuery();
-                    OleDbDataReader readerOrgCount = cmd2.ExecuteReader();
-                    readerOrgCount.Read();
-                    NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
-                    org_id = readerOrgCount["max_id"].ToString();
-                    readerOrgCount.Close();
+                    OleDbDataReader readerOrgMaxId = cmd2.ExecuteReader();
+                    readerOrgMaxId.Read();
+                    NEW_CALL_SQL.Append(readerOrgMaxId["max_id"].ToString() + ",");
+                    org_id = readerOrgMaxId["max_id"].ToString();
+                    readerOrgMaxId.Close();
                 }
                 else
                     if (NewCalls.CB_Org.Text == "")
@@ -288,10 +288,10 @@ namespace Phone
                     cmd.Parameters.AddWithValue("@name_sh", NewCalls.CB_Contact.Text);
                     OleDbCommand cmd2 = new OleDbCommand(@"select max(id) as max_id from contact", global_connect);
                     cmd.ExecuteNonQuery();
-                    OleDbDataReader readerOrgCount = cmd2.ExecuteReader();
-                    readerOrgCount.Read();
-                    NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
-                    readerOrgCount.Close();
+                    OleDbDataReader readerContactMaxId = cmd2.ExecuteReader();
+                    readerContactMaxId.Read();
+                    NEW_CALL_SQL.Append(readerContactMaxId["max_id"].ToString() + ",");
+                    readerContactMaxId.Close();
                 }
                 else
                 {
@@ -307,10 +307,10 @@ namespace Phone
                     cmd.Parameters.AddWithValue("@service", NewCalls.CB_Service.Text);
                     OleDbCommand cmd2 = new OleDbCommand(@"select max(id) as max_id from service", global_connect);
                     cmd.ExecuteNonQuery();
-                    OleDbDataReader readerOrgCount = cmd2.ExecuteReader();
-                    readerOrgCount.Read();
-                    NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
-                    readerOrgCount.Close();
+                    OleDbDataReader readerServiceMaxId = cmd2.ExecuteReader();
+                    readerServiceMaxId.Read();
+                    NEW_CALL_SQL.Append(readerServiceMaxId["max_id"].ToString() + ",");
+                    readerServiceMaxId.Close();
                 }
                 else
                 {
@@ -325,10 +325,10 @@ namespace Phone
                     cmd.Parameters.AddWithValue("@importance", NewCalls.CB_Importance.Text);
                     OleDbCommand cmd2 = new OleDbCommand(@"select max(id) as max_id from importance", global_connect);
                     cmd.ExecuteNonQuery();
-                    OleDbDataReader readerOrgCount = cmd2.ExecuteReader();
-                    readerOrgCount.Read();
-                    NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
-                    readerOrgCount.Close();
+                    OleDbDataReader readerImportanceMaxId = cmd2.ExecuteReader();
+                    readerImportanceMaxId.Read();
+                    NEW_CALL_SQL.Append(readerImportanceMaxId["max_id"].ToString() + ",");
+                    readerImportanceMaxId.Close();
                 }
                 else
                 {
@@ -398,9 +398,8 @@ namespace Phone
                 NEW_CALL_SQL.Append("'" + NewCalls.NOTE_CALL.Text.Replace("'", "\"") + "', '" + NewCalls.dateTimePicker1.Text.ToString() + "', '" + NewCalls.dateTimePicker2.Text.ToString() + "'," + ID_PEOPLE_CURRENT.ToString() + ")");
                 OleDbCommand cmd_new_call = new OleDbCommand(NEW_CALL_SQL.ToString(), global_connect);
                 cmd_new_call.ExecuteNonQuery();
-                EventArgs e2 = new EventArgs();
-                RefreshCallsOrg(sender, e2);
-                RefreshCallsCalend(sender, e2);
+                RefreshCallsOrg(sender, EventArgs.Empty);
+                RefreshCallsCalend(sender, EventArgs.Empty);
             }
             else
             {
@@ -410,11 +409,11 @@ namespace Phone
                     cmd.Parameters.AddWithValue("@org_name", NewCallsTehotdel.CB_Org.Text);
                     OleDbCommand cmd2 = new OleDbCommand(@"select max(id) as max_id from organization", global_connect);
                     cmd.ExecuteNonQuery();
-                    OleDbDataReader readerOrgCount = cmd2.ExecuteReader();
-                    readerOrgCount.Read();
-                    NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
-                    org_id = readerOrgCount["max_id"].ToString();
-                    readerOrgCount.Close();
+                    OleDbDataReader readerOrgMaxId = cmd2.ExecuteReader();
+                    readerOrgMaxId.Read();
+                    NEW_CALL_SQL.Append(readerOrgMaxId["max_id"].ToString() + ",");
+                    org_id = readerOrgMaxId["max_id"].ToString();
+                    readerOrgMaxId.Close();
                 }
                 else
                     if (NewCallsTehotdel.CB_Org.Text == "")
@@ -436,10 +435,10 @@ namespace Phone
                     cmd.Parameters.AddWithValue("@office", NewCallsTehotdel.textBox1.Text);
                     OleDbCommand cmd2 = new OleDbCommand(@"select max(id) as max_id from contact", global_connect);
                     cmd.ExecuteNonQuery();
-                    OleDbDataReader readerOrgCount = cmd2.ExecuteReader();
-                    readerOrgCount.Read();
-                    NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
-                    readerOrgCount.Close();
+                    OleDbDataReader readerContactMaxId = cmd2.ExecuteReader();
+                    readerContactMaxId.Read();
+                    NEW_CALL_SQL.Append(readerContactMaxId["max_id"].ToString() + ",");
+                    readerContactMaxId.Close();
                 }
                 else
                 {
@@ -455,10 +454,10 @@ namespace Phone
                     cmd.Parameters.AddWithValue("@service", NewCallsTehotdel.CB_Service.Text);
                     OleDbCommand cmd2 = new OleDbCommand(@"select max(id) as max_id from service", global_connect);
                     cmd.ExecuteNonQuery();
-                    OleDbDataReader readerOrgCount = cmd2.ExecuteReader();
-                    readerOrgCount.Read();
-                    NEW_CALL_SQL.Append(readerOrgCount["max_id"].ToString() + ",");
-                    readerOrgCount.Close();
+                    OleDbDataReader readerServiceMaxId = cmd2.ExecuteReader();
+                    readerServiceMaxId.Read();
+                    NEW_CALL_SQL.Append(readerServiceMaxId["max_id"].ToString() + ",");
+                    readerServiceMaxId.Close();
                 }
                 else
                 {
@@ -470,17 +469,15 @@ namespace Phone
                 NEW_CALL_SQL.Append("'" + NewCallsTehotdel.NOTE_CALL.Text.Replace("'", "\"") + "', '" + NewCallsTehotdel.dateTimePicker1.Text.ToString() + "', '" + NewCallsTehotdel.dateTimePicker2.Text.ToString() + "'," + ID_PEOPLE_CURRENT.ToString() + ")");
                 OleDbCommand cmd_new_call = new OleDbCommand(NEW_CALL_SQL.ToString(), global_connect);
                 cmd_new_call.ExecuteNonQuery();
-                EventArgs e2 = new EventArgs();
-                RefreshCallsOrg(sender, e2);
-                RefreshCallsCalend(sender, e2);
+                RefreshCallsOrg(sender, EventArgs.Empty);
+                RefreshCallsCalend(sender, EventArgs.Empty);
             }
         }
         private void RefreshCallsOrg(object sender, EventArgs e)
         {
             if (TreeOrgList.SelectedNode != null)
             {
-                TreeViewEventArgs f = new TreeViewEventArgs(TreeOrgList.SelectedNode);
-                TreeOrgList_AfterSelect(sender, f);
+                TreeOrgList_AfterSelect(sender, new TreeViewEventArgs(TreeOrgList.SelectedNode));
             }
         }
         #endregion
