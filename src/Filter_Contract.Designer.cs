@@ -62,7 +62,7 @@ namespace Phone
             this.CHBX_SUM_CONTR = new System.Windows.Forms.CheckBox();
             this.CHBX_DATE_CONTR = new System.Windows.Forms.CheckBox();
             this.ADD_INFO = new System.Windows.Forms.TextBox();
-            this.CB_ADD_INFO = new System.Windows.Forms.CheckBox();
+            this.CHBX_ADD_INFO = new System.Windows.Forms.CheckBox();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DS_Organization)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.DS_Status)).BeginInit();
@@ -105,7 +105,7 @@ namespace Phone
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.ADD_INFO);
-            this.groupBox1.Controls.Add(this.CB_ADD_INFO);
+            this.groupBox1.Controls.Add(this.CHBX_ADD_INFO);
             this.groupBox1.Controls.Add(this.CHBX_ORGANIZATION);
             this.groupBox1.Controls.Add(this.ORGANIZATION);
             this.groupBox1.Controls.Add(this.CB_Status);
@@ -392,15 +392,15 @@ namespace Phone
             this.ADD_INFO.TabIndex = 78;
             this.ADD_INFO.TextChanged += new System.EventHandler(this.ADD_INFO_TextChanged);
             // 
-            // CB_ADD_INFO
+            // CHBX_ADD_INFO
             // 
-            this.CB_ADD_INFO.AutoSize = true;
-            this.CB_ADD_INFO.Location = new System.Drawing.Point(30, 294);
-            this.CB_ADD_INFO.Name = "CB_ADD_INFO";
-            this.CB_ADD_INFO.Size = new System.Drawing.Size(89, 17);
-            this.CB_ADD_INFO.TabIndex = 77;
-            this.CB_ADD_INFO.Text = "Примечание";
-            this.CB_ADD_INFO.UseVisualStyleBackColor = true;
+            this.CHBX_ADD_INFO.AutoSize = true;
+            this.CHBX_ADD_INFO.Location = new System.Drawing.Point(30, 294);
+            this.CHBX_ADD_INFO.Name = "CHBX_ADD_INFO";
+            this.CHBX_ADD_INFO.Size = new System.Drawing.Size(89, 17);
+            this.CHBX_ADD_INFO.TabIndex = 77;
+            this.CHBX_ADD_INFO.Text = "Примечание";
+            this.CHBX_ADD_INFO.UseVisualStyleBackColor = true;
             // 
             // Filter_Contract
             // 
@@ -465,6 +465,6 @@ namespace Phone
         public System.Windows.Forms.ComboBox ORGANIZATION;
         public System.Windows.Forms.BindingSource DS_Organization;
         public System.Windows.Forms.TextBox ADD_INFO;
-        public System.Windows.Forms.CheckBox CB_ADD_INFO;
+        public System.Windows.Forms.CheckBox CHBX_ADD_INFO;
     }
 }

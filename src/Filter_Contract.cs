@@ -17,32 +17,32 @@ namespace Phone
                 //загружаем данные из таблицы ORGANIZATION в сортированном виде
                 try
                 {
-                    System.Data.OleDb.OleDbCommand oleDbCommand =
+                    System.Data.OleDb.OleDbCommand cmd_Organization =
                         new System.Data.OleDb.OleDbCommand("select ORG_NAME, ID from ORGANIZATION order by ORG_NAME", global_connect);
-                    System.Data.OleDb.OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
-                    DS_Organization.DataSource = oleDbDataReader;
-                    oleDbDataReader.Close();
+                    System.Data.OleDb.OleDbDataReader reader_Organization = cmd_Organization.ExecuteReader();
+                    DS_Organization.DataSource = reader_Organization;
+                    reader_Organization.Close();
                     ORGANIZATION.DisplayMember = "ORG_NAME";   //какое поле отображать
                     ORGANIZATION.ValueMember = "ID";           // ID поле
                     ORGANIZATION.SelectedValue = "";
 
                     //загружаем данные из таблицы PERIOD_CLOSING в сортированном виде
-                    System.Data.OleDb.OleDbCommand oleDbCommand1 =
+                    System.Data.OleDb.OleDbCommand cmd_Period_Closing =
                         new System.Data.OleDb.OleDbCommand("select PERIOD_CLOSING, ID from PERIOD_CLOSING order by PERIOD_CLOSING", global_connect);
-                    System.Data.OleDb.OleDbDataReader oleDbDataReader1 = oleDbCommand1.ExecuteReader();
-                    DS_Period_Closing.DataSource = oleDbDataReader1;
-                    oleDbDataReader1.Close();
+                    System.Data.OleDb.OleDbDataReader reader_Period_Closing = cmd_Period_Closing.ExecuteReader();
+                    DS_Period_Closing.DataSource = reader_Period_Closing;
+                    reader_Period_Closing.Close();
                     CB_Period_Closing.DisplayMember = "PERIOD_CLOSING";   //какое поле отображать
                     CB_Period_Closing.ValueMember = "PERIOD_CLOSING";
                     CB_Period_Closing.SelectedValue = "";
 
 
                     //загружаем данные из таблицы Status_Contract в сортированном вид
-                    System.Data.OleDb.OleDbCommand oleDbCommand2 =
+                    System.Data.OleDb.OleDbCommand cmd_Status =
                         new System.Data.OleDb.OleDbCommand("select status_contract, ID from status_contract order by status_contract", global_connect);
-                    System.Data.OleDb.OleDbDataReader oleDbDataReader2 = oleDbCommand2.ExecuteReader();
-                    DS_Status.DataSource = oleDbDataReader2;
-                    oleDbDataReader2.Close();
+                    System.Data.OleDb.OleDbDataReader reader_Status = cmd_Status.ExecuteReader();
+                    DS_Status.DataSource = reader_Status;
+                    reader_Status.Close();
                     CB_Status.DisplayMember = "status_contract";   //какое поле отображать
                     CB_Status.ValueMember = "status_contract";
                     CB_Status.SelectedValue = "";
@@ -198,7 +198,7 @@ namespace Phone
             CHBX_STATUS_CONTRACT.Checked = false;
             CHBX_SUM_AVANS.Checked = false;
             CHBX_SUM_CONTR.Checked = false;
-            CB_ADD_INFO.Checked = false;
+            CHBX_ADD_INFO.Checked = false;
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace Phone
         /// </summary>
         private void ADD_INFO_TextChanged(object sender, EventArgs e)
         {
-            CB_ADD_INFO.Checked = true;
+            CHBX_ADD_INFO.Checked = true;
         }
     }
 

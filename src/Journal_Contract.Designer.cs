@@ -33,7 +33,7 @@ namespace Phone
         private ToolStripButton BtnEdit;
         private ToolStripButton btnDelContract;
         private ToolStripSeparator toolStripSeparator8;
-        private ToolStripButton btnRefreshCallCalend;
+        private ToolStripButton btnRefreshContracts;
         private DataGridView GridContract;
         private TreeView TreeCalendar;
         private ImageList imglistTreeCalendar;
@@ -82,7 +82,7 @@ namespace Phone
             this.BtnEdit = new System.Windows.Forms.ToolStripButton();
             this.btnDelContract = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
-            this.btnRefreshCallCalend = new System.Windows.Forms.ToolStripButton();
+            this.btnRefreshContracts = new System.Windows.Forms.ToolStripButton();
             this.btnPrint = new System.Windows.Forms.ToolStripButton();
             this.btnFilter = new System.Windows.Forms.ToolStripButton();
             this.btnDataVision = new System.Windows.Forms.ToolStripButton();
@@ -161,7 +161,7 @@ namespace Phone
             this.BtnEdit,
             this.btnDelContract,
             this.toolStripSeparator8,
-            this.btnRefreshCallCalend,
+            this.btnRefreshContracts,
             this.btnPrint,
             this.btnFilter,
             this.btnDataVision,
@@ -210,15 +210,15 @@ namespace Phone
             this.toolStripSeparator8.Name = "toolStripSeparator8";
             this.toolStripSeparator8.Size = new System.Drawing.Size(6, 25);
             // 
-            // btnRefreshCallCalend
+            // btnRefreshContracts
             // 
-            this.btnRefreshCallCalend.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btnRefreshCallCalend.Image = ((System.Drawing.Image)(resources.GetObject("btnRefreshCallCalend.Image")));
-            this.btnRefreshCallCalend.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnRefreshCallCalend.Name = "btnRefreshCallCalend";
-            this.btnRefreshCallCalend.Size = new System.Drawing.Size(23, 22);
-            this.btnRefreshCallCalend.Text = "Обновить";
-            this.btnRefreshCallCalend.Click += new System.EventHandler(this.btnRefreshCallCalend_Click);
+            this.btnRefreshContracts.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnRefreshContracts.Image = ((System.Drawing.Image)(resources.GetObject("btnRefreshContracts.Image")));
+            this.btnRefreshContracts.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnRefreshContracts.Name = "btnRefreshContracts";
+            this.btnRefreshContracts.Size = new System.Drawing.Size(23, 22);
+            this.btnRefreshContracts.Text = "Обновить";
+            this.btnRefreshContracts.Click += new System.EventHandler(this.btnRefreshContracts_Click);
             // 
             // btnPrint
             // 

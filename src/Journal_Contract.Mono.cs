@@ -15,7 +15,7 @@ namespace Phone
             foreach (ToolStripItem item in toolStrip3.Items)
                 if (item is ToolStripButton) item.DisplayStyle = ToolStripItemDisplayStyle.Text;
             DS_Contracts.DataSourceChanged += (s, a) => { GridContract.DataSource = null; GridContract.DataSource = DS_Contracts; };
-            btnRefreshCallCalend_Click(this, e);
+            btnRefreshContracts_Click(this, e);
             base.OnLoad(e);
         }
     }

@@ -45,9 +45,9 @@ namespace Phone
             catch
             {
             }
-            TreeCaledarBuilding();
+            TreeCalendarBuilding();
         }
-        public void TreeCaledarBuilding()
+        public void TreeCalendarBuilding()
         {
             DateTime tek_date = DateTime.Today;
             for (int i = 2007; i <= tek_date.Year; i++)
@@ -159,7 +159,7 @@ namespace Phone
             org.CB_Status.ValueMember = "ID";
             org.EditMode = 1;
             org.ShowDialog();
-            this.btnRefreshCallCalend_Click(sender, e);
+            this.btnRefreshContracts_Click(sender, e);
         }
 
         //редактирование контракта
@@ -258,7 +258,7 @@ namespace Phone
             dr_contract.Close();
             org.Text = "Редактирование контракта";
             org.ShowDialog();
-            this.btnRefreshCallCalend_Click(sender, e);
+            this.btnRefreshContracts_Click(sender, e);
             this.btnFilter.Checked = false;
         }
 
@@ -272,9 +272,9 @@ namespace Phone
             {
                 try
                 {
-                    OleDbCommand Ref_Command = new OleDbCommand(" delete from contract where id=" + GridContract.CurrentRow.Cells["ID"].Value.ToString(), this.global_connect);
-                    Ref_Command.ExecuteNonQuery();
-                    this.btnRefreshCallCalend_Click(sender, e);
+                    OleDbCommand Delete_Command = new OleDbCommand(" delete from contract where id=" + GridContract.CurrentRow.Cells["ID"].Value.ToString(), this.global_connect);
+                    Delete_Command.ExecuteNonQuery();
+                    this.btnRefreshContracts_Click(sender, e);
                 }
                 catch (Exception exp)
                 {
@@ -283,12 +283,11 @@ namespace Phone
             }
         }
 
-        private void btnRefreshCallCalend_Click(object sender, EventArgs e)
+        private void btnRefreshContracts_Click(object sender, EventArgs e)
         {
             if (TreeCalendar.SelectedNode != null)
             {
-                TreeViewEventArgs ar = new TreeViewEventArgs(TreeCalendar.SelectedNode);
-                this.TreeCalendar_AfterSelect(sender, ar);
+                this.TreeCalendar_AfterSelect(sender, new TreeViewEventArgs(TreeCalendar.SelectedNode));
             }
         }
 
@@ -327,7 +326,7 @@ namespace Phone
 
                 }
                 else sql_NUMBER = "";
-                if (this.filter_contract.CB_ADD_INFO.Checked)
+                if (this.filter_contract.CHBX_ADD_INFO.Checked)
                 {
                     sql_ADD_INFO = " and upper(ADD_INFO ) like upper(? )";
                 }
@@ -380,7 +379,7 @@ namespace Phone
                 }
                 else sql_STATUS = "";
 
-                OleDbCommand charcteristic = new OleDbCommand("select contract.id, number, avans,  sum_avans, sum_contr, contract.id as id2," +
+                OleDbCommand command_contract = new OleDbCommand("select contract.id, number, avans,  sum_avans, sum_contr, contract.id as id2," +
                 " act_begin,  act_end, date_contr, organization_id,  " +
                 " id_status_contract, id_period_closing,  " +
                 " org_name, status_contract, period_closing, contract.add_info  " +
@@ -392,16 +391,16 @@ namespace Phone
                 sql_ORGANIZATION + sql_SUM_AVANS + sql_PERIOD_CLOSING + sql_STATUS + sql_ADD_INFO +
                 " order by date_contr", global_connect);
                 if (this.filter_contract.CHBX_NUMBER.Checked)
-                    charcteristic.Parameters.AddWithValue("@NUMBER", "%" + this.filter_contract.NUMBER.Text.ToString() + "%");
+                    command_contract.Parameters.AddWithValue("@NUMBER", "%" + this.filter_contract.NUMBER.Text.ToString() + "%");
                 if (this.filter_contract.CHBX_ORGANIZATION.Checked && !filter_contract.ORGANIZATION.Text.Equals(""))
-                    charcteristic.Parameters.AddWithValue("@ORG_NAME", "%" + filter_contract.ORGANIZATION.Text + "%");
+                    command_contract.Parameters.AddWithValue("@ORG_NAME", "%" + filter_contract.ORGANIZATION.Text + "%");
                 if (this.filter_contract.CHBX_PERIOD_CLOSING.Checked && !filter_contract.CB_Period_Closing.Text.Equals(""))
-                    charcteristic.Parameters.AddWithValue("@PERIOD_CLOSING", "%" + filter_contract.CB_Period_Closing.Text.ToString() + "%");
+                    command_contract.Parameters.AddWithValue("@PERIOD_CLOSING", "%" + filter_contract.CB_Period_Closing.Text.ToString() + "%");
                 if (this.filter_contract.CHBX_STATUS_CONTRACT.Checked && !filter_contract.CB_Status.Text.Equals(""))
-                    charcteristic.Parameters.AddWithValue("@STATUS_CONTRACT", "%" + filter_contract.CB_Status.Text.ToString() + "%");
-                if (this.filter_contract.CB_ADD_INFO.Checked)
-                    charcteristic.Parameters.AddWithValue("@ADD_INFO", "%" + this.filter_contract.ADD_INFO.Text.ToString() + "%");
-                OleDbDataAdapter adapter_contract = new OleDbDataAdapter(charcteristic);
+                    command_contract.Parameters.AddWithValue("@STATUS_CONTRACT", "%" + filter_contract.CB_Status.Text.ToString() + "%");
+                if (this.filter_contract.CHBX_ADD_INFO.Checked)
+                    command_contract.Parameters.AddWithValue("@ADD_INFO", "%" + this.filter_contract.ADD_INFO.Text.ToString() + "%");
+                OleDbDataAdapter adapter_contract = new OleDbDataAdapter(command_contract);
                 DataTable data_contract = new DataTable();
                 adapter_contract.Fill(data_contract);
                 DS_Contracts.DataSource = data_contract;
@@ -410,7 +409,7 @@ namespace Phone
             else
             {
                 this.btnFilter.Checked = false;
-                this.btnRefreshCallCalend_Click(sender, e);
+                this.btnRefreshContracts_Click(sender, e);
             }
         }
 

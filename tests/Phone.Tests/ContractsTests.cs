@@ -145,7 +145,7 @@ namespace Phone.Tests
             ShowPeriod("01.03.2020");
             Insert("test_refresh");
             Assert.Null(Row("test_refresh"));
-            Ui.Click(journal, "btnRefreshCallCalend_Click");
+            Ui.Click(journal, "btnRefreshContracts_Click");
             Assert.NotNull(Row("test_refresh"));
         }
 
@@ -170,7 +170,7 @@ namespace Phone.Tests
                 f => { f.ORGANIZATION.Text = "Тест_контракты"; f.CHBX_ORGANIZATION.Checked = true; },
                 f => { f.CB_Period_Closing.Text = "Тест_период"; f.CHBX_PERIOD_CLOSING.Checked = true; },
                 f => { f.CB_Status.Text = "Тест_статус"; f.CHBX_STATUS_CONTRACT.Checked = true; },
-                f => { f.ADD_INFO.Text = "тест примеч"; f.CB_ADD_INFO.Checked = true; },
+                f => { f.ADD_INFO.Text = "тест примеч"; f.CHBX_ADD_INFO.Checked = true; },
             };
             foreach (var criterion in criteria)
             {
