@@ -24,7 +24,7 @@ namespace Phone
         public TextBox NUM_DOC;
         public CheckBox CHBX_SUM_DOC;
         public NumericUpDown SUM_CONTR;
-        public CheckBox CHBX_DATE_OPATE;
+        public CheckBox CHBX_DATE_OPLATE;
         public DateTimePicker DATE_OPLATE;
         public CheckBox CHBX_OPLATA_SUM;
         public NumericUpDown OPLATA_SUM;
@@ -59,12 +59,12 @@ namespace Phone
             try
             {
                 //Для договоров//
-                OleDbCommand munitSelectCommand =
+                OleDbCommand cmd_Contract_Number =
                     new OleDbCommand(" select number, id from contract ", this.global_connect);
-                OleDbDataReader myReader = munitSelectCommand.ExecuteReader();
+                OleDbDataReader reader_Contract_Number = cmd_Contract_Number.ExecuteReader();
 
-                this.DS_Contract_Number.DataSource = myReader;
-                myReader.Close();
+                this.DS_Contract_Number.DataSource = reader_Contract_Number;
+                reader_Contract_Number.Close();
 
                 this.CB_NUMBER.DisplayMember = "NUMBER";
                 this.CB_NUMBER.ValueMember = "ID";
@@ -72,12 +72,12 @@ namespace Phone
 
                 //Для видов документов
 
-                OleDbCommand munitSelectCommand1 =
+                OleDbCommand cmd_Type_Doc =
                     new OleDbCommand(" select type_doc, id from type_doc ", this.global_connect);
-                OleDbDataReader myReader1 = munitSelectCommand1.ExecuteReader();
+                OleDbDataReader reader_Type_Doc = cmd_Type_Doc.ExecuteReader();
 
-                this.DS_Type_Doc.DataSource = myReader1;
-                myReader1.Close();
+                this.DS_Type_Doc.DataSource = reader_Type_Doc;
+                reader_Type_Doc.Close();
 
                 this.CB_Type_Doc.DisplayMember = "type_doc";
                 this.CB_Type_Doc.ValueMember = "ID";
@@ -85,34 +85,32 @@ namespace Phone
 
                 //Для статусов документов
 
-                OleDbCommand munitSelectCommand2 =
+                OleDbCommand cmd_Status_Doc =
                     new OleDbCommand(" select Status_doc, id from Status_doc ", this.global_connect);
-                OleDbDataReader myReader2 = munitSelectCommand2.ExecuteReader();
+                OleDbDataReader reader_Status_Doc = cmd_Status_Doc.ExecuteReader();
 
-                this.DS_Status_doc.DataSource = myReader2;
-                myReader2.Close();
+                this.DS_Status_doc.DataSource = reader_Status_Doc;
+                reader_Status_Doc.Close();
 
                 this.CB_Status_Doc.DisplayMember = "Status_doc";
                 this.CB_Status_Doc.ValueMember = "ID";
                 this.CB_Status_Doc.SelectedValue = "";
 
                 //Для организаций
-                OleDbCommand munitSelectCommand3 =
+                OleDbCommand cmd_Organization =
                     new OleDbCommand("select ORG_NAME, ID from ORGANIZATION order by ORG_NAME",
                         this.global_connect);
 
-                OleDbDataReader myReader3 = munitSelectCommand3.ExecuteReader();
+                OleDbDataReader reader_Organization = cmd_Organization.ExecuteReader();
 
-                this.DS_Organization.DataSource = myReader3;
-                myReader3.Close();
+                this.DS_Organization.DataSource = reader_Organization;
+                reader_Organization.Close();
 
                 this.ORGANIZATION.DisplayMember = "ORG_NAME";
                 this.ORGANIZATION.ValueMember = "ID";
                 this.ORGANIZATION.SelectedValue = "";
 
-                 System.EventArgs _e = new System.EventArgs();
-                object sender = new object();
-                this.Clear(sender,_e); 
+                this.Clear(null, EventArgs.Empty);
             }
             catch (Exception exc)
             {
@@ -162,7 +160,7 @@ namespace Phone
 
         private void DATE_OPLATE_ValueChanged(object sender, EventArgs e)
         {
-            CHBX_DATE_OPATE.Checked = true;
+            CHBX_DATE_OPLATE.Checked = true;
         }
 
         private void OPLATA_SUM_ValueChanged(object sender, EventArgs e)
@@ -196,7 +194,7 @@ namespace Phone
             ORGANIZATION.Text = "";
 
             CHBX_DATE_DOC.Checked = false;
-            CHBX_DATE_OPATE.Checked = false;
+            CHBX_DATE_OPLATE.Checked = false;
             CHBX_NUM_DOC.Checked = false;
             CHBX_NUMBER.Checked = false;
             CHBX_OPLATA_SUM.Checked = false;
@@ -252,7 +250,7 @@ namespace Phone
             this.CHBX_NUMBER = new System.Windows.Forms.CheckBox();
             this.CHBX_OPLATA_SUM = new System.Windows.Forms.CheckBox();
             this.OPLATA_SUM = new System.Windows.Forms.NumericUpDown();
-            this.CHBX_DATE_OPATE = new System.Windows.Forms.CheckBox();
+            this.CHBX_DATE_OPLATE = new System.Windows.Forms.CheckBox();
             this.DATE_OPLATE = new System.Windows.Forms.DateTimePicker();
             this.CHBX_SUM_DOC = new System.Windows.Forms.CheckBox();
             this.SUM_CONTR = new System.Windows.Forms.NumericUpDown();
@@ -289,7 +287,7 @@ namespace Phone
             this.groupBox1.Controls.Add(this.CHBX_NUMBER);
             this.groupBox1.Controls.Add(this.CHBX_OPLATA_SUM);
             this.groupBox1.Controls.Add(this.OPLATA_SUM);
-            this.groupBox1.Controls.Add(this.CHBX_DATE_OPATE);
+            this.groupBox1.Controls.Add(this.CHBX_DATE_OPLATE);
             this.groupBox1.Controls.Add(this.DATE_OPLATE);
             this.groupBox1.Controls.Add(this.CHBX_SUM_DOC);
             this.groupBox1.Controls.Add(this.SUM_CONTR);
@@ -393,15 +391,15 @@ namespace Phone
             this.OPLATA_SUM.ValueChanged += new System.EventHandler(this.OPLATA_SUM_ValueChanged);
             this.OPLATA_SUM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DATE_DOC_BEGIN_KeyDown);
             // 
-            // CHBX_DATE_OPATE
+            // CHBX_DATE_OPLATE
             // 
-            this.CHBX_DATE_OPATE.AutoSize = true;
-            this.CHBX_DATE_OPATE.Location = new System.Drawing.Point(5, 109);
-            this.CHBX_DATE_OPATE.Name = "CHBX_DATE_OPATE";
-            this.CHBX_DATE_OPATE.Size = new System.Drawing.Size(92, 17);
-            this.CHBX_DATE_OPATE.TabIndex = 74;
-            this.CHBX_DATE_OPATE.Text = "Дата оплаты";
-            this.CHBX_DATE_OPATE.UseVisualStyleBackColor = true;
+            this.CHBX_DATE_OPLATE.AutoSize = true;
+            this.CHBX_DATE_OPLATE.Location = new System.Drawing.Point(5, 109);
+            this.CHBX_DATE_OPLATE.Name = "CHBX_DATE_OPLATE";
+            this.CHBX_DATE_OPLATE.Size = new System.Drawing.Size(92, 17);
+            this.CHBX_DATE_OPLATE.TabIndex = 74;
+            this.CHBX_DATE_OPLATE.Text = "Дата оплаты";
+            this.CHBX_DATE_OPLATE.UseVisualStyleBackColor = true;
             // 
             // DATE_OPLATE
             // 

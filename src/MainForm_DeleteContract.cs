@@ -100,8 +100,7 @@ namespace Phone
         /// </summary>
         private void PrintCallsOrg(object sender, EventArgs e)
         {
-            Utils U = new Utils();
-            U.PrintExcelTable(Grid_Calls_Org, 3, "simple_form.xls");
+            new Utils().PrintExcelTable(Grid_Calls_Org, 3, "simple_form.xls");
         }
 
     }

@@ -26,9 +26,9 @@ namespace Phone
             {
                 f.ID_CONTRACT = Convert.ToInt32(Contract_Org_Tree.SelectedNode.Name.ToString());
 
-                OleDbCommand g = new OleDbCommand("select sum_contr, sum_avans, organization_id,  number, id_status_contract, id_period_closing, date_contr, avans, act_begin, act_end, add_info  from contract where id=" + Contract_Org_Tree.SelectedNode.Name.ToString(), global_connect);
-                OleDbDataReader r_g = g.ExecuteReader();
-                r_g.Read();
+                OleDbCommand Cmd_Contract = new OleDbCommand("select sum_contr, sum_avans, organization_id,  number, id_status_contract, id_period_closing, date_contr, avans, act_begin, act_end, add_info  from contract where id=" + Contract_Org_Tree.SelectedNode.Name.ToString(), global_connect);
+                OleDbDataReader Contract_reader = Cmd_Contract.ExecuteReader();
+                Contract_reader.Read();
                 #region Организации
                 Cmd_ORG_INFO = new OleDbCommand("select org_name, id from organization where lvl is not null order by org_name ", global_connect);
 
@@ -41,16 +41,16 @@ namespace Phone
                 #endregion
 
                 #region периоды закрытия 
-                g = new OleDbCommand("select PERIOD_CLOSING, ID from PERIOD_CLOSING ", global_connect);
-                OleDbDataReader r_g1 = g.ExecuteReader();
+                OleDbCommand Cmd_Period_Closing = new OleDbCommand("select PERIOD_CLOSING, ID from PERIOD_CLOSING ", global_connect);
+                OleDbDataReader Period_Closing_reader = Cmd_Period_Closing.ExecuteReader();
 				
-                f.DS_Period_Closing.DataSource = r_g1;
-                r_g1.Close();
+                f.DS_Period_Closing.DataSource = Period_Closing_reader;
+                Period_Closing_reader.Close();
                 f.CB_Period_Closing.DisplayMember = "PERIOD_CLOSING";
                 f.CB_Period_Closing.ValueMember = "ID";
                 try
                 {
-                    f.CB_Period_Closing.SelectedValue = Convert.ToInt32(r_g["id_period_closing"].ToString());
+                    f.CB_Period_Closing.SelectedValue = Convert.ToInt32(Contract_reader["id_period_closing"].ToString());
                 }
                 catch
                 {
@@ -60,31 +60,31 @@ namespace Phone
                 #endregion
 
                 #region статусы контракта 
-                g = new OleDbCommand("select Status_Contract, ID from Status_Contract ", global_connect);
-                r_g1 = g.ExecuteReader();
-                f.DS_Status.DataSource = r_g1;
-                r_g1.Close();
+                OleDbCommand Cmd_Status = new OleDbCommand("select Status_Contract, ID from Status_Contract ", global_connect);
+                OleDbDataReader Status_reader = Cmd_Status.ExecuteReader();
+                f.DS_Status.DataSource = Status_reader;
+                Status_reader.Close();
                 f.CB_Status.DisplayMember = "Status_Contract";
                 f.CB_Status.ValueMember = "ID";
                 try
                 {
-                    f.CB_Status.SelectedValue = Convert.ToInt32(r_g["ID_STATUS_CONTRACT"].ToString());
+                    f.CB_Status.SelectedValue = Convert.ToInt32(Contract_reader["ID_STATUS_CONTRACT"].ToString());
                 }
                 catch { f.CB_Status.SelectedValue = ""; }
 
                 #endregion
 
 
-                f.NUMBER.Text = r_g["NUMBER"].ToString();
-                f.DATE_CONTR.Text = r_g["DATE_CONTR"].ToString();
-                f.ACT_BEGIN.Text = r_g["ACT_BEGIN"].ToString();
-                f.ACT_END.Text = r_g["ACT_END"].ToString();
-                f.ADD_INFO.Text = r_g["ADD_INFO"].ToString();
-                if (r_g["SUM_CONTR"].ToString() != "") f.SUM_CONTR.Value = Convert.ToDecimal(r_g["SUM_CONTR"].ToString()); 
-                if (r_g["SUM_AVANS"].ToString() != "") f.SUM_AVANS.Value = Convert.ToDecimal(r_g["SUM_AVANS"].ToString());
+                f.NUMBER.Text = Contract_reader["NUMBER"].ToString();
+                f.DATE_CONTR.Text = Contract_reader["DATE_CONTR"].ToString();
+                f.ACT_BEGIN.Text = Contract_reader["ACT_BEGIN"].ToString();
+                f.ACT_END.Text = Contract_reader["ACT_END"].ToString();
+                f.ADD_INFO.Text = Contract_reader["ADD_INFO"].ToString();
+                if (Contract_reader["SUM_CONTR"].ToString() != "") f.SUM_CONTR.Value = Convert.ToDecimal(Contract_reader["SUM_CONTR"].ToString()); 
+                if (Contract_reader["SUM_AVANS"].ToString() != "") f.SUM_AVANS.Value = Convert.ToDecimal(Contract_reader["SUM_AVANS"].ToString());
 
                 #region Документы договора
-                OleDbCommand g1_con = new OleDbCommand("select contract_docs.id,  contract_docs.num_doc, contract_docs.sum_doc, contract_docs.oplata_sum, " +
+                OleDbCommand Cmd_Documents = new OleDbCommand("select contract_docs.id,  contract_docs.num_doc, contract_docs.sum_doc, contract_docs.oplata_sum, " +
                 " contract_docs.oplata_date, status_doc.status_doc,  " +
                 " contract_docs.id_type_doc, contract_docs.id_status_doc,  contract_docs.date_doc, type_doc.type_doc from contract_docs " +
                 " left join type_doc on type_doc.id=contract_docs.id_type_doc  " +
@@ -92,7 +92,7 @@ namespace Phone
                 " where contract_docs.id_contract=" + Contract_Org_Tree.SelectedNode.Name.ToString(), global_connect);
 
 
-                OleDbDataAdapter da = new OleDbDataAdapter(g1_con);
+                OleDbDataAdapter da = new OleDbDataAdapter(Cmd_Documents);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
                 f.DS_Documents.DataSource = dt;
@@ -100,21 +100,21 @@ namespace Phone
                 #endregion
 
                 #region Продукция договора
-                OleDbCommand g2_con = new OleDbCommand(" select contract_service.contract_service,  list_contract_service.id, product.name_product, work_station,  list_contract_service.id_product, list_contract_service.id_contract_service " +
+                OleDbCommand Cmd_Services = new OleDbCommand(" select contract_service.contract_service,  list_contract_service.id, product.name_product, work_station,  list_contract_service.id_product, list_contract_service.id_contract_service " +
                  " from list_contract_service  left join contract_service on contract_service.id=list_contract_service.id_contract_service " +
                  " left join product on product.id=list_contract_service.id_product  " +
                  " where list_contract_service.id_contract=" + Contract_Org_Tree.SelectedNode.Name.ToString(), global_connect);
 
 
-                OleDbDataAdapter da1 = new OleDbDataAdapter(g2_con);
+                OleDbDataAdapter da1 = new OleDbDataAdapter(Cmd_Services);
                 DataTable dt1 = new DataTable();
                 da1.Fill(dt1);
                 f.DS_Contract_service.DataSource = dt1;
 
                 #endregion
 
-                if (r_g["AVANS"].ToString() == "T") f.AVANS.SelectedIndex = 0; else f.AVANS.SelectedIndex = 1;
-                r_g.Close();
+                if (Contract_reader["AVANS"].ToString() == "T") f.AVANS.SelectedIndex = 0; else f.AVANS.SelectedIndex = 1;
+                Contract_reader.Close();
                 
                
                 f.Text = "Редактирование контракта";
@@ -133,7 +133,7 @@ namespace Phone
                 StringBuilder sb_cmd = new StringBuilder("update contract_docs set ");
                 
                 Global_Connect();
-                OleDbCommand g1_con = new OleDbCommand("select contract_docs.id,  contract_docs.num_doc, contract_docs.sum_doc, contract_docs.oplata_sum, " +
+                OleDbCommand Cmd_Document = new OleDbCommand("select contract_docs.id,  contract_docs.num_doc, contract_docs.sum_doc, contract_docs.oplata_sum, " +
                         " contract_docs.oplata_date, status_doc.status_doc,  " +
                         " contract_docs.id_type_doc, contract_docs.id_status_doc, contract_docs.id_contract, " +
                         " contract_docs.date_doc, type_doc.type_doc from contract_docs " +
@@ -142,18 +142,18 @@ namespace Phone
                         " where contract_docs.id=" + Contract_Org_Tree.SelectedNode.Name.ToString(), global_connect);
 
 
-                OleDbDataReader r_g1_con = g1_con.ExecuteReader();
-                r_g1_con.Read();
+                OleDbDataReader Document_reader = Cmd_Document.ExecuteReader();
+                Document_reader.Read();
                 try
                 {
-                    OleDbCommand g_dog = new OleDbCommand(" select number, id from contract ", global_connect);
-                    OleDbDataReader r_g_dog = g_dog.ExecuteReader();
-                    f2.DS_Contract_Number.DataSource = r_g_dog;
+                    OleDbCommand Cmd_Contract_Number = new OleDbCommand(" select number, id from contract ", global_connect);
+                    OleDbDataReader Contract_Number_reader = Cmd_Contract_Number.ExecuteReader();
+                    f2.DS_Contract_Number.DataSource = Contract_Number_reader;
                     f2.CB_NUMBER.DisplayMember = "NUMBER";
                     f2.CB_NUMBER.ValueMember = "ID";
                     try
                     {
-                        f2.CB_NUMBER.SelectedValue = Convert.ToInt32(r_g1_con["id_contract"]);
+                        f2.CB_NUMBER.SelectedValue = Convert.ToInt32(Document_reader["id_contract"]);
                     }
                     catch
                     {
@@ -161,19 +161,19 @@ namespace Phone
                     }
                     f2.CB_NUMBER.Enabled = false;
 
-                    OleDbCommand g_com = new OleDbCommand(" select type_doc, id from type_doc ", global_connect);
-                    OleDbDataReader r_g_com = g_com.ExecuteReader();
+                    OleDbCommand Cmd_Type_Doc = new OleDbCommand(" select type_doc, id from type_doc ", global_connect);
+                    OleDbDataReader Type_Doc_reader = Cmd_Type_Doc.ExecuteReader();
 					
                      #region тип документа 
-                     f2.DS_Type_Doc.DataSource = r_g_com;
+                     f2.DS_Type_Doc.DataSource = Type_Doc_reader;
                      f2.CB_Type_Doc.DisplayMember = "type_doc";
 		                    f2.CB_Type_Doc.ValueMember = "ID";
                     #endregion
 
                     #region Статус документа 
-                    g_com = new OleDbCommand(" select Status_doc, id from Status_doc ", global_connect);
-                     r_g_com = g_com.ExecuteReader();
-                     f2.DS_Status_doc.DataSource = r_g_com;
+                    OleDbCommand Cmd_Status_Doc = new OleDbCommand(" select Status_doc, id from Status_doc ", global_connect);
+                     OleDbDataReader Status_Doc_reader = Cmd_Status_Doc.ExecuteReader();
+                     f2.DS_Status_doc.DataSource = Status_Doc_reader;
                      f2.CB_Status_Doc.DisplayMember = "Status_doc";
 		                    f2.CB_Status_Doc.ValueMember = "ID";
 
@@ -181,41 +181,41 @@ namespace Phone
 
                      #endregion
 
-                     if (r_g1_con["ID_TYPE_DOC"].ToString() != "") f2.CB_Type_Doc.SelectedValue = Convert.ToInt32(r_g1_con["ID_TYPE_DOC"]); else f2.CB_Type_Doc.SelectedValue = "";
-                     if (r_g1_con["ID_STATUS_DOC"].ToString() != "") f2.CB_Status_Doc.SelectedValue = Convert.ToInt32(r_g1_con["ID_STATUS_DOC"]); else f2.CB_Status_Doc.SelectedValue = "";
+                     if (Document_reader["ID_TYPE_DOC"].ToString() != "") f2.CB_Type_Doc.SelectedValue = Convert.ToInt32(Document_reader["ID_TYPE_DOC"]); else f2.CB_Type_Doc.SelectedValue = "";
+                     if (Document_reader["ID_STATUS_DOC"].ToString() != "") f2.CB_Status_Doc.SelectedValue = Convert.ToInt32(Document_reader["ID_STATUS_DOC"]); else f2.CB_Status_Doc.SelectedValue = "";
                   
 					
-                    f2.DATE_CONTR.Text = r_g1_con["DATE_DOC"].ToString();
-                    f2.OPLATE_DATE.Text = r_g1_con["OPLATA_DATE"].ToString();
+                    f2.DATE_CONTR.Text = Document_reader["DATE_DOC"].ToString();
+                    f2.OPLATE_DATE.Text = Document_reader["OPLATA_DATE"].ToString();
 
-                    f2.NUM_DOC.Text = r_g1_con["NUM_DOC"].ToString();
-                    if (r_g1_con["SUM_DOC"].ToString() != "") f2.SUM_CONTR.Value = Convert.ToDecimal(r_g1_con["SUM_DOC"]);
-                    if (r_g1_con["OPLATA_SUM"].ToString() != "") f2.OPLATA_SUM.Value = Convert.ToDecimal(r_g1_con["OPLATA_SUM"]);
+                    f2.NUM_DOC.Text = Document_reader["NUM_DOC"].ToString();
+                    if (Document_reader["SUM_DOC"].ToString() != "") f2.SUM_CONTR.Value = Convert.ToDecimal(Document_reader["SUM_DOC"]);
+                    if (Document_reader["OPLATA_SUM"].ToString() != "") f2.OPLATA_SUM.Value = Convert.ToDecimal(Document_reader["OPLATA_SUM"]);
 
                     f2.Text = "Редактирование документа";
 
                     f2.ShowDialog();
                     if (f2.DialogResult == DialogResult.OK)
                     {
-                        AddingItems n = new AddingItems();
+                        AddingItems AddingItemsForm = new AddingItems();
                         bool AddingItems_Form_Call = false;
                         if (f2.CB_Type_Doc.SelectedValue == null && f2.CB_Type_Doc.Text != "")
                         {
-                            System.Windows.Forms.TreeNode M_Organaisation = n.TreeAddings.Nodes.Add("1", "Тип документа", 0, 0);
-                            M_Organaisation.Nodes.Add("1", f2.CB_Type_Doc.Text.ToString(), 1, 1);
+                            System.Windows.Forms.TreeNode groupNode = AddingItemsForm.TreeAddings.Nodes.Add("1", "Тип документа", 0, 0);
+                            groupNode.Nodes.Add("1", f2.CB_Type_Doc.Text.ToString(), 1, 1);
                             AddingItems_Form_Call = true;
                         }
                         if (f2.CB_Status_Doc.SelectedValue == null && f2.CB_Status_Doc.Text != "")
                         {
-                            System.Windows.Forms.TreeNode M_Organaisation = n.TreeAddings.Nodes.Add("1", "Статус документа", 0, 0);
-                            M_Organaisation.Nodes.Add("1", f2.CB_Status_Doc.Text.ToString(), 1, 1);
+                            System.Windows.Forms.TreeNode groupNode = AddingItemsForm.TreeAddings.Nodes.Add("1", "Статус документа", 0, 0);
+                            groupNode.Nodes.Add("1", f2.CB_Status_Doc.Text.ToString(), 1, 1);
                             AddingItems_Form_Call = true;
                         }
                         if (AddingItems_Form_Call)
                         {
-                            n.TreeAddings.ExpandAll();
-                            n.ShowDialog();
-                            if (n.DialogResult == DialogResult.Cancel)
+                            AddingItemsForm.TreeAddings.ExpandAll();
+                            AddingItemsForm.ShowDialog();
+                            if (AddingItemsForm.DialogResult == DialogResult.Cancel)
                             {
                                 return;
 
@@ -225,15 +225,15 @@ namespace Phone
                         if (f2.CB_Type_Doc.SelectedValue == null && f2.CB_Type_Doc.Text != "")
                         {
                             //добавление типа документа
-                            OleDbCommand cmd_comp_type = new OleDbCommand("insert into Type_Doc (Type_Doc) values (?)", global_connect);
-                            cmd_comp_type.Parameters.AddWithValue("?", f2.CB_Type_Doc.Text);
+                            OleDbCommand cmd_insert_type_doc = new OleDbCommand("insert into Type_Doc (Type_Doc) values (?)", global_connect);
+                            cmd_insert_type_doc.Parameters.AddWithValue("?", f2.CB_Type_Doc.Text);
                             //узнаем id последнего типа документа
-                            OleDbCommand cmd_comp_type_id = new OleDbCommand("select max(id) as max_id from Type_Doc", global_connect);
-                            cmd_comp_type.ExecuteNonQuery();
+                            OleDbCommand cmd_max_type_doc_id = new OleDbCommand("select max(id) as max_id from Type_Doc", global_connect);
+                            cmd_insert_type_doc.ExecuteNonQuery();
 
-                            OleDbDataReader o_t_d = cmd_comp_type_id.ExecuteReader();
-                            o_t_d.Read();
-                            sb_cmd.Append(" id_type_doc=" + o_t_d["max_id"].ToString()+",");
+                            OleDbDataReader type_doc_id_reader = cmd_max_type_doc_id.ExecuteReader();
+                            type_doc_id_reader.Read();
+                            sb_cmd.Append(" id_type_doc=" + type_doc_id_reader["max_id"].ToString()+",");
                         }
                         else
                             if (f2.CB_Type_Doc.Text == "")
@@ -245,15 +245,15 @@ namespace Phone
                         if (f2.CB_Status_Doc.SelectedValue == null && f2.CB_Status_Doc.Text != "")
                         {
                             //добавление статуса документа
-                            OleDbCommand cmd_comp_type = new OleDbCommand("insert into Status_Doc (Status_Doc) values (?)", global_connect);
-                            cmd_comp_type.Parameters.AddWithValue("?", f2.CB_Status_Doc.Text);
+                            OleDbCommand cmd_insert_status_doc = new OleDbCommand("insert into Status_Doc (Status_Doc) values (?)", global_connect);
+                            cmd_insert_status_doc.Parameters.AddWithValue("?", f2.CB_Status_Doc.Text);
                             //узнаем id последнего статуса документа
-                            OleDbCommand cmd_comp_type_id = new OleDbCommand("select max(id) as max_id from Status_Doc", global_connect);
-                            cmd_comp_type.ExecuteNonQuery();
+                            OleDbCommand cmd_max_status_doc_id = new OleDbCommand("select max(id) as max_id from Status_Doc", global_connect);
+                            cmd_insert_status_doc.ExecuteNonQuery();
 
-                            OleDbDataReader o_t_d = cmd_comp_type_id.ExecuteReader();
-                            o_t_d.Read();
-                            sb_cmd.Append(" id_status_doc=" + o_t_d["max_id"].ToString()+",");
+                            OleDbDataReader status_doc_id_reader = cmd_max_status_doc_id.ExecuteReader();
+                            status_doc_id_reader.Read();
+                            sb_cmd.Append(" id_status_doc=" + status_doc_id_reader["max_id"].ToString()+",");
                         }
                         else
                             if (f2.CB_Status_Doc.Text == "")
@@ -265,11 +265,11 @@ namespace Phone
                         if (f2.OPLATE_DATE.Checked)
                             sb_cmd.Append( " oplata_date=?, oplata_sum=" + f2.OPLATA_SUM.Value.ToString().Replace(",", ".") + ", num_doc=?" +
                             ", sum_doc=" + f2.SUM_CONTR.Value.ToString().Replace(",", ".")
-                            + ", date_doc=?, id_contract=" + r_g1_con["ID_CONTRACT"].ToString() + " where id=" + r_g1_con["ID"].ToString());
+                            + ", date_doc=?, id_contract=" + Document_reader["ID_CONTRACT"].ToString() + " where id=" + Document_reader["ID"].ToString());
                         else
                             sb_cmd.Append( " oplata_date=null, oplata_sum=" + f2.OPLATA_SUM.Value.ToString().Replace(",", ".") + ", num_doc=?" +
                             ", sum_doc=" + f2.SUM_CONTR.Value.ToString().Replace(",", ".")
-                            + ", date_doc=?, id_contract=" + r_g1_con["ID_CONTRACT"].ToString() + " where id=" + r_g1_con["ID"].ToString());
+                            + ", date_doc=?, id_contract=" + Document_reader["ID_CONTRACT"].ToString() + " where id=" + Document_reader["ID"].ToString());
 
                         OleDbCommand cmd_update_con = new OleDbCommand(sb_cmd.ToString(), global_connect);
                         if (f2.OPLATE_DATE.Checked)
@@ -302,8 +302,8 @@ namespace Phone
             SplashProgress split = null;
             try
             {
-                DateTime d_o;
-                DateTime d1_o;
+                DateTime Date_begin;
+                DateTime Date_end;
                 using (OleDbConnection con_select_call2 = global_connect)
                 {
                     Global_Connect();
@@ -313,23 +313,23 @@ namespace Phone
 
                     if (e.Node.Name.ToString().Length == 4)
                     {
-                        d_o = Convert.ToDateTime("01.01." + e.Node.Name.ToString());
-                        d1_o = Convert.ToDateTime("31.12." + e.Node.Name.ToString());
+                        Date_begin = Convert.ToDateTime("01.01." + e.Node.Name.ToString());
+                        Date_end = Convert.ToDateTime("31.12." + e.Node.Name.ToString());
                     }
                     else
                     {
-                        d_o = Convert.ToDateTime(e.Node.Name.ToString());
-                        d1_o = Convert.ToDateTime(e.Node.Name.ToString());
+                        Date_begin = Convert.ToDateTime(e.Node.Name.ToString());
+                        Date_end = Convert.ToDateTime(e.Node.Name.ToString());
 
-                        d1_o = d1_o.AddMonths(1);
-                        d1_o = d1_o.AddDays(-1);
+                        Date_end = Date_end.AddMonths(1);
+                        Date_end = Date_end.AddDays(-1);
                     }
 
                     split.progressBar1.Value = 1;
                     split.progressBar1.Maximum = 100;
                     split.Show();
                     split.Update();
-                    Cmd_CALL_ORG = new OleDbCommand("SELECT top 20 CALL.ID as ID_CALL, CALL.CALL_DATE as CALL_DATE_GC,  CALL_TIME, NOTE_CALL, NAME_SH,  NAME_PRODUCT as PROD_NAME, VERSION as VERS, PEOPLE_FIO_SH,  PEOPLE_ID, CALL.PRODUCT_ID, CALL.VERSION_ID as VERS_ID, CONTACT_ID, SERVICE_ID,  ORG_NAME, IMPORTANCE, CALL.ORG_ID,  CALL.CALL_SERV_TIME,  SERVICE,  IMPORTANCE_ID as ID_IMPORTANCE from CALL  left join contact on contact.id=call.contact_id  left join version on version.id=call.version_id   left join product on product.id=call.product_id   left join people on people.id=call.people_id  left join organization on organization.id=call.org_id  left join importance on importance.id=call.importance_id  left join service on service.id=call.service_id  where call.call_date>='" + d_o.ToShortDateString() + "'    and call.call_date<='" + d1_o.ToShortDateString() + "'  order by CALL_DATE, CALL_TIME", global_connect);
+                    Cmd_CALL_ORG = new OleDbCommand("SELECT top 20 CALL.ID as ID_CALL, CALL.CALL_DATE as CALL_DATE_GC,  CALL_TIME, NOTE_CALL, NAME_SH,  NAME_PRODUCT as PROD_NAME, VERSION as VERS, PEOPLE_FIO_SH,  PEOPLE_ID, CALL.PRODUCT_ID, CALL.VERSION_ID as VERS_ID, CONTACT_ID, SERVICE_ID,  ORG_NAME, IMPORTANCE, CALL.ORG_ID,  CALL.CALL_SERV_TIME,  SERVICE,  IMPORTANCE_ID as ID_IMPORTANCE from CALL  left join contact on contact.id=call.contact_id  left join version on version.id=call.version_id   left join product on product.id=call.product_id   left join people on people.id=call.people_id  left join organization on organization.id=call.org_id  left join importance on importance.id=call.importance_id  left join service on service.id=call.service_id  where call.call_date>='" + Date_begin.ToShortDateString() + "'    and call.call_date<='" + Date_end.ToShortDateString() + "'  order by CALL_DATE, CALL_TIME", global_connect);
                     OleDbDataAdapter Da = new OleDbDataAdapter(Cmd_CALL_ORG);
                     split.progressBar1.Value = 35;
                     DataTable dt = new DataTable();
